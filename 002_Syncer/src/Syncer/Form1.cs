@@ -1,0 +1,101 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Syncer
+{
+    /// <summary>
+    /// Tray-only window: it starts hidden, and closing it only hides it again unless the Exit menu
+    /// item was used.
+    /// </summary>
+    public class Form1 : Form
+    {
+        private NotifyIcon notifyIcon;
+        private ContextMenuStrip? contextMenuStrip;
+        private bool exitClicked = false;
+        private string userID;
+        private System.ComponentModel.IContainer? components = null;
+     
+        public Form1(string userID)
+        {
+            InitializeComponent() ;
+            // Application.Run makes the main form visible again, so Form1_Load hides it once more.
+            this.Visible = false;
+            this.userID = userID;
+            this.contextMenuStrip = new ContextMenuStrip();
+            this.contextMenuStrip.Items.Add("פתיחה", null, MenuOpen_Click);
+            this.contextMenuStrip.Items.Add("יציאה", null, Exit_Click);
+            this.notifyIcon = new NotifyIcon();
+            this.notifyIcon.Text = "PixCar";
+            // The icon path is relative to the working directory, so a missing file makes this
+            // constructor throw.
+            this.notifyIcon.Icon = new Icon("pixCar.ico");
+            this.notifyIcon.Visible = true;
+            this.notifyIcon.ContextMenuStrip = this.contextMenuStrip;
+       
+        }
+        private void MenuOpen_Click(object sender, EventArgs e)
+        {
+        }
+        private void Exit_Click(object sender, EventArgs e)
+        {
+            // The flag must be set before Application.Exit, which raises FormClosing; otherwise
+            // Form1_FormClosing would cancel the exit.
+            exitClicked = true;
+            Application.Exit();
+        }
+
+        private void NotifyIcon_DoubleClick(object sender, EventArgs e)
+        {
+           
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            Hide();
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (!exitClicked)  // Close only via the Exit menu
+            {
+                // Cancelling keeps the process and tray icon alive when the window is closed.
+                e.Cancel = true;
+                this.Hide();
+            }
+        }
+
+
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // Form1
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(449, 123);
+            this.Name = "Form1";
+            this.Text = "Form1";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.Load += new System.EventHandler(this.Form1_Load);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}
