@@ -457,7 +457,7 @@ namespace QuaraNor
             }
             this.selectedAdjuster = sr.SelectedAdjuster;
 
-            if (this.mailMethod != MailMethod.outlook)
+            if (this.mailMethod != MailMethod.Outlook)
             {
                 this.notifyIcon.ShowBalloonTip(5000, "PixCar", Messages.MAIL_IS_BEING_SENT_IN_BG, ToolTipIcon.Info);
             }
@@ -562,7 +562,7 @@ namespace QuaraNor
                             }, this._cts.Token);
 
                             await this._sendMailTask;
-                            if (this.mailMethod != MailMethod.outlook)
+                            if (this.mailMethod != MailMethod.Outlook)
                             {
                                 this.notifyIcon.ShowBalloonTip(5000, "PixCar", Messages.MAIL_SENT, ToolTipIcon.Info);
                             }
@@ -604,7 +604,7 @@ namespace QuaraNor
                             SendMail(attachments, attahcmentsSize, false, true, true, 1, 1);
                         }, this._cts.Token);
                         await this._sendMailTask;
-                        if (this.mailMethod != MailMethod.outlook)
+                        if (this.mailMethod != MailMethod.Outlook)
                         {
                             this.notifyIcon.ShowBalloonTip(5000, "PixCar", Messages.MAIL_SENT, ToolTipIcon.Info);
                         }

@@ -11,7 +11,6 @@ using System.Text;
 using Google.Cloud.Firestore;
 using Firebase.Auth;
 using Task = System.Threading.Tasks.Task;
-using static QuaraNor.FieldCheckers;
 using System.Drawing.Printing;
 using Google.Cloud.Storage.V1;
 using System.Text.RegularExpressions;

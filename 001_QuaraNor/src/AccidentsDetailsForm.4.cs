@@ -575,7 +575,7 @@ namespace QuaraNor
             string[] droppedFiles = (string[])e.Data.GetData(DataFormats.FileDrop);
 
             // Dropped files are imported into the photos folder. Thumbnails are then reloaded with
-            // forceReload so the new files appear.
+            // probe so the new files appear.
             string destinationPath = photosDirPath;
 
             var copyDialog = new CopyDialog(droppedFiles.ToList(), destinationPath
@@ -585,7 +585,7 @@ namespace QuaraNor
             MessageBox.Show(Messages.IMPORTING_DONE);
 
             ContentEdited = true;
-            LoadThumbnails(forceReload: true);
+            LoadThumbnails(probe: true);
         }
 
         private bool IsImageFile(string filePath)

@@ -12,7 +12,6 @@ using System.Timers;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using static QuaraNor.GmailHelper;
-using static QuaraNor.UserActivityTracker;
 using System.Security.Cryptography.X509Certificates;
 using PdfSharp.Pdf;
 

@@ -1,8 +1,5 @@
 #region
 
-using QuaraNor.Data;
-using QuaraNor.Helpers;
-using QuaraNor.ProjectForms;
 using Google.Cloud.Firestore;
 using Google.Cloud.Storage.V1;
 using Google.Protobuf;
@@ -17,7 +14,6 @@ using System.Net.NetworkInformation;
 using System.Threading;
 using System.Web;
 using System.Windows.Forms;
-using static QuaraNor.Constants;
 using Timer = System.Timers.Timer;
 
 #endregion

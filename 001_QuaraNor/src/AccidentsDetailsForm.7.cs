@@ -150,8 +150,6 @@ namespace QuaraNor
             });
         }
 
-        static SemaphoreSlim semaphore = new SemaphoreSlim(1, 1);
-
         public Task TriggerCloudSync(bool triggerSync)
         {
             return Task.Run(async () =>

@@ -18,7 +18,7 @@ namespace QuaraNor
         /// rebuilds each video under Videos\&lt;accidentId&gt;. Thumbnails are reloaded only if
         /// some download reports a change. videosPullingInProgress stays set for the whole run.
         /// </summary>
-        private async Task PullVideosAsync()
+        private async Task PullVideosAsync(bool triggerSync = false)
         {
             // Waits in 100 ms steps until neither the docs pull nor the photos pull is flagged, so
             // the three pulls never overlap.
@@ -147,13 +147,27 @@ namespace QuaraNor
         }
 
         /// <summary>
-        /// Rebuilds the image list with photos first, then videos, and then adds list items
-        /// numbered from 1 in the same order. A photo that fails to load is dropped. Any other
-        /// exception stops the rebuild and is only logged as a warning.
+        /// Rescans the photos and videos folders, rebuilds the image list with photos first, then
+        /// videos, and then adds list items numbered from 1 in the same order. A photo that fails
+        /// to load is dropped. Any other exception stops the rebuild and is only logged as a warning.
         /// </summary>
         private async Task LoadThumbnails(bool probe = true)
         {
-            int itemsCounter = 0;
+            int size = GetCurrentThumbnailsSize();
+            itemsList.ImageSize = new Size(size, size);
+            // The font size is size / 10 in integer math, so 128 px gives 12. A size under 10
+            // gives 0, which Font rejects.
+            listViewThumbnails.Font = new Font(listViewThumbnails.Font.FontFamily, size / 10, listViewThumbnails.Font.Style);
+            photosRealNames = new List<string>();
+            // CreateDirectory returns the existing folder when there is one, so this both ensures
+            // the folder exists and opens it.
+            DirectoryInfo di = Directory.CreateDirectory(photosDirPath);
+            DirectoryInfo di2 = Directory.CreateDirectory(videosDirPath);
+            photos = di.GetFiles();
+            videos = di2.GetFiles();
+
+            // Videos count toward the label total together with photos.
+            int itemsCounter = photos.Count() + videos.Count();
             try
             {
                 updatePhotosCountLabel(itemsCounter);

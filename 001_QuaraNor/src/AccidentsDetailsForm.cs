@@ -654,7 +654,7 @@ namespace QuaraNor
 
         /// <summary>
         /// Returns at once, and the pull runs on the thread pool after the photo and video pulls
-        /// finish. With triggerSync, syncSentEmails runs once the docs are down.
+        /// finish. With triggerSync, a sync runs once the docs are down.
         /// </summary>
         private void PullNewDocs(bool triggerSync = false)
         {
@@ -692,7 +692,7 @@ namespace QuaraNor
                 }
                 if (triggerSync)
                 {
-                    syncSentEmails();
+                    _ = RunSync("After pulling from the cloud");
                 }
                 docsPullingInProgress = false;
                 Logger.Debug($"Download Docs process completed for all missing files.");
@@ -737,7 +737,7 @@ namespace QuaraNor
                 }
                 if (triggerSync)
                 {
-                    syncSentEmails();
+                    _ = RunSync("After pulling from the cloud");
                 }
                 videosPullingInProgress = false;
                 Logger.Debug($"Download Videos process completed for all missing files.");
@@ -910,84 +910,6 @@ namespace QuaraNor
                 attachedFilesCount = Directory.GetFiles(dir).Count();
             }
             buttonShowFiles.Text = TextKeys.Documents + $" ({attachedFilesCount})";
-        }
-
-        /// <summary>
-        /// With waitForTask the work runs on the calling thread. Items are still added through
-        /// BeginInvoke, so on the UI thread they appear only after the caller returns to the
-        /// message loop.
-        /// </summary>
-        private void LoadThumbnails(bool waitForTask)
-        {
-            int size = GetCurrentThumbnailsSize();
-            itemsList.ImageSize = new Size(size, size);
-            // The font size is size / 10 in integer math, so 128 px gives 12. A size under 10
-            // gives 0, which Font rejects.
-            listViewThumbnails.Font = new Font(listViewThumbnails.Font.FontFamily, size / 10, listViewThumbnails.Font.Style);
-            photosRealNames = new List<string>();
-            // CreateDirectory returns the existing folder when there is one, so this both ensures
-            // the folder exists and opens it.
-            DirectoryInfo di = Directory.CreateDirectory(photosDirPath);
-            DirectoryInfo di2 = Directory.CreateDirectory(videosDirPath);
-            photos = di.GetFiles();
-            videos = di2.GetFiles();
-
-            // Videos count toward the label total together with photos.
-            int itemsCounter = photos.Count() + videos.Count();
-
-            Task task = new Task(() =>
-            {
-                try
-                {
-                    updatePhotosCountLabel(itemsCounter);
-                    foreach (var item in photos)
-                    {
-                        listViewThumbnails.BeginInvoke(new Action(() =>
-                        {
-                            // The image key is the file name, so a thumbnail shows only if
-                            // itemsList holds an image under that name.
-                            listViewThumbnails.Items.Add(item.Name, item.Name);
-                        }));
-                        photosRealNames.Add(item.Name);
-                        // Stops adding items once the form has been disposed.
-                        if (this.IsDisposed)
-                        {
-                            return;
-                        }
-                    }
-                    foreach (var item in videos)
-                    {
-                        listViewThumbnails.BeginInvoke(new Action(() =>
-                        {
-                            listViewThumbnails.Items.Add(item.Name, item.Name);
-                        }));
-                        photosRealNames.Add(item.Name);
-                        if (this.IsDisposed)
-                        {
-                            return;
-                        }
-                    }
-                    if (listViewThumbnails.Items.Count == 0)
-                    {
-                        updatePhotosCountLabel(0);
-                    }
-                }
-                catch (Exception e)
-                {
-                    // Any failure while adding items disposes the whole form.
-                    this.Dispose();
-                    Logger.Warning("Adding Thumbnails crashes on: " + e.Message + " - could be due to closing form before completion");
-                    return;
-                }
-            });
-            if (waitForTask)
-            {
-                task.RunSynchronously();
-            }
-            else
-            {
-                task.Start();
-            }
         }
 
         private void updatePhotosCountLabel(int num)

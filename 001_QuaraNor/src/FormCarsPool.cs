@@ -579,7 +579,7 @@ namespace QuaraNor
                 FormCarsPool_Load(null, null);
                 // Sync runs on a pool thread without being awaited, so it may overlap the reload
                 // above.
-                Task.Run(() => { DataBase.TriggerSyncAsync(button: null, mode: null); });
+                Task.Run(() => { DataBase.TriggerSyncAsync(null, null, false); });
             }
         }
 
@@ -636,7 +636,7 @@ namespace QuaraNor
                 if (add.Edited)
                 {
                     FormCarsPool_Load(null, null);
-                    Task.Run(() => { DataBase.TriggerSyncAsync(button: null, mode: null); });
+                    Task.Run(() => { DataBase.TriggerSyncAsync(null, null, false); });
                 }
             }
         }

@@ -7,8 +7,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using QuaraNor.Garage;
-using QuaraNor.General;
 using QuaraNor.Properties;
 
 namespace QuaraNor
@@ -152,14 +150,14 @@ namespace QuaraNor
 
             // The files are created only when absent, so an existing upload queue keeps its
             // content.
-            if (!System.IO.File.Exists(System.IO.Path.Combine(userId, General.FilesNames.TO_UPLOAD)))
+            if (!System.IO.File.Exists(System.IO.Path.Combine(userId, FilesNames.TO_UPLOAD)))
             {
-                System.IO.File.Create(System.IO.Path.Combine(userId, General.FilesNames.TO_UPLOAD));
+                System.IO.File.Create(System.IO.Path.Combine(userId, FilesNames.TO_UPLOAD)).Dispose();
             }
 
-            if (!System.IO.File.Exists(System.IO.Path.Combine(userId, General.FilesNames.TO_UPLOAD_WIP)))
+            if (!System.IO.File.Exists(System.IO.Path.Combine(userId, FilesNames.TO_UPLOAD_WIP)))
             {
-                System.IO.File.Create(System.IO.Path.Combine(userId, General.FilesNames.TO_UPLOAD_WIP));
+                System.IO.File.Create(System.IO.Path.Combine(userId, FilesNames.TO_UPLOAD_WIP)).Dispose();
             }
 
             int fontSizeDefault = 12;
@@ -621,7 +619,7 @@ namespace QuaraNor
         {
             this.Hide();
             // using disposes the search form once it closes, before the sync starts.
-            using (var locateAcc = new LocateAccidentForm(Operation.Search, uiType: uiType))
+            using (var locateAcc = new LocateAccidentForm(General.Operation.Search, uiType: uiType))
             {
                 locateAcc.ShowDialog();
             }
@@ -727,7 +725,7 @@ namespace QuaraNor
                 return;
             }
 
-            var adjustersForm = new AdjusterDetailsForm(DataBase.GetAdjustersFromDisk(), isSingleMode: true);
+            var adjustersForm = new AdjusterDetailsForm(DataBase.GetAdjustersFromDisk(), standAloneWindow: true);
             adjustersForm.ShowDialog();
             Task.Run(() =>
             {

@@ -5,6 +5,6 @@ namespace QuaraNor
     /// </summary>
     public enum MailMethod
     {
-        Outlook, Direct, Gmail, MS
+        Outlook, Direct, Gmail, MS, None
     }
 }

@@ -204,7 +204,7 @@ namespace QuaraNor
             if (currentSettings.TempDirPath == null)
             {
                 currentSettings.TempDirPath = Paths.TEMP_ACCIDENT_DIR_PATH;
-                Settings.SaveUserData(currentSettings, forceSave: true);
+                Settings.SaveUserData(currentSettings, overrideBkp: true);
             }
             var selected = currentSettings.TempDirPath;
             var cpD = new CopyDialog(userSelectedFiles, selected, Messages.COPYING_PHOTOS_PLEASE_WAIT,

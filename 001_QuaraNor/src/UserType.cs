@@ -5,6 +5,6 @@ namespace QuaraNor
     /// </summary>
     public enum UserType
     {
-        garage, appraiser,mekhonaot, rental,supplier,insurance,unknown
+        garage, appraiser,mekhonaot, rental,supplier,insurance,unknown, mokedNezek
     }
 }

@@ -55,6 +55,10 @@ namespace Syncer
         /// </summary>
         public static string NOT_FOUND = "Not Found";
         public static string TEMP_DIR_PATH = "temp_dir_path";
+        /// <summary>
+        /// The host that IsConnectedToInternet pings; www.google.com when the key is missing.
+        /// </summary>
+        public static string INTERNET_CHECK_HOST = "internet_check_host";
     }
 
     public static class HebrewTextKeys

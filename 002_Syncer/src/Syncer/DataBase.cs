@@ -1076,7 +1076,11 @@ namespace Syncer
         {
             Logger.Debug("IsConnectedToInternet() Method Called");
             DateTime start = DateTime.Now;
-            string host = "www.google.com";
+            string host = Settings.ReadSetting(SettingsKeys.INTERNET_CHECK_HOST);
+            if (host == SettingsKeys.NOT_FOUND)
+            {
+                host = "www.google.com";
+            }
 
 
             bool returnValue = false;

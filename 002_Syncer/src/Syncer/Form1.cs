@@ -16,6 +16,8 @@ namespace Syncer
         private bool exitClicked = false;
         private string userID;
         private System.ComponentModel.IContainer? components = null;
+        private ProgressBar progressBar;
+        private Label labelStatus;
      
         public Form1(string userID)
         {
@@ -33,10 +35,12 @@ namespace Syncer
             this.notifyIcon.Icon = new Icon("pixCar.ico");
             this.notifyIcon.Visible = true;
             this.notifyIcon.ContextMenuStrip = this.contextMenuStrip;
+            this.notifyIcon.DoubleClick += NotifyIcon_DoubleClick;
        
         }
         private void MenuOpen_Click(object sender, EventArgs e)
         {
+            Show();
         }
         private void Exit_Click(object sender, EventArgs e)
         {
@@ -48,12 +52,14 @@ namespace Syncer
 
         private void NotifyIcon_DoubleClick(object sender, EventArgs e)
         {
-           
+            Show();
         }
 
         private void Form1_Load(object sender, EventArgs e)
         {
             Hide();
+            Progress.SetResources(progressBar, labelStatus);
+            Task.Run(() => DataBase.Connect(userID) && DataBase.TriggerSyncAsync(labelStatus, progressBar).Result);
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
@@ -81,13 +87,29 @@ namespace Syncer
 
         private void InitializeComponent()
         {
+            this.progressBar = new System.Windows.Forms.ProgressBar();
+            this.labelStatus = new System.Windows.Forms.Label();
             this.SuspendLayout();
+            // 
+            // progressBar
+            // 
+            this.progressBar.Location = new System.Drawing.Point(12, 60);
+            this.progressBar.Name = "progressBar";
+            this.progressBar.Size = new System.Drawing.Size(425, 23);
+            // 
+            // labelStatus
+            // 
+            this.labelStatus.Location = new System.Drawing.Point(12, 20);
+            this.labelStatus.Name = "labelStatus";
+            this.labelStatus.Size = new System.Drawing.Size(425, 23);
             // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(449, 123);
+            this.Controls.Add(this.progressBar);
+            this.Controls.Add(this.labelStatus);
             this.Name = "Form1";
             this.Text = "Form1";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);

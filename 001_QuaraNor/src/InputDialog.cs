@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace QuaraNor
+{
+    public partial class InputDialog : Form
+    {
+        public InputDialog() { }
+    }
+}
