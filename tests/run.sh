@@ -6,6 +6,7 @@ cd "$(dirname "$0")/.."
 dotnet build QuaraNor.sln -c Debug -v q -nologo || exit 1
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 export MONO_IOMAP=all
+export XDG_CONFIG_HOME="$(mktemp -d)"
 export PATH="$PWD/stubs/bin:$PATH"
 out=$(mktemp)
 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none 2>&1 | tee "$out"

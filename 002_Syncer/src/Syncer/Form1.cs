@@ -57,7 +57,8 @@ namespace Syncer
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            Hide();
+            // Queued, so the hide also follows the show that comes after Load.
+            BeginInvoke(new Action(Hide));
             Progress.SetResources(progressBar, labelStatus);
             Task.Run(() => DataBase.Connect(userID) && DataBase.TriggerSyncAsync(labelStatus, progressBar).Result);
         }

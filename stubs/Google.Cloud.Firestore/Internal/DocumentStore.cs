@@ -35,13 +35,12 @@ namespace Google.Cloud.Firestore.Internal
         internal DocumentStore(string projectId)
         {
             ProjectId = projectId;
-            ProjectDir = Path.Combine(RootDir(), LocalFiles.EncodeSegment(projectId));
-            LockPath = Path.Combine(ProjectDir, ".lock");
         }
 
         internal string ProjectId { get; }
-        internal string ProjectDir { get; }
-        private string LockPath { get; }
+        // Resolved on every use, so a change of FIRESTORE_STUB_DIR reaches clients created before it.
+        internal string ProjectDir => Path.Combine(RootDir(), LocalFiles.EncodeSegment(ProjectId));
+        private string LockPath => Path.Combine(ProjectDir, ".lock");
 
         internal static string RootDir()
         {

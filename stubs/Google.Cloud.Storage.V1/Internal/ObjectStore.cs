@@ -31,15 +31,17 @@ namespace Google.Cloud.Storage.V1.Internal
             Formatting = Formatting.Indented,
         };
 
-        internal ObjectStore()
+        // Resolved on every use, so a change of STORAGE_STUB_DIR reaches clients created before it.
+        internal string Root
         {
-            string fromEnv = Environment.GetEnvironmentVariable(RootVariable);
-            Root = !string.IsNullOrWhiteSpace(fromEnv)
-                ? fromEnv
-                : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "CloudStub", "storage");
+            get
+            {
+                string fromEnv = Environment.GetEnvironmentVariable(RootVariable);
+                return !string.IsNullOrWhiteSpace(fromEnv)
+                    ? fromEnv
+                    : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "CloudStub", "storage");
+            }
         }
-
-        internal string Root { get; }
 
         // ---------- paths ----------
 
@@ -83,6 +85,12 @@ namespace Google.Cloud.Storage.V1.Internal
         private void RequireBucket(string bucket)
         {
             CheckBucketName(bucket);
+            const string defaultSuffix = ".appspot.com";
+            if (!BucketExists(bucket) && bucket.EndsWith(defaultSuffix, StringComparison.Ordinal))
+            {
+                // A project's default bucket always exists.
+                ListBuckets(bucket.Substring(0, bucket.Length - defaultSuffix.Length));
+            }
             if (!BucketExists(bucket)) throw NoSuchBucket(bucket);
         }
 
