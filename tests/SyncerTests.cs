@@ -115,6 +115,10 @@ namespace Tests
             Assert.Contains(accidents, l => l.StartsWith("\"old\":"));
             Assert.Contains(accidents, l => l.StartsWith("\"new1\":") && l.Contains("Sam ''the'' driver"));
             Assert.Contains(WaitForLines("adjusters_md", 1), l => l.StartsWith("\"ap9\":"));
+            for (int i = 0; i < 50 && S.Settings.ReadSetting(S.SettingsKeys.LAST_DOWNLOAD) == S.SettingsKeys.NOT_FOUND; i++)
+            {
+                Thread.Sleep(100);
+            }
             Assert.NotEqual(S.SettingsKeys.NOT_FOUND, S.Settings.ReadSetting(S.SettingsKeys.LAST_DOWNLOAD));
         }
 
