@@ -31,7 +31,7 @@ namespace QuaraNor
 
                 this.photosPullingInProgress = true;
                 DataBase.Connect();
-                DataBase.InitDataBucket("YOUR_FIREBASE_PROJECT_ID", "YOUR_FIREBASE_PROJECT_ID.appspot.com");
+                DataBase.InitDataBucket("your-project-id", "your-project-id.appspot.com");
 
                 // The photos flag is already set, so other pulls stay blocked for this delay too.
                 Thread.Sleep(delayStartingMs);
@@ -176,7 +176,7 @@ namespace QuaraNor
                 }));
 
                 DataBase.Connect();
-                DataBase.InitDataBucket("YOUR_FIREBASE_PROJECT_ID", "YOUR_FIREBASE_PROJECT_ID.appspot.com");
+                DataBase.InitDataBucket("your-project-id", "your-project-id.appspot.com");
                 // Only objects under the accident's "/Docs" prefix are listed.
                 var listFiles = DataBase.GetListCouldFiles(accidentId + "/Docs");
                 int totalFiles = listFiles.Count;

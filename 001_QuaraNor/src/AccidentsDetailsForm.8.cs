@@ -46,7 +46,7 @@ namespace QuaraNor
             }));
 
             DataBase.Connect();
-            DataBase.InitDataBucket("your-firebase-project-id", "your-firebase-project-id.appspot.com");
+            DataBase.InitDataBucket("your-project-id", "your-project-id.appspot.com");
             // Each object under "<accidentId>/Videos" is one chunk of some video.
             List<Google.Apis.Storage.v1.Data.Object> imgs = DataBase.GetListCouldFiles($"{this.accidentId}/Videos", null);
             List<Google.Apis.Storage.v1.Data.Object> files = imgs;
