@@ -71,6 +71,8 @@ namespace QuaraNor
                 Logger.Debug("connecting Firestore");
                 userId = activeUser;
                 dB = Google.Cloud.Firestore.FirestoreDb.Create(PROJECT_ID);
+                storageClient = null;
+                dataBucketInited = false;
                 IsConnected = true;
                 Logger.Debug("Firestore connected sucessfully");
                 return true;
@@ -511,6 +513,7 @@ namespace QuaraNor
         /// </summary>
         public static bool DownloadFile(string objectName, string localDir, bool overwrite, bool pullFromDocs = false, bool pullFromVideos = false)
         {
+            localDir = localDir.Replace('\\', Path.DirectorySeparatorChar);
             string fileFullLocalName = Path.Combine(localDir, Path.GetFileName(objectName));
             try
             {
@@ -549,6 +552,7 @@ namespace QuaraNor
         /// </summary>
         public static bool DownloadVideo(string videoName, Dictionary<int, Google.Apis.Storage.v1.Data.Object> chunks, string localDir)
         {
+            localDir = localDir.Replace('\\', Path.DirectorySeparatorChar);
             string target = Path.Combine(localDir, videoName);
             try
             {
@@ -978,11 +982,16 @@ namespace QuaraNor
         }
 
         /// <summary>
-        /// Pings the host of the "internet_check_host" app setting (www.google.com when missing).
+        /// Pings the host of the "internet_check_host" app setting (www.google.com when missing),
+        /// read from the config file at each check.
         /// </summary>
         private static bool IsConnectedToInternet()
         {
-            string host = ConfigurationManager.AppSettings[INTERNET_CHECK_HOST] ?? "www.google.com";
+            var config = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap
+            {
+                ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile
+            }, ConfigurationUserLevel.None);
+            string host = config.AppSettings.Settings[INTERNET_CHECK_HOST]?.Value ?? "www.google.com";
             using (Ping p = new Ping())
             {
                 for (int i = 0; i < 3; i++)
