@@ -163,6 +163,22 @@ namespace Tests
         }
 
         [Fact]
+        public void SentAndCopiedFileNames_AreKeptPerAddressAndTarget()
+        {
+            NewUser("db_sent");
+            DataBase.UpdateFirestoreMailSentMDAsync("acc1", "a@x.com", new List<string> { "1.jpg", "2.jpg" }).Wait();
+            DataBase.UpdateFirestoreMailSentMDAsync("acc1", "a@x.com", new List<string> { "2.jpg", "3.jpg" }).Wait();
+            DataBase.UpdateFirestoreCopiedFilesMDAsync("acc1", "Temp", new List<string> { "9.jpg" }).Wait();
+            DataBase.updateLastSentPhotosAsync("acc1", "appraiser_1", 3).Wait();
+
+            Assert.Equal(new[] { "1.jpg", "2.jpg", "3.jpg" }, DataBase.GetSentFilesNames("acc1", "a@x.com").Result);
+            Assert.Empty(DataBase.GetSentFilesNames("acc1", "b@x.com").Result);
+            Assert.Equal(new[] { "9.jpg" }, DataBase.GetCopiedFilesNames("acc1", "Temp").Result);
+            Assert.NotEqual("", DataBase.GetLastSent("acc1", "appraiser_1").Result);
+            Assert.Equal("", DataBase.GetLastSent("acc1", "appraiser_2").Result);
+        }
+
+        [Fact]
         public void SyncWithoutConnection_ReturnsFalse_AndKeepsTheQueue()
         {
             string uid = NewUser("db_offline");

@@ -583,14 +583,113 @@ namespace QuaraNor
         }
 
         // records kept in Firestore
-        public static async Task UpdateFirestoreCopiedFilesMDAsync(string accidentId, string target, List<string> fileNames) { throw new NotImplementedException(); }
-        public static async Task UpdateFirestoreMailSentMDAsync(string accidentId, string mailTo, List<string> fileNames) { throw new NotImplementedException(); }
-        public static async Task<List<string>> GetSentFilesNames(string accidentId, string email) { throw new NotImplementedException(); }
-        public static async Task<List<string>> GetCopiedFilesNames(string accidentId, string target) { throw new NotImplementedException(); }
-        public static async Task<string> GetLastSent(string accidentId, string adjusterId) { throw new NotImplementedException(); }
-        public static async Task updateAccidentSentPhotosCountAsync(string accidentId, int count, string lastSent) { throw new NotImplementedException(); }
-        public static async Task updateLastSentPhotosAsync(string accidentId, string adjusterId, int count) { throw new NotImplementedException(); }
-        public static async Task<Dictionary<string, string>> GetSnifimNames() { throw new NotImplementedException(); }
+        // Under the accident: CopiedFiles/{target} and SentMails/{mail address} hold "files" (the
+        // names copied or mailed there), SentToAppraisers/{appraiserID} "count" and "lastSent".
+        public static async Task UpdateFirestoreCopiedFilesMDAsync(string accidentId, string target, List<string> fileNames)
+        {
+            await AddFileNamesAsync($"CopiedFiles/{target}", accidentId, fileNames);
+        }
+        public static async Task UpdateFirestoreMailSentMDAsync(string accidentId, string mailTo, List<string> fileNames)
+        {
+            await AddFileNamesAsync($"SentMails/{mailTo}", accidentId, fileNames);
+        }
+        public static async Task<List<string>> GetSentFilesNames(string accidentId, string email)
+        {
+            return await GetFileNamesAsync($"SentMails/{email}", accidentId);
+        }
+        public static async Task<List<string>> GetCopiedFilesNames(string accidentId, string target)
+        {
+            return await GetFileNamesAsync($"CopiedFiles/{target}", accidentId);
+        }
+        /// <summary>
+        /// When the accident's photos were last sent to the appraiser ("" when never).
+        /// </summary>
+        public static async Task<string> GetLastSent(string accidentId, string adjusterId)
+        {
+            try
+            {
+                Connect();
+                var doc = await dB.Document($"users/{userId}/Accidents/{accidentId}/SentToAppraisers/{adjusterId}").GetSnapshotAsync();
+                return doc.TryGetValue("lastSent", out string lastSent) ? lastSent : "";
+            }
+            catch (Exception ex)
+            {
+                Logger.Error("GetLastSent failed on: " + ex.Message);
+                return "";
+            }
+        }
+        public static async Task updateAccidentSentPhotosCountAsync(string accidentId, int count, string lastSent)
+        {
+            await SetFirestoreFieldsAsync($"users/{userId}/Accidents/{accidentId}", new Dictionary<string, object>
+            {
+                { "sentPhotosCount", count },
+                { "lastSent", lastSent ?? "" },
+                { "lastUpdatedAt", Google.Cloud.Firestore.FieldValue.ServerTimestamp }
+            });
+        }
+        public static async Task updateLastSentPhotosAsync(string accidentId, string adjusterId, int count)
+        {
+            await SetFirestoreFieldsAsync($"users/{userId}/Accidents/{accidentId}/SentToAppraisers/{adjusterId}", new Dictionary<string, object>
+            {
+                { "count", count },
+                { "lastSent", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fff") }
+            });
+        }
+        /// <summary>
+        /// The branches (code -> name) of the "snifim" map on users/{uid}.
+        /// </summary>
+        public static async Task<Dictionary<string, string>> GetSnifimNames()
+        {
+            try
+            {
+                Connect();
+                var doc = await dB.Document($"users/{userId}").GetSnapshotAsync();
+                return doc.TryGetValue("snifim", out Dictionary<string, string> snifim) ? snifim : new Dictionary<string, string>();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error("GetSnifimNames failed on: " + ex.Message);
+                return new Dictionary<string, string>();
+            }
+        }
+
+        private static async Task AddFileNamesAsync(string subPath, string accidentId, List<string> fileNames)
+        {
+            var names = await GetFileNamesAsync(subPath, accidentId);
+            await SetFirestoreFieldsAsync($"users/{userId}/Accidents/{accidentId}/{subPath}", new Dictionary<string, object>
+            {
+                { "files", names.Union(fileNames).ToList() },
+                { "lastUpdatedAt", Google.Cloud.Firestore.FieldValue.ServerTimestamp }
+            });
+        }
+
+        private static async Task<List<string>> GetFileNamesAsync(string subPath, string accidentId)
+        {
+            try
+            {
+                Connect();
+                var doc = await dB.Document($"users/{userId}/Accidents/{accidentId}/{subPath}").GetSnapshotAsync();
+                return doc.TryGetValue("files", out List<string> files) ? files : new List<string>();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error("Reading the files of " + subPath + " failed on: " + ex.Message);
+                return new List<string>();
+            }
+        }
+
+        private static async Task SetFirestoreFieldsAsync(string path, Dictionary<string, object> fields)
+        {
+            try
+            {
+                Connect();
+                await dB.Document(path).SetAsync(fields, Google.Cloud.Firestore.SetOptions.MergeAll);
+            }
+            catch (Exception ex)
+            {
+                Logger.Error("Writing " + path + " failed on: " + ex.Message);
+            }
+        }
 
         // helpers
 
