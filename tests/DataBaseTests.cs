@@ -12,10 +12,10 @@ namespace Tests
     public class DataBaseTests
     {
         /// <summary>A fresh working folder with a signed-in user of its own; returns the user id.</summary>
-        private static string NewUser(string name)
+        private static string NewUser(string name, string uid = null)
         {
             TestEnv.NewWorkDir(name);
-            string uid = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            uid = uid ?? "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Settings.SaveUserData(new UserData
             {
                 UserID = uid,
@@ -85,7 +85,8 @@ namespace Tests
         [Fact]
         public void QueuedAccidentLine_IsAcceptedBySyncer()
         {
-            string uid = NewUser("db_syncer");
+            // Syncer keeps the user of its first Connect for the whole process.
+            string uid = NewUser("db_syncer", SyncerTests.User);
             DataBase.updateAccidentLocally("acc5", Accident("55-555-55"));
             File.Copy(Path.Combine(uid, "to_upload"), "to_upload");
 

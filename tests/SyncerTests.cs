@@ -19,7 +19,7 @@ namespace Tests
     /// </summary>
     public class SyncerTests
     {
-        const string User = "syncer-user";
+        internal const string User = "syncer-user";
         const string Bucket = "your-project-id.appspot.com";
 
         static string Line(string json) => json.Replace('\'', '"');
