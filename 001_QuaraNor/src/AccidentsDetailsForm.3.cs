@@ -270,7 +270,7 @@ namespace QuaraNor
 
                         var fileName = System.IO.Path.GetFileNameWithoutExtension(sFullPath);
                         outlookMail.Attachments.Add(sFullPath,
-                    Microsoft.Office.Interop.Outlook.OlAttachmentType.olEmbeddeditem, 1, fileName);
+                    Microsoft.Office.Interop.Outlook.OlAttachmentType.olByValue, 1, fileName);
                     }
 
                     outlookMail.To = mailTo;

@@ -74,7 +74,7 @@ namespace QuaraNor
                 });
 
                 var emailMessage = new MimeMessage();
-                emailMessage.From.Add(new MailboxAddress(from, "XXCC"));
+                emailMessage.From.Add(new MailboxAddress("", from));
                 foreach (var toMail in toMails)
                 {
                     emailMessage.To.Add(new MailboxAddress("", toMail));
@@ -156,7 +156,7 @@ namespace QuaraNor
                 });
 
                 var emailMessage = new MimeMessage();
-                emailMessage.From.Add(new MailboxAddress(from, "XXCC"));
+                emailMessage.From.Add(new MailboxAddress("", from));
                 foreach (var toMail in toMails)
                 {
                     emailMessage.To.Add(new MailboxAddress("", toMail));

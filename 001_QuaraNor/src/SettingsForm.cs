@@ -753,7 +753,7 @@ namespace QuaraNor {
             // before then.
             if (googleSignInMode == SignInButtonMode.SignIn) {
                 Task.Run(async () => {
-                    await GmailHelper.SendEmailWithAttachmentsAsync(recipientEmail, subject, body, null, null);
+                    await GmailHelper.SendEmailWithAttachmentsAsync("", recipientEmail, subject, body, null);
                     googleSignInMode = SignInButtonMode.SignOut;
                 });
             }
