@@ -167,7 +167,7 @@ namespace Tests
                     try
                     {
                         var run = (MicrosoftRun)domain.CreateInstanceAndUnwrap(typeof(MicrosoftRun).Assembly.FullName, typeof(MicrosoftRun).FullName);
-                        Assert.Equal("signed in: True; sent: (True, ); bad token: False 401; after log out: False", run.Run(files.ToArray(), Adjuster + ";" + StaticMail, Subject, Body));
+                        Assert.Equal("signed in: True; sent: (True, ); bad token: False 401; after log out: False; Sign-in refused: invalid_request client_id is missing", run.Run(files.ToArray(), Adjuster + ";" + StaticMail, Subject, Body));
                     }
                     finally
                     {
@@ -202,7 +202,9 @@ namespace Tests
                 var sent = OAuthHelper.SendEmailAsync(OAuthHelper.GetLoggedInAccessToken(), settings.usersDict["u1"]["MailFrom"].ToString(), mailTo, subject, body, files.ToList());
                 var bad = OAuthHelper.SendEmailAsync("not-a-token", "", mailTo, subject, body, files.ToList());
                 OAuthHelper.LogOut();
-                return $"signed in: {signedIn}; sent: {sent}; bad token: {bad.Item1} {bad.Item2.Split(' ')[0]}; after log out: {OAuthHelper.IsLoggedIn()}";
+                string refused = "";
+                try { new OAuthHelper("").GetAccessTokenAsync().Wait(); } catch (AggregateException e) { refused = e.InnerException.Message; }
+                return $"signed in: {signedIn}; sent: {sent}; bad token: {bad.Item1} {bad.Item2.Split(' ')[0]}; after log out: {OAuthHelper.IsLoggedIn()}; {refused}";
             }
         }
 
@@ -219,14 +221,14 @@ namespace Tests
                 Field("textBoxMailSmtpHost").Text = "smtp.garage.example";
                 Field("textBoxMailPort").Text = "70000";
                 Save();
-                Assert.Equal(Messages.INVALID_MAIL_PORT, Field("labelStatus").Text);
+                Assert.Equal(Messages.INVALID_MAIL_PORT, Field("labelMailError").Text);
                 Assert.NotEqual(DialogResult.OK, form.DialogResult);
                 Assert.False(settings.usersDict["u1"].ContainsKey("MailSmtpHost"));
 
                 Field("textBoxMailPort").Text = "465";
                 Field("textBoxMaxMailSize").Text = "0";
                 Save();
-                Assert.Equal(Messages.INVALID_MAIL_SIZE_LIMIT, Field("labelStatus").Text);
+                Assert.Equal(Messages.INVALID_MAIL_SIZE_LIMIT, Field("labelMailError").Text);
                 Assert.NotEqual(DialogResult.OK, form.DialogResult);
 
                 Field("textBoxMaxMailSize").Text = "15";

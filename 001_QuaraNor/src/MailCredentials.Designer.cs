@@ -41,7 +41,7 @@ namespace QuaraNor
             this.labelMaxMailSize = new System.Windows.Forms.Label();
             this.textBoxMaxMailSize = new System.Windows.Forms.TextBox();
             this.checkBoxMailSSL = new System.Windows.Forms.CheckBox();
-            this.labelStatus = new System.Windows.Forms.Label();
+            this.labelMailError = new System.Windows.Forms.Label();
             this.buttonSave = new System.Windows.Forms.Button();
             this.buttonDiscard = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -153,13 +153,13 @@ namespace QuaraNor
             this.checkBoxMailSSL.Text = "Secure connection (SSL/TLS)";
             this.checkBoxMailSSL.UseVisualStyleBackColor = true;
             // 
-            // labelStatus
+            // labelMailError
             // 
-            this.labelStatus.Location = new System.Drawing.Point(12, 268);
-            this.labelStatus.Name = "labelStatus";
-            this.labelStatus.Size = new System.Drawing.Size(458, 24);
-            this.labelStatus.TabIndex = 13;
-            this.labelStatus.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.labelMailError.Location = new System.Drawing.Point(12, 268);
+            this.labelMailError.Name = "labelMailError";
+            this.labelMailError.Size = new System.Drawing.Size(458, 24);
+            this.labelMailError.TabIndex = 13;
+            this.labelMailError.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // buttonSave
             // 
@@ -191,7 +191,7 @@ namespace QuaraNor
             this.ClientSize = new System.Drawing.Size(484, 350);
             this.Controls.Add(this.buttonDiscard);
             this.Controls.Add(this.buttonSave);
-            this.Controls.Add(this.labelStatus);
+            this.Controls.Add(this.labelMailError);
             this.Controls.Add(this.checkBoxMailSSL);
             this.Controls.Add(this.textBoxMaxMailSize);
             this.Controls.Add(this.labelMaxMailSize);
@@ -231,7 +231,7 @@ namespace QuaraNor
         private System.Windows.Forms.Label labelMaxMailSize;
         private System.Windows.Forms.TextBox textBoxMaxMailSize;
         private System.Windows.Forms.CheckBox checkBoxMailSSL;
-        private System.Windows.Forms.Label labelStatus;
+        private System.Windows.Forms.Label labelMailError;
         private System.Windows.Forms.Button buttonSave;
         private System.Windows.Forms.Button buttonDiscard;
     }

@@ -98,8 +98,8 @@ namespace QuaraNor
 
         private void ShowError(string message)
         {
-            labelStatus.ForeColor = Color.Red;
-            labelStatus.Text = message;
+            labelMailError.ForeColor = Color.Red;
+            labelMailError.Text = message;
         }
     }
 }

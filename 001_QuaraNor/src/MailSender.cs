@@ -44,9 +44,9 @@ namespace QuaraNor
                         message.To.Add(address);
                     }
                     message.Subject = subject;
-                    message.SubjectEncoding = Encoding.UTF8;
+                    message.SubjectEncoding = new UTF8Encoding(false);
                     message.Body = body;
-                    message.BodyEncoding = Encoding.UTF8;
+                    message.BodyEncoding = new UTF8Encoding(false);
                     foreach (string file in files ?? new List<string>())
                     {
                         message.Attachments.Add(new Attachment(file));
