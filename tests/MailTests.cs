@@ -161,8 +161,8 @@ namespace Tests
                     // The stand-in browser (stubs/MailServer/xdg-open) and a program config pointing at the stand-in.
                     Environment.SetEnvironmentVariable("PATH", Path.Combine(TestEnv.RepoRoot, "stubs", "MailServer") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
                     string config = Path.Combine(Directory.GetCurrentDirectory(), "QuaraNor.exe.config");
-                    File.WriteAllText(config, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Replace("<configuration>",
-                        $"<configuration><appSettings><add key=\"ms_login_url\" value=\"http://127.0.0.1:{port}/common/oauth2/v2.0\" /><add key=\"ms_graph_url\" value=\"http://127.0.0.1:{port}/v1.0\" /></appSettings>"));
+                    File.WriteAllText(config, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Replace("<appSettings>",
+                        $"<appSettings><add key=\"ms_login_url\" value=\"http://127.0.0.1:{port}/common/oauth2/v2.0\" /><add key=\"ms_graph_url\" value=\"http://127.0.0.1:{port}/v1.0\" />"));
                     var domain = AppDomain.CreateDomain("ms", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
                     try
                     {
