@@ -891,8 +891,8 @@ namespace QuaraNor
         private static void MoveLinesWithPhotoToEnd(string filePath)
         {
             string[] lines = File.ReadAllLines(filePath);
-            var photoLines = lines.Where(l => l.Trim().StartsWith("{\"type\":\"Photo\"") || l.Trim().StartsWith("{\"type\":\"document\"")).ToList();
-            File.WriteAllLines(filePath, lines.Except(photoLines).Concat(photoLines));
+            Func<string, bool> isFileLine = l => l.Trim().StartsWith("{\"type\":\"Photo\"") || l.Trim().StartsWith("{\"type\":\"document\"");
+            File.WriteAllLines(filePath, lines.Where(l => !isFileLine(l)).Concat(lines.Where(isFileLine)).ToList());
         }
 
         /// <summary>
