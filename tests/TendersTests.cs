@@ -19,12 +19,17 @@ namespace Tests
     /// </summary>
     public class TendersTests
     {
-        private static readonly FirestoreDb Db = FirestoreDb.Create("your-project-id");
+        // The stand-in's store folder is fixed when a FirestoreDb is made: one per test.
+        private static FirestoreDb Db;
 
         public TendersTests()
         {
             string dir = TestEnv.NewWorkDir("tenders");
             CopyDir(Path.Combine(TestEnv.RepoRoot, "001_QuaraNor", "car_logos"), Path.Combine(dir, "car_logos"));
+            Db = FirestoreDb.Create("your-project-id");
+            // A user switch makes DataBase connect again, to this test's store.
+            SignIn("nobody");
+            DataBase.Connect();
             PutUser("ins", "Ins Co", UserType.insurance);
             PutUser("sup", "Parts Ltd", UserType.supplier);
             PutUser("sup2", "Spare Co", UserType.supplier);
@@ -165,8 +170,12 @@ namespace Tests
                 await OpenFirstTender(active);
                 var info = Field<Label>(active, "labelOffersInfo");
                 Assert.StartsWith(Messages.TENDER_PERIOD_NO_ENDED_MSG, info.Text);
+            });
 
-                Tender(tenderId).UpdateAsync(new Dictionary<string, object> { { "minViewOffersDate", DateTime.Now.AddMinutes(-1).ToString("yyyy-MM-ddTHH:mm:ss.fff") } }).Wait();
+            Tender(tenderId).UpdateAsync(new Dictionary<string, object> { { "minViewOffersDate", DateTime.Now.AddMinutes(-1).ToString("yyyy-MM-ddTHH:mm:ss.fff") } }).Wait();
+            active = new TendesForm(TendesForm.FormType.ActiveTenders, UserType.insurance);
+            Run(active, async () =>
+            {
                 await OpenFirstTender(active);
                 var offers = Field<DataGridView>(active, "dataGridViewOffers");
                 Assert.Equal(1, offers.Rows.Count);

@@ -25,12 +25,13 @@ namespace QuaraNor
 
         private static FirestoreDb TendersDb()
         {
-            return FirestoreDb.Create("your-project-id");
+            Connect();
+            return dB;
         }
 
         private static DocumentReference MyUserDoc()
         {
-            return TendersDb().Collection("users").Document(GetUserID());
+            return TendersDb().Collection("users").Document(userId);
         }
 
         /// <summary>
@@ -38,11 +39,10 @@ namespace QuaraNor
         /// </summary>
         public static async Task<bool> AmIBlocked()
         {
-            string myId = GetUserID();
             QuerySnapshot users = await TendersDb().Collection("users").GetSnapshotAsync();
             foreach (DocumentSnapshot user in users.Documents)
             {
-                if (user.TryGetValue("blockedSuppliers", out List<string> blocked) && blocked != null && blocked.Contains(myId))
+                if (user.TryGetValue("blockedSuppliers", out List<string> blocked) && blocked != null && blocked.Contains(userId))
                 {
                     return true;
                 }
@@ -68,7 +68,7 @@ namespace QuaraNor
             Query query = TendersDb().Collection("tenders");
             if (carBrands == null)
             {
-                query = query.WhereEqualTo("insCompanyID", GetUserID());
+                query = query.WhereEqualTo("insCompanyID", userId);
             }
             if (tendersListener != null)
             {
@@ -143,7 +143,7 @@ namespace QuaraNor
             }
             else
             {
-                query = query.WhereEqualTo("insCompanyID", GetUserID());
+                query = query.WhereEqualTo("insCompanyID", userId);
             }
             QuerySnapshot snapshot = await query.GetSnapshotAsync();
             List<TenderItem> tenders = new List<TenderItem>();
@@ -192,9 +192,9 @@ namespace QuaraNor
         {
             DocumentSnapshot me = await MyUserDoc().GetSnapshotAsync();
             me.TryGetValue("name", out string myName);
-            await TendersDb().Collection("tenders").Document(tenderId).Collection("offers").Document(GetUserID()).SetAsync(new Dictionary<string, object>
+            await TendersDb().Collection("tenders").Document(tenderId).Collection("offers").Document(userId).SetAsync(new Dictionary<string, object>
             {
-                { "supplierID", GetUserID() },
+                { "supplierID", userId },
                 { "supplierName", myName ?? string.Empty },
                 { "prices", prices },
                 { "total", prices.Sum() },
@@ -304,10 +304,11 @@ namespace QuaraNor
         /// </summary>
         public static async Task CreateTenderAsync(string accidentId, Dictionary<string, string> accidentDetails, List<Part> parts, int validityHours, string minViewOffersDate)
         {
+            CollectionReference tenders = TendersDb().Collection("tenders");
             string Detail(string key) => accidentDetails != null && accidentDetails.TryGetValue(key, out string value) ? value ?? string.Empty : string.Empty;
             Dictionary<string, object> tender = new Dictionary<string, object>
             {
-                { "insCompanyID", GetUserID() },
+                { "insCompanyID", userId },
                 { "accidentID", accidentId },
                 { "plateNumber", Detail(TextKeys.CAR_NUMBER) },
                 { "color", Detail(TextKeys.CAR_COLOR) },
@@ -323,12 +324,12 @@ namespace QuaraNor
                 { "partsV2", (parts ?? new List<Part>()).Select(part => part.Name).ToArray() },
                 { "images", new string[0] }
             };
-            await TendersDb().Collection("tenders").AddAsync(tender);
+            await tenders.AddAsync(tender);
         }
 
         public static async Task<string> GetTenderDocumentIdByAccidentId(string accidentId)
         {
-            QuerySnapshot tenders = await TendersDb().Collection("tenders").WhereEqualTo("insCompanyID", GetUserID()).WhereEqualTo("accidentID", accidentId).GetSnapshotAsync();
+            QuerySnapshot tenders = await TendersDb().Collection("tenders").WhereEqualTo("insCompanyID", userId).WhereEqualTo("accidentID", accidentId).GetSnapshotAsync();
             DocumentSnapshot tender = tenders.Documents.FirstOrDefault(doc => !(doc.TryGetValue("isDeleted", out bool isDeleted) && isDeleted));
             return tender?.Id;
         }
