@@ -194,6 +194,28 @@ namespace Tests
             });
         }
 
+        [Fact]
+        public void Insurance_PublishesAccidentPartsAsTender()
+        {
+            // What AccidentsDetailsForm's distribute button calls, in its order.
+            Db.Document("users/ins/Accidents/acc1").SetAsync(new Dictionary<string, object> { { "omdan", new Dictionary<string, object>
+            {
+                { "omdan_1", new List<object> { new Dictionary<string, object> { { "name", "Bumper" }, { "type", "original" } } } },
+                { "omdan_2", new List<object>() }
+            } } }).Wait();
+            var keys = DataBase.GetAvailableOmdanKeys("acc1").Result.Keys;
+            List<Part> parts = DataBase.GetPartsByAccidentID("acc1", keys.Single()).Result;
+            DataBase.CreateTenderAsync("acc1", new Dictionary<string, string> { { TextKeys.CAR_MODEL, "Mazda" } }, parts, DataBase.GetTenderValidityHours().Result,
+                DataBase.EstimateDateTimeAfterWorkingHours(40, DataBase.LoadWorkingHours().Result).ToString("yyyy-MM-ddTHH:mm:ss.fff")).Wait();
+
+            var tender = new TenderItem(Tender(DataBase.GetTenderDocumentIdByAccidentId("acc1").Result).GetSnapshotAsync().Result);
+            Assert.Equal(new[] { "omdan_1" }, keys);
+            Assert.Equal(new[] { "Bumper" }, tender.parts);
+            Assert.Equal(("ins", "Mazda", "open"), (tender.InsuranceCompanyID, tender.CarManufacturer, tender.Status));
+            Assert.True(DateTime.UtcNow - tender.PublicationDate.ToDateTime() < TimeSpan.FromMinutes(1));
+            Assert.Null(DataBase.GetTenderDocumentIdByAccidentId("acc2").Result);
+        }
+
         // ---- rules ----
 
         [Fact]

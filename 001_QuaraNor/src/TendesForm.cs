@@ -52,6 +52,7 @@ namespace QuaraNor
             columnPartPrice.Visible = supplier;
             columnPartPrice.ReadOnly = !(supplier && active);
             buttonSubmitOffer.Visible = supplier && active;
+            panelPartsBottom.Visible = supplier;
             panelOffers.Visible = !supplier;
 
             if (!Translator.langKey.ToLower().Contains("en"))
