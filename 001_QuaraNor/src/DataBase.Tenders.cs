@@ -63,17 +63,15 @@ namespace QuaraNor
         /// Keeps one listener on the tenders collection and sets the badge to the number of active
         /// tenders: an insurance company's own (carBrands null), or those of a supplier's brands.
         /// </summary>
-        public static async Task RegisterTendersAndListen(Label badge, List<string> carBrands)
+        public static Task RegisterTendersAndListen(Label badge, List<string> carBrands)
         {
             Query query = TendersDb().Collection("tenders");
             if (carBrands == null)
             {
                 query = query.WhereEqualTo("insCompanyID", userId);
             }
-            if (tendersListener != null)
-            {
-                await tendersListener.StopAsync();
-            }
+            // The listener of an earlier main window stops; its badge may be gone already.
+            tendersListener?.StopAsync();
             tendersListener = query.Listen(snapshot =>
             {
                 string count = snapshot.Documents.Count(doc => IsTenderActive(doc) && MatchesBrands(doc, carBrands)).ToString();
@@ -90,6 +88,7 @@ namespace QuaraNor
                     badge.Text = count;
                 }
             });
+            return Task.CompletedTask;
         }
 
         /// <summary>
@@ -383,14 +382,20 @@ namespace QuaraNor
         }
 
         /// <summary>
-        /// The users whose user_type is supplier, with their name as "Name".
+        /// The users whose user_type is supplier (a UserType by number or name), with their name
+        /// as "Name".
         /// </summary>
         public static async Task<List<(string ID, Dictionary<string, string> Data)>> GetSuppliersList()
         {
-            QuerySnapshot suppliers = await TendersDb().Collection("users").WhereEqualTo("user_type", UserType.supplier).GetSnapshotAsync();
+            QuerySnapshot users = await TendersDb().Collection("users").GetSnapshotAsync();
             var result = new List<(string ID, Dictionary<string, string> Data)>();
-            foreach (DocumentSnapshot supplier in suppliers.Documents)
+            foreach (DocumentSnapshot supplier in users.Documents)
             {
+                if (!supplier.TryGetValue("user_type", out object type) || type == null
+                    || !Enum.TryParse(type.ToString(), out UserType userType) || userType != UserType.supplier)
+                {
+                    continue;
+                }
                 Dictionary<string, string> data = new Dictionary<string, string>();
                 if (supplier.TryGetValue("name", out string name) && name != null)
                 {
