@@ -21,6 +21,7 @@ namespace QuaraNor
         private const int DEFAULT_TENDER_VALIDITY_HOURS = 48;
 
         private static List<string> supplierCarBrands;
+        private static string supplierCarBrandsUserId;
         private static FirestoreChangeListener tendersListener;
 
         private static FirestoreDb TendersDb()
@@ -50,10 +51,15 @@ namespace QuaraNor
             return false;
         }
 
+        /// <summary>
+        /// The signed-in supplier's brands, read once per user unless refresh is asked.
+        /// </summary>
         public static async Task<List<string>> GetSupplierCarBrands(bool refresh = false)
         {
-            if (supplierCarBrands == null || refresh)
+            Connect();
+            if (supplierCarBrands == null || refresh || supplierCarBrandsUserId != userId)
             {
+                supplierCarBrandsUserId = userId;
                 supplierCarBrands = await GetBrands();
             }
             return supplierCarBrands;
@@ -378,6 +384,7 @@ namespace QuaraNor
         public static async Task SetBrands(List<string> brands)
         {
             await MyUserDoc().SetAsync(new Dictionary<string, object> { { "carBrands", brands } }, SetOptions.MergeAll);
+            supplierCarBrandsUserId = userId;
             supplierCarBrands = brands;
         }
 
