@@ -278,7 +278,7 @@ namespace Tests
         private static void PutUser(string uid, string name, UserType type)
         {
             Db.Collection("users").Document(uid).SetAsync(new Dictionary<string, object>
-                { { "name", name }, { "email", uid + "@example.com" }, { "user_type", type } }).Wait();
+                { { "name", name }, { "email", uid + "@example.com" }, { "type", type } }).Wait();
         }
 
         private static void SignIn(string uid)

@@ -389,7 +389,7 @@ namespace QuaraNor
         }
 
         /// <summary>
-        /// The users whose user_type is supplier (a UserType by number or name), with their name
+        /// The users whose type (User.Type) is supplier (a UserType by number or name), with their name
         /// as "Name".
         /// </summary>
         public static async Task<List<(string ID, Dictionary<string, string> Data)>> GetSuppliersList()
@@ -398,7 +398,7 @@ namespace QuaraNor
             var result = new List<(string ID, Dictionary<string, string> Data)>();
             foreach (DocumentSnapshot supplier in users.Documents)
             {
-                if (!supplier.TryGetValue("user_type", out object type) || type == null
+                if (!supplier.TryGetValue("type", out object type) || type == null
                     || !Enum.TryParse(type.ToString(), out UserType userType) || userType != UserType.supplier)
                 {
                     continue;
