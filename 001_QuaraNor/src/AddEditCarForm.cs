@@ -38,6 +38,7 @@ namespace QuaraNor
         TextBox carPassCode;
         TextBox insAgent;
         TextBox towingCompany;
+        CheckBox checkBoxOutdated;
         private bool isDragging;
         private Point lastCursor;
         private Point lastForm;
@@ -583,6 +584,17 @@ namespace QuaraNor
                 }
             }
 
+            // An outdated car leaves the pool list (FormCarsPool shows it only with "show deleted").
+            checkBoxOutdated = new CheckBox();
+            checkBoxOutdated.Name = "checkBoxOutdated";
+            checkBoxOutdated.Text = Translator.GetText(checkBoxOutdated.Name);
+            checkBoxOutdated.AutoSize = true;
+            checkBoxOutdated.Font = new Font(checkBoxOutdated.Font.FontFamily, 12, System.Drawing.FontStyle.Regular);
+            checkBoxOutdated.RightToLeft = isEnglish ? RightToLeft.No : RightToLeft.Yes;
+            checkBoxOutdated.Location = new Point(10, bottomPointY + 15);
+            panelFeildsContainer.Controls.Add(checkBoxOutdated);
+            bottomPointY = checkBoxOutdated.Bottom;
+
             // The Cancel and Save buttons split the width to the right edge of the last row, each
             // 5 pixels narrower than its half.
             var bottomAreaWidth = (rightPointX - 10) / 2;
@@ -715,6 +727,7 @@ namespace QuaraNor
                 // A new car starts available. An edited car keeps its flag, which is true only for
                 // the string "true" in any case.
                 isAvailable = carItem.isAvailable.ToLower().Equals("true");
+                carItem.isOutdated = checkBoxOutdated.Checked.ToString();
             }
 
             updates["isAvailable"] = isAvailable;
@@ -731,6 +744,7 @@ namespace QuaraNor
             updates["carCode"] = carPassCodeBox.Text;
             updates["insAgentName"] = carInsAgentBox.Text;
             updates["towingCompany"] = carTowingCoBox.Text;
+            updates["isOutdated"] = checkBoxOutdated.Checked;
 
             DataBase.updateReplacementCarLocally(carID, updates);
 
@@ -759,6 +773,7 @@ namespace QuaraNor
             carPassCodeBox.Text = car.passCode;
             carInsAgentBox.Text = car.InsAgentName;
             carTowingCoBox.Text = car.TowingCompany;
+            checkBoxOutdated.Checked = car.isOutdated.ToLower().Equals("true");
 
             try
             {
@@ -933,7 +948,8 @@ namespace QuaraNor
         {
             try
             {
-                string url = "https://data.gov.il/api/action/datastore_search?" +
+                string registry = System.Configuration.ConfigurationManager.AppSettings["vehicle_registry_url"] ?? "https://data.gov.il";
+                string url = registry + "/api/action/datastore_search?" +
                    "resource_id=053cea08-09bc-40ec-8f7a-156f0677aff3" +
                    $"&q={carPlateNum}";
 
@@ -942,7 +958,7 @@ namespace QuaraNor
                 // The false branch returns instead of recursing, which ends the chain.
                 if (!oldAPI)
                 {
-                    url = "https://data.gov.il/api/3/action/datastore_search?" +
+                    url = registry + "/api/3/action/datastore_search?" +
                    "resource_id=053cea08-09bc-40ec-8f7a-156f0677aff3" +
                    $"&q={carPlateNum}";
                 }

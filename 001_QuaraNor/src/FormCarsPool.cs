@@ -55,6 +55,23 @@ namespace QuaraNor
         public FormCarsPool()
         {
             InitializeComponent();
+
+            // New handover: beside "add car", before the filter box. Its text comes from lang.json
+            // by its name when Load translates the controls.
+            Button buttonCreateNewMesira = new Button
+            {
+                Name = "buttonCreateNewMesira",
+                BackColor = buttonCreateNewCar.BackColor,
+                FlatStyle = FlatStyle.Flat,
+                Font = buttonCreateNewCar.Font,
+                ForeColor = buttonCreateNewCar.ForeColor,
+                Location = new Point(textBoxFilterBy.Left, buttonCreateNewCar.Top),
+                Size = buttonCreateNewCar.Size
+            };
+            buttonCreateNewMesira.Click += buttonCreateNewMesira_Click;
+            panelMenu.Controls.Add(buttonCreateNewMesira);
+            textBoxFilterBy.Left += buttonCreateNewMesira.Width + 5;
+            textBoxFilterBy.Width -= buttonCreateNewMesira.Width + 5;
         }
 
         /// <summary>
@@ -730,6 +747,16 @@ namespace QuaraNor
             if (add.DialogResult != DialogResult.Cancel)
             {
                 FormCarsPool_Load(null, null);
+            }
+        }
+
+        private void buttonCreateNewMesira_Click(object sender, EventArgs e)
+        {
+            MesiraForm mesiraForm = new MesiraForm(null, UiType.garage);
+            if (mesiraForm.ShowDialog() == DialogResult.OK)
+            {
+                FormCarsPool_Load(null, null);
+                Task.Run(() => { DataBase.TriggerSyncAsync(null, null, false); });
             }
         }
 

@@ -188,7 +188,7 @@ namespace QuaraNor
             }
             var carModel = new Label
             {
-                Text = header ? TextKeys.MODEL : mesira.PlateNumber,
+                Text = header ? TextKeys.MODEL : mesira.CarManufacturer,
                 Dock = rightToLeft ? DockStyle.Right : DockStyle.Left,
                 Font = new Font("Arial", 14 / scaleFactor, FontStyle.Bold),
                 TextAlign = ContentAlignment.MiddleLeft,
