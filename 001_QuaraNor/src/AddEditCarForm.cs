@@ -777,11 +777,12 @@ namespace QuaraNor
 
             try
             {
-                // Stored dates may carry a "Timestamp: " prefix. On a parse failure the picker
+                // Stored dates are the dd/MM/yyyy HH:mm:ss text that save writes, or may carry a
+                // "Timestamp: " prefix. On a parse failure the picker
                 // keeps its current value and only a log entry is written.
                 string originalDateString = car.testUntilDate.Replace("Timestamp: ","");
 
-                carTestUntilPicker.Value = DateTime.Parse(originalDateString, null, DateTimeStyles.RoundtripKind);
+                carTestUntilPicker.Value = DateTime.TryParseExact(originalDateString, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime saved) ? saved : DateTime.Parse(originalDateString, null, DateTimeStyles.RoundtripKind);
             }
             catch(Exception)
             {
@@ -792,7 +793,7 @@ namespace QuaraNor
             {
                 string originalDateString = car.insuranceUntilDate.Replace("Timestamp: ", "");
 
-                carInsUntilPicker.Value = DateTime.Parse(originalDateString, null, DateTimeStyles.RoundtripKind);
+                carInsUntilPicker.Value = DateTime.TryParseExact(originalDateString, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime saved) ? saved : DateTime.Parse(originalDateString, null, DateTimeStyles.RoundtripKind);
             }
             catch (Exception)
             {
