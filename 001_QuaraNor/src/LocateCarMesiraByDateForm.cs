@@ -25,7 +25,14 @@ namespace QuaraNor
             Translator.TranslateFormControls(Controls);
             bool isEnglish = Translator.langKey.ToLower().Contains("en");
             RightToLeft = isEnglish ? RightToLeft.No : RightToLeft.Yes;
-            RightToLeftLayout = !isEnglish;
+            if (!isEnglish)
+            {
+                // The designer lays the fields out left to right; other languages mirror them.
+                foreach (Control control in Controls.Cast<Control>().Where(c => c.Dock == DockStyle.None))
+                {
+                    control.Left = ClientSize.Width - control.Right;
+                }
+            }
 
             labelLocateMesiraOf.Text = $"{Messages.LABEL_LOCATE_MERIRA_OF} {car.plateNumber} {car.carManufacturer}";
             labelLocateMesiraByDateTime.Text = Messages.LABEL_LOCATE_MERIRA_BY_DATE_TIME;

@@ -30,7 +30,14 @@ namespace QuaraNor
             Translator.TranslateFormControls(Controls);
             bool isEnglish = Translator.langKey.ToLower().Contains("en");
             RightToLeft = isEnglish ? RightToLeft.No : RightToLeft.Yes;
-            RightToLeftLayout = !isEnglish;
+            if (!isEnglish)
+            {
+                // The designer lays the fields out left to right; other languages mirror them.
+                foreach (Control control in Controls.Cast<Control>().Where(c => c.Dock == DockStyle.None))
+                {
+                    control.Left = ClientSize.Width - control.Right;
+                }
+            }
 
             labelMesiraCar.Text = TextKeys.CAR_NUMBER;
             labelMesiraClientName.Text = TextKeys.CLIENT_NAME;
