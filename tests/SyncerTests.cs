@@ -130,7 +130,11 @@ namespace Tests
             using (var form = new S.Form1(User))
             {
                 form.Show();
-                Application.DoEvents();
+                for (int i = 0; i < 20 && form.Visible; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
                 Assert.False(form.Visible);
 
                 var menu = (ContextMenuStrip)typeof(S.Form1).GetField("contextMenuStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);

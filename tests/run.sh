@@ -5,7 +5,6 @@ set -uo pipefail
 cd "$(dirname "$0")/.."
 dotnet build QuaraNor.sln -c Debug -v q -nologo || exit 1
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
-export MONO_IOMAP=all
 export XDG_CONFIG_HOME="$(mktemp -d)"
 export PATH="$PWD/stubs/bin:$PATH"
 out=$(mktemp)
