@@ -187,7 +187,7 @@ namespace QuaraNor
             }
 
             var cpD = new CopyDialog(userSelectedFiles, selected, Messages.COPYING_PHOTOS_PLEASE_WAIT,
-                merge: true, showLink: false, notifyWhenDone: false, photoType: CopyDialog.PhotoType.Accident, CopyDialog.CopyType.Export);
+                merge: true, showLink: false, compress: false, photoType: CopyDialog.PhotoType.Accident, CopyDialog.CopyType.Export);
             cpD.Show();
         }
         private void buttonCopyToTempDir_Click(object sender, EventArgs e)
@@ -208,7 +208,7 @@ namespace QuaraNor
             }
             var selected = currentSettings.TempDirPath;
             var cpD = new CopyDialog(userSelectedFiles, selected, Messages.COPYING_PHOTOS_PLEASE_WAIT,
-                merge: true, showLink: false, notifyWhenDone: false, photoType: CopyDialog.PhotoType.Accident, CopyDialog.CopyType.Export);
+                merge: true, showLink: false, compress: false, photoType: CopyDialog.PhotoType.Accident, CopyDialog.CopyType.Export);
             cpD.Show();
         }
 
