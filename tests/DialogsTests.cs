@@ -277,7 +277,6 @@ namespace Tests
             {
                 "{\"type\":\"Photo\",\"accident_id\":\"acc1\",\"photoName\":\"big.jpg\",\"updates\":\"\"}",
                 "{\"type\":\"Photo\",\"accident_id\":\"acc1\",\"photoName\":\"small.jpg\",\"updates\":\"\"}",
-                "{\"type\":\"counter\",\"accident_id\":\"acc1\",\"delta\":2}",
                 "{\"type\":\"Photo\",\"accident_id\":\"ReplacementCars/car1\",\"photoName\":\"small.jpg\",\"updates\":\"\"}"
             }, Queue(uid));
         }
