@@ -19,7 +19,11 @@ export DISPLAY=":$display"
 passed=0; failed=0
 for class in $(grep -l "\[Fact\]\|\[Theory\]" tests/*.cs | xargs -n1 basename | sed 's/\.cs$//'); do
   out=$(mktemp)
-  timeout 600 mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -class "Tests.$class" > "$out" 2>&1
+  for attempt in 1 2 3; do
+    timeout 600 mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -class "Tests.$class" > "$out" 2>&1
+    # A refused X connection is the machine's, not the test's: run the class again.
+    grep -q "Could not open display" "$out" || break
+  done
   cat "$out"
   line=$(grep -E "Total: [0-9]+" "$out" | tail -1)
   if [ -z "$line" ]; then
