@@ -14,6 +14,12 @@ namespace Tests
 
         public static string NewWorkDir(string name)
         {
+            // A sync that an earlier test started works in the current folder: let it end first.
+            var inProgress = typeof(QuaraNor.DataBase).GetField("syncInProgress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            for (int i = 0; i < 300 && (bool)inProgress.GetValue(null); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
             string dir = Path.Combine(Path.GetTempPath(), "qn-tests", name + "_" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Directory.CreateDirectory(dir);
             foreach (string file in new[] { "lang.json", "video_icon.bmp" })

@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
-# Builds the solution and runs every test class under mono, each in its own process, on a virtual X
-# display (the programs keep static state: their connected user, the sync in progress, open forms).
+# Builds the solution and runs every test under mono, each in its own process, on a virtual X display
+# (the programs keep static state: their connected user, the sync in progress, work left on other threads).
 # Prints the closing line "N passed, N failed".
 set -uo pipefail
 cd "$(dirname "$0")/.."
@@ -17,17 +17,19 @@ trap 'kill $xvfb_pid 2>/dev/null' EXIT
 for i in $(seq 1 100); do [ -e "/tmp/.X11-unix/X$display" ] && break; sleep 0.1; done
 export DISPLAY=":$display"
 passed=0; failed=0
-for class in $(grep -l "\[Fact\]\|\[Theory\]" tests/*.cs | xargs -n1 basename | sed 's/\.cs$//'); do
+# Every test method: "Class.Method" from the [Fact] / [Theory] that stands above its declaration.
+tests=$(for f in tests/*.cs; do awk -v c="$(basename "$f" .cs)" '/\[(Fact|Theory)/ { want = 1; next } want && /public/ { sub(/\(.*/, ""); n = split($0, w, " "); print c "." w[n]; want = 0 }' "$f"; done)
+for test in $tests; do
   out=$(mktemp)
   for attempt in 1 2 3; do
-    timeout 600 mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -class "Tests.$class" > "$out" 2>&1
-    # A refused X connection is the machine's, not the test's: run the class again.
+    timeout 600 mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -method "Tests.$test" > "$out" 2>&1
+    # A refused X connection is the machine's, not the test's: run the test again.
     grep -q "Could not open display" "$out" || break
   done
   cat "$out"
   line=$(grep -E "Total: [0-9]+" "$out" | tail -1)
   if [ -z "$line" ]; then
-    echo "$class: the test process ended without a summary"
+    echo "$test: the test process ended without a summary"
     failed=$((failed + 1)); continue
   fi
   total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')
