@@ -779,7 +779,7 @@ namespace QuaraNor
                 dT.Columns.Add(TextKeys.ACCIDENT_STATUS);
             }
 
-            if (uiType == UiType.appraiser || uiType == UiType.insurance)
+            if (uiType == UiType.appraiser || (uiType == UiType.insurance && userType != UserType.mekhonaot))
             {
 
                 dT.Columns.Add(TextKeys.CHECKUP_DATE);
@@ -811,7 +811,7 @@ namespace QuaraNor
 
             }
 
-            if (uiType == UiType.insurance)
+            if (uiType == UiType.insurance && userType == UserType.mekhonaot)
             {
 
                 dT.Columns.Add(TextKeys.TVEAA_DATE);
@@ -965,7 +965,10 @@ namespace QuaraNor
                         }
 
                     }
-                    row[cellIndex++] = accItem.CreatedByName;
+                    if (viewTable.Columns.Contains(TextKeys.CREATED_BY_NAME))
+                    {
+                        row[cellIndex++] = accItem.CreatedByName;
+                    }
                     row[cellIndex++] = TextKeys.GetStatusString(accItem.Status);
 
                     viewTable.Rows.Add(row);
