@@ -133,6 +133,8 @@ namespace QuaraNor
             // 
             // dataGridViewAdjusters
             // 
+            // Read-only grid: no new-row placeholder (Mono's column auto-size indexes its missing cells).
+            this.dataGridViewAdjusters.AllowUserToAddRows = false;
             this.dataGridViewAdjusters.BackgroundColor = System.Drawing.SystemColors.Window;
             this.dataGridViewAdjusters.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridViewAdjusters.Dock = System.Windows.Forms.DockStyle.Fill;

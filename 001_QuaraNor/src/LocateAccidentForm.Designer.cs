@@ -127,6 +127,8 @@ namespace QuaraNor
             // 
             // dataGridViewAccResults
             // 
+            // Read-only grid: no new-row placeholder (Mono's column auto-size indexes its missing cells).
+            this.dataGridViewAccResults.AllowUserToAddRows = false;
             this.dataGridViewAccResults.AllowUserToDeleteRows = false;
             this.dataGridViewAccResults.BackgroundColor = System.Drawing.SystemColors.Window;
             this.dataGridViewAccResults.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;

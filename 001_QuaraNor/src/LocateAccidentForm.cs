@@ -1712,6 +1712,8 @@ namespace QuaraNor
             // applied to the other side.
             dataGridViewAccResults.DefaultCellStyle.Font = new Font("Arial",fontSize, GraphicsUnit.Pixel);
             dataGridViewAccResults.ColumnHeadersDefaultCellStyle.Font = new Font("Arial", fontSize, GraphicsUnit.Pixel);
+            // Rows as tall as the font: Mono draws no text in a cell lower than its line.
+            dataGridViewAccResults.RowTemplate.Height = fontSize + 10;
             
         }
 
