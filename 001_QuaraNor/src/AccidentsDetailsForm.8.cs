@@ -155,6 +155,9 @@ namespace QuaraNor
         {
             int size = GetCurrentThumbnailsSize();
             itemsList.ImageSize = new Size(size, size);
+            // Mono's ImageList copies an added image only once its handle exists, and the images
+            // below are disposed right after Images.Add.
+            _ = itemsList.Handle;
             // The font size is size / 10 in integer math, so 128 px gives 12. A size under 10
             // gives 0, which Font rejects.
             listViewThumbnails.Font = new Font(listViewThumbnails.Font.FontFamily, size / 10, listViewThumbnails.Font.Style);

@@ -1,0 +1,342 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Google.Cloud.Firestore;
+using QuaraNor;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The accident file: search form, details form, appraisers and the new-accident form, driven
+    /// through their own handlers with the program's dialogs answered as a user would.
+    /// </summary>
+    public class AccidentTests
+    {
+        private string uid;
+
+        /// <summary>A fresh working folder with a signed-in user of the given type.</summary>
+        private void NewUser(string name, UserType type)
+        {
+            // The forms' Load reads the display scale through the host stand-in, which the tests'
+            // build does not place beside QuaraNor.exe.
+            string winhost = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libwinhost.so");
+            if (!File.Exists(winhost))
+            {
+                File.Copy(Path.Combine(TestEnv.RepoRoot, "001_QuaraNor", "bin", "Debug", "net48", "libwinhost.so"), winhost);
+            }
+            TestEnv.NewWorkDir(name);
+            uid = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Settings.SaveUserData(new UserData
+            {
+                UserID = uid,
+                LanguageKey = "En",
+                usersDict = new Dictionary<string, Dictionary<string, object>>
+                {
+                    [uid] = new Dictionary<string, object> { ["name"] = "Dana Levi", ["user_type"] = type }
+                }
+            }, true);
+            Translator.Init();
+        }
+
+        private static readonly DateTime Day = DateTime.Today.AddDays(-3);
+
+        private static void AddAccident(string id, string plate, string name, string status = "open")
+        {
+            DataBase.updateAccidentLocally(id, new Dictionary<string, object>
+            {
+                ["plateNumber"] = plate, ["customerName"] = name, ["ticketNum"] = "T-" + plate, ["agentName"] = "Agent " + name,
+                ["insuranceCompany"] = "Ins " + name, ["carManufacturer"] = "Car " + name, ["uniqueID"] = "U-" + plate,
+                ["accidentStatus"] = status, ["accidentDate"] = Day.ToString("yyyy-MM-ddTHH:mm:ss.fff"), ["checkDate"] = Day.ToString("yyyy-MM-ddTHH:mm:ss.fff"), ["createdByName"] = "Dana Levi", ["isDeleted"] = false
+            });
+        }
+
+        private static object Field(object o, string name) =>
+            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        private static object Call(object o, string name, params object[] args) =>
+            o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
+                .First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
+
+        private static void Pump(Func<bool> done, int timeoutMs = 20000)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < timeoutMs)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done(), "timed out");
+        }
+
+        /// <summary>
+        /// Runs act while every dialog it opens is answered: message boxes with answer (their
+        /// texts are returned), other dialogs by handle.
+        /// </summary>
+        private static List<string> Answering(DialogResult answer, Action act, Action<Form> handle = null)
+        {
+            var texts = new List<string>();
+            var handled = new HashSet<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !handled.Contains(f)).ToList())
+                {
+                    handled.Add(f);
+                    var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (text != null)
+                    {
+                        texts.Add((string)text.GetValue(f));
+                        f.DialogResult = answer;
+                    }
+                    else if (handle != null)
+                    {
+                        f.BeginInvoke((Action)(() => handle(f)));
+                    }
+                }
+            };
+            timer.Start();
+            try { act(); } finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        private DocumentSnapshot CloudDoc(string path) =>
+            FirestoreDb.Create("your-project-id").Document($"users/{uid}/{path}").GetSnapshotAsync().Result;
+
+        /// <summary>Syncs until the upload queue (and the one a running sync holds) is empty.</summary>
+        private static void Sync() => Pump(() => DataBase.TriggerSyncAsync().Result
+            && new[] { "to_upload", "to_upload_wip" }.All(f => new FileInfo(Path.Combine(DataBase.GetUserID(), f)).Length == 0));
+
+        private static LocateAccidentForm SearchForm(UiType uiType)
+        {
+            var form = new LocateAccidentForm(General.Operation.Search, null, uiType);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static List<string> Rows(LocateAccidentForm form, int column)
+        {
+            var grid = (DataGridView)Field(form, "dataGridViewAccResults");
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => "" + r.Cells[column].Value).ToList();
+        }
+
+        // ---- jobs ----
+
+        [Fact]
+        public void Search_ByEachField_AndViewAllWithStatusFilter()
+        {
+            NewUser("acc_search", UserType.garage);
+            AddAccident("a1", "1111111", "Moshe");
+            AddAccident("a2", "2222222", "Rina", "done");
+            var form = SearchForm(UiType.garage);
+            var fields = new[] { "textBoxTicketNum", "textBoxCarNumber", "textBoxAgentName", "textBoxInsCompany", "textBoxCarName", "textBoxClientName", "textBoxUniqueID" };
+            var values = new[] { "T-2222", "2222", "agent rina", "ins rina", "car rina", "rina", "u-2222" };
+            for (int i = 0; i < fields.Length; i++)
+            {
+                foreach (var f in fields) ((TextBox)Field(form, f)).Text = "";
+                ((TextBox)Field(form, fields[i])).Text = values[i];
+                Call(form, "SearchItem");
+                Pump(() => Rows(form, 3).SequenceEqual(new[] { "2222222" }));
+            }
+
+            ((ComboBox)Field(form, "comboBoxStatus")).SelectedIndex = 1;
+            Call(form, "buttonViewAll_Click", null, null);
+            Pump(() => Rows(form, 3).SequenceEqual(new[] { "1111111" }));
+            ((ComboBox)Field(form, "comboBoxStatus")).SelectedIndex = 0;
+            Call(form, "buttonViewAll_Click", null, null);
+            Pump(() => Rows(form, 3).Count == 2);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void NewAccident_FromSearchForm_IsStoredAndReachesFirestore()
+        {
+            NewUser("acc_new", UserType.garage);
+            var form = SearchForm(UiType.garage);
+            var texts = Answering(DialogResult.Yes, () => Call(form, "buttonNewAccident_Click", null, null), dialog =>
+            {
+                ((TextBox)Field(dialog, "textBoxPlateNum")).Text = "3333333";
+                ((TextBox)Field(dialog, "textBoxCustomerName")).Text = "Avi";
+                Call(dialog, "buttonSave_Click", null, null);
+            });
+            Assert.Equal(new[] { Messages.ADDING_CONFIRMATION_MESSAGE, Messages.NEW_ACCIDENT_ADDED }, texts);
+
+            var added = DataBase.GetAccidentsMDFromDiskByPalteNumber("3333333").Single();
+            Assert.StartsWith("3333333_", added.Id);
+            Assert.Equal("Dana Levi", added.CreatedByName);
+            Assert.Equal("open", added.Status);
+            Sync();
+            Assert.Equal("Avi", CloudDoc("Accidents/" + added.Id).GetValue<string>("customerName"));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void OpenAccident_ShowsItsDetails_AndAVideoThumbnail()
+        {
+            NewUser("acc_open", UserType.garage);
+            AddAccident("a1", "1111111", "Moshe");
+            Directory.CreateDirectory(Path.Combine("videos", "a1"));
+            Process.Start(new ProcessStartInfo("ffmpeg", "-loglevel error -f lavfi -i color=c=blue:s=160x120:d=1 -pix_fmt yuv420p videos/a1/clip.mp4")
+            { UseShellExecute = false }).WaitForExit();
+
+            var accident = DataBase.GetAccidentsMDFromDisk(null, null, UiType.garage, "all", null, false).Single();
+            var form = new AccidentsDetailsForm(accident.GetAccidentDict(), UiType.garage);
+            form.Show();
+            var list = (ListView)Field(form, "listViewThumbnails");
+            Pump(() => list.Items.Count == 1 && list.LargeImageList.Images.Count == 1);
+            Assert.Equal("1111111", ((TextBox)Field(form, "textBoxPlateNum")).Text);
+            Assert.Equal("Moshe", ((TextBox)Field(form, "textBoxCustomerName")).Text);
+            Assert.EndsWith("clip.mp4", ((List<string>)Field(form, "fileNames")).Single());
+            form.Dispose();
+        }
+
+        [Fact]
+        public void EditAndSave_ThenChangeStatus_ReachFirestore()
+        {
+            NewUser("acc_edit", UserType.garage);
+            AddAccident("a1", "1111111", "Moshe");
+            var form = new AccidentsDetailsForm(DataBase.GetAccidentsMDFromDisk(null, null, UiType.garage, "all", null, false).Single().GetAccidentDict(), UiType.garage);
+            form.Show();
+            Application.DoEvents();
+
+            Call(form, "editButton_Click", null, null);
+            ((TextBox)Field(form, "textBoxCustomerName")).Text = "Moshe \"Big\" Cohen";
+            ((TextBox)Field(form, "textBoxNotes")).Text = "line1\r\nline2";
+            Call(form, "buttonSave_Click", null, null);
+            Assert.False(((Button)Field(form, "buttonSave")).Visible);
+
+            Answering(DialogResult.Yes, () => Call(form, "labelSwitchProgress_Click", null, null));
+            var stored = DataBase.GetAccidentsMDFromDisk(null, null, UiType.garage, "done", null, false).Single();
+            Assert.Equal("line1\r\nline2", stored.GetAccidentDict()[TextKeys.NOTES]);
+            Sync();
+            var doc = CloudDoc("Accidents/a1");
+            Assert.Equal("Moshe ''Big'' Cohen", doc.GetValue<string>("customerName"));
+            Assert.Equal("done", doc.GetValue<string>("accidentStatus"));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void Appraiser_AddedAndEdited_IsChosenForTheAccident()
+        {
+            NewUser("acc_appraiser", UserType.garage);
+            var adjusters = DataBase.GetAdjustersFromDisk();
+            var chooser = new AdjusterDetailsForm(adjusters);
+            chooser.Show();
+            Application.DoEvents();
+            Answering(DialogResult.OK, () => Call(chooser, "buttonAddAdjuster_Click", null, null), dialog =>
+            {
+                ((TextBox)Field(dialog, "textBoxAdjusterName")).Text = "Yoav Shamai";
+                ((TextBox)Field(dialog, "textBoxAdjusterMail")).Text = "yoav@example.com";
+                Call(dialog, "buttonSave_Click", null, null);
+            });
+            var grid = (DataGridView)Field(chooser, "dataGridViewAdjusters");
+            Assert.Equal("Yoav Shamai", grid.Rows[0].Cells[0].Value);
+
+            grid.Rows[0].Selected = true;
+            Answering(DialogResult.OK, () => Call(chooser, "buttonEdit_Click", null, null), dialog =>
+            {
+                ((TextBox)Field(dialog, "textBoxAdjusterPhone")).Text = "0501112222";
+                Call(dialog, "buttonSave_Click", null, null);
+            });
+            grid.Rows[0].Selected = true;
+            Call(chooser, "buttonOK_Click", null, null);
+            Assert.Equal("0501112222", chooser.selectedAdjuster.PhoneNumber);
+
+            var stored = DataBase.GetAdjustersFromDisk().Single();
+            Assert.StartsWith("appraiser_", stored.ID);
+            Assert.Equal("0501112222", stored.PhoneNumber);
+            Sync();
+            Assert.Equal("yoav@example.com", CloudDoc("Appraisers/" + stored.ID).GetValue<string>("appraiserMail"));
+        }
+
+        // ---- rules ----
+
+        [Fact]
+        public void GetAccidentDict_HoldsEveryKeyTheDetailsFormReads()
+        {
+            NewUser("acc_dict", UserType.garage);
+            AddAccident("a1", "1111111", "Moshe");
+            var dict = DataBase.GetAccidentsMDFromDisk(null, null, UiType.garage, "all", null, false).Single().GetAccidentDict();
+            var keys = new[] { TextKeys.ACC_ID, TextKeys.UNIQUE_ID, TextKeys.ACC_DATE_GARAGE, TextKeys.CHECKUP_DATE, TextKeys.PURCHASE_DATE,
+                TextKeys.CREATED_BY_NAME, TextKeys.CAR_NUMBER, TextKeys.TICKET_NUM, TextKeys.CLIENT_NAME, TextKeys.CLIENT_EMAIL, TextKeys.CAR_MODEL,
+                TextKeys.CAR_COLOR, TextKeys.INS_AGENT, TextKeys.INS_COMPANY, TextKeys.NOTES, TextKeys.ACCIDENT_STATUS, TextKeys.MOKED_NEZEK,
+                TextKeys.TVIAA_NUM, TextKeys.THIRD_PARTY_CAR_NUM, TextKeys.THIRD_PARTY_CUSTOMER, TextKeys.THIRD_PARTY_INSURANCE, TextKeys.PHONE_NUM,
+                TextKeys.CHECKUP_LOCATION, TextKeys.KM, TextKeys.CHASSIS_NUM, TextKeys.MF_YEAR, TextKeys.ADJUSTER_NAME, TextKeys.REPORT_KIND, TextKeys.MESIRA_ID };
+            Assert.All(keys, k => Assert.NotNull(dict[k]));
+            Assert.Equal("a1", dict[TextKeys.ACC_ID]);
+            Assert.Equal("1111111", dict[TextKeys.CAR_NUMBER]);
+        }
+
+        private static string Message(string name) => (string)typeof(Messages).GetField(name).GetValue(null);
+
+        [Theory]
+        [InlineData("12-34", 0, "INCORRECT_PLATE_NUM")]
+        [InlineData("1111111", 0, "EXISTING_ACCIDENT_MSG")]
+        [InlineData("1111111", -1, "ADDING_CONFIRMATION_MESSAGE")]
+        public void NewAccident_RefusesBadPlateAndSamePlateSameDay(string plate, int days, string expected)
+        {
+            NewUser("acc_refuse", UserType.garage);
+            AddAccident("a1", "1111111", "Moshe");
+            var form = new NewAccidentForm(UiType.garage);
+            ((TextBox)Field(form, "textBoxPlateNum")).Text = plate;
+            ((DateTimePicker)Field(form, "dateTimePickerAccDate")).Value = Day.AddDays(days).AddHours(15);
+            var texts = Answering(DialogResult.No, () => Call(form, "buttonSave_Click", null, null));
+            Assert.Equal(new[] { Message(expected) }, texts);
+            Assert.False(form.AccidentAdded);
+            Assert.Single(DataBase.GetAccidentsMDFromDisk(null, null, UiType.garage, "all", null, false));
+        }
+
+        [Theory]
+        [InlineData("", "a@b.co", "", "ADJUSTER_NAME_EMPTY_MSG")]
+        [InlineData("Yoav", "", "", "ADJUSTER_MAIL_EMPTY_MSG")]
+        [InlineData("Yoav", "not-a-mail", "", "ADJUSTER_MAIL_ILLEGAL_MSG")]
+        [InlineData("Yoav", "a@b.co", "05-111", "ADJUSTER_PHONE_INCORRECT_FORMAT")]
+        [InlineData("yoav", "new@b.co", "", "ADJUSTER_EXIST_MSG")]
+        public void AddAdjuster_ChecksItsFields_AndOffersToUpdateAnExistingOne(string name, string mail, string phone, string expected)
+        {
+            NewUser("acc_adjcheck", UserType.garage);
+            var existing = new Adjuster { ID = "appraiser_1", Name = "Yoav", EMail = "yoav@b.co", PhoneNumber = "", CreatedAt = "" };
+            var list = new List<Adjuster> { existing };
+            var form = new AddAdjusterForm(list, false, null);
+            ((TextBox)Field(form, "textBoxAdjusterName")).Text = name;
+            ((TextBox)Field(form, "textBoxAdjusterMail")).Text = mail;
+            ((TextBox)Field(form, "textBoxAdjusterPhone")).Text = phone;
+            var texts = Answering(DialogResult.Yes, () => Call(form, "buttonSave_Click", null, null));
+            Assert.Equal(new[] { Message(expected) }, texts);
+            if (expected == "ADJUSTER_EXIST_MSG")
+            {
+                // Yes updates the listed appraiser instead of adding a second one.
+                Assert.Same(existing, form.AddedAdjuster);
+                Assert.Equal("new@b.co", DataBase.GetAdjustersFromDisk().Single(a => a.ID == "appraiser_1").EMail);
+            }
+            Assert.Single(list);
+        }
+
+        [Theory]
+        [InlineData(UserType.garage, UiType.garage, "ADJUSTER_NAME", "Yoav")]
+        [InlineData(UserType.appraiser, UiType.appraiser, "CREATED_BY_NAME", "Dana Levi")]
+        [InlineData(UserType.insurance, UiType.insurance, "INS_COMPANY", "Ins Moshe")]
+        [InlineData(UserType.mekhonaot, UiType.captureBefore, "CLIENT_EMAIL", "m@x.co")]
+        [InlineData(UserType.mekhonaot, UiType.insurance, "TICKET_NUM", "T-1111111")]
+        public void SearchResults_PutEachValueUnderItsColumn_PerUserType(UserType userType, UiType uiType, string header, string value)
+        {
+            NewUser("acc_columns", userType);
+            AddAccident("a1", "1111111", "Moshe");
+            DataBase.updateAccidentLocally("a1", new Dictionary<string, object> { ["customerMail"] = "m@x.co", ["appraiser"] = "appraiser_1", ["isTipol"] = true });
+            DataBase.updateAdjusterLocally("appraiser_1", new Dictionary<string, dynamic> { ["appraiserName"] = "Yoav", ["isDeleted"] = false });
+            var form = SearchForm(uiType);
+            Call(form, "buttonViewAll_Click", null, null);
+            var grid = (DataGridView)Field(form, "dataGridViewAccResults");
+            Pump(() => grid.Rows.Count == 1);
+            Func<string, object> cell = key => grid.Rows[0].Cells[grid.Columns[(string)typeof(TextKeys).GetField(key).GetValue(null)].Index].Value;
+            Assert.Equal(value, cell(header));
+            Assert.Equal("1111111", cell("CAR_NUMBER"));
+            form.Dispose();
+        }
+    }
+}
