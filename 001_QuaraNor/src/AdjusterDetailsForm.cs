@@ -307,6 +307,9 @@ namespace QuaraNor
 
                 dataGridViewAdjusters.DefaultCellStyle.Font = new Font("Microsoft Sans Serif", 15);
                 dataGridViewAdjusters.ColumnHeadersDefaultCellStyle.Font = new Font("Microsoft Sans Serif", 14);
+                // Mono sizes neither rows nor headers to these fonts and draws no text in a lower cell.
+                dataGridViewAdjusters.RowTemplate.Height = 32;
+                dataGridViewAdjusters.ColumnHeadersHeight = 32;
 
                 // Create a DataTable of Adjusters
                 var table = new DataTable();
