@@ -19,8 +19,6 @@ namespace QuaraNor
         public static int LogOut() { throw new NotImplementedException(); }
         public static void UpdateFirestoreDeviceUniqueId(string deviceId) { throw new NotImplementedException(); }
         public static bool ClearMDOnly() { throw new NotImplementedException(); }
-        public static async Task<string> GetLatestVersion() { throw new NotImplementedException(); }
-        public static async Task<bool> IsLatestUpdateCritical() { throw new NotImplementedException(); }
 
         // local records
         public static List<AccidentItem> GetAccidentsMDFromDisk(ProgressBar pB, Label label, UiType uiType, string status, string snifCode, bool showDeleted) { throw new NotImplementedException(); }

@@ -6,8 +6,48 @@ using System.Windows.Forms;
 
 namespace QuaraNor
 {
+    /// <summary>
+    /// Hands over from a hidden main window to a new one: shows the new window and, once it is
+    /// closed, closes the old one, so the process ends with the window the user sees.
+    /// </summary>
     public partial class IntermediateForm : Form
     {
-        public IntermediateForm(Form newMain, Form oldMain) { }
+        private readonly Form newMain;
+        private readonly Form oldMain;
+
+        public IntermediateForm(Form newMain, Form oldMain)
+        {
+            this.newMain = newMain;
+            this.oldMain = oldMain;
+            InitializeComponent();
+        }
+
+        private void IntermediateForm_Shown(object sender, EventArgs e)
+        {
+            this.Hide();
+            newMain.ShowDialog();
+            oldMain.Close();
+            this.Close();
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // IntermediateForm: an empty window kept off screen
+            // 
+            this.ClientSize = new System.Drawing.Size(1, 1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Location = new System.Drawing.Point(-2000, -2000);
+            this.Name = "IntermediateForm";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+            this.Shown += new System.EventHandler(this.IntermediateForm_Shown);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
     }
 }

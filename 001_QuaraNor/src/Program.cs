@@ -8,7 +8,42 @@ namespace QuaraNor
 {
     static class Program
     {
+        /// <summary>
+        /// The main entry point. The working directory is the install folder: lang.json, the
+        /// user folders and photos\ are relative to it.
+        /// </summary>
         [STAThread]
-        static void Main() { }
+        static void Main()
+        {
+            // As the Syncer names its log: "/" and ":" of the culture's date text are not allowed
+            // in Windows file names.
+            Logger.StartLogger($"c:\\temp\\QuaraNor_{DateTime.Now.ToString().Replace('/', '.').Replace(" ", "_").Replace(':', '-')}.log");
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // Messages and TextKeys read their texts once, so the translator must be ready first.
+            Translator.Init();
+            Application.Run(GetStartForm(Settings.LoadUserData()));
+        }
+
+        /// <summary>
+        /// The saved active user opens the main window; other saved users open the user picker;
+        /// with none the sign-in opens. The login and picker forms open FormMain themselves.
+        /// </summary>
+        public static Form GetStartForm(UserData userData)
+        {
+            var usersDict = userData.usersDict;
+            if (usersDict == null || usersDict.Count == 0)
+            {
+                return new LoginScreen(false, false);
+            }
+
+            string userId = DataBase.GetUserID();
+            if (userId != null && usersDict.ContainsKey(userId))
+            {
+                return new FormMain();
+            }
+
+            return new SelectUserForm(usersDict);
+        }
     }
 }
