@@ -12,7 +12,8 @@ namespace QuaraNor
     {
         private static async Task<DocumentSnapshot> GetVersionDocAsync()
         {
-            return await FirestoreDb.Create("your-project-id").Collection("app").Document("version").GetSnapshotAsync();
+            Connect();
+            return await dB.Collection("app").Document("version").GetSnapshotAsync();
         }
 
         /// <summary>
