@@ -15,9 +15,18 @@ namespace QuaraNor
         [STAThread]
         static void Main()
         {
+            // A Unix host (Mono) has no drive c:, and MONO_IOMAP maps backslashes, not drive
+            // letters: the log and the temp app folder go to the host's temp folder there.
+            string tempRoot = @"c:\temp";
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                tempRoot = System.IO.Path.GetTempPath();
+                Paths.TEMP_APP_DIR = System.IO.Path.Combine(tempRoot, "AdjusterApp");
+            }
+
             // As the Syncer names its log: "/" and ":" of the culture's date text are not allowed
             // in Windows file names.
-            Logger.StartLogger($"c:\\temp\\QuaraNor_{DateTime.Now.ToString().Replace('/', '.').Replace(" ", "_").Replace(':', '-')}.log");
+            Logger.StartLogger(System.IO.Path.Combine(tempRoot, $"QuaraNor_{DateTime.Now.ToString().Replace('/', '.').Replace(" ", "_").Replace(':', '-')}.log"));
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // Messages and TextKeys read their texts once, so the translator must be ready first.
