@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Google.Cloud.Firestore;
+using QuaraNor;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Start-up and main window: sign-in, the first form, the tabs, the update check, log out.
+    /// </summary>
+    public class MainTests
+    {
+        private static object Call(object target, string method, params object[] args)
+        {
+            var type = target as Type ?? target.GetType();
+            var m = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance);
+            return m.Invoke(target is Type ? null : target, args);
+        }
+
+        // Off the test thread: a form installs the Windows Forms context there, and an awaited
+        // call blocked on with .Result would wait for a message loop that never runs.
+        private static T Run<T>(Func<Task<T>> call)
+        {
+            return Task.Run(call).Result;
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        private static void AddCloudUser(string uid, string email, UserType type)
+        {
+            Firebase.Auth.AccountStore.Add(email, "secret1", uid);
+            FirestoreDb.Create("your-project-id").Collection("users").Document(uid).SetAsync(new Dictionary<string, object>
+            {
+                { "name", "Name " + uid }, { "email", email }, { "type", (long)type }, { "carpoolEnabled", true },
+            }).Wait();
+        }
+
+        private static void SaveUsers(string active, params string[] ids)
+        {
+            var data = new UserData { UserID = active, TempDirPath = Path.GetTempPath(), usersDict = new Dictionary<string, Dictionary<string, object>>() };
+            foreach (var id in ids)
+            {
+                data.usersDict[id] = new Dictionary<string, object> { { "name", "Name " + id }, { "user_type", UserType.garage }, { "SupportCarPool", true } };
+            }
+            Settings.SaveUserData(data, true);
+        }
+
+        [Fact]
+        public void SignIn_RefusesWrongPassword_ThenKeepsTheUserAsActive()
+        {
+            TestEnv.NewWorkDir("signin");
+            AddCloudUser("u_rent", "rent@quaranor.test", UserType.rental);
+            SaveUsers("u_other", "u_other");
+
+            var login = new LoginScreen(true, false);
+            Assert.False(Run(() => (Task<bool>)Call(login, "SignInAsync", "rent@quaranor.test", "wrong-pw")));
+            Assert.Equal(Messages.INCORRECT_USER_PASSWORD, Field<Label>(login, "labelStatus").Text);
+            Assert.Equal("u_other", Settings.LoadUserData().UserID);
+
+            Assert.True(Run(() => (Task<bool>)Call(login, "SignInAsync", "rent@quaranor.test", "secret1")));
+            var data = Settings.LoadUserData();
+            Assert.Equal("u_rent", data.UserID);
+            Assert.Equal("u_rent", DataBase.GetUserID());
+            Assert.Equal(UserType.rental, data.usersDict["u_rent"]["user_type"]);
+            Assert.Equal("Name u_rent", data.usersDict["u_rent"]["name"]);
+            Assert.Equal(true, data.usersDict["u_rent"]["SupportCarPool"]);
+            Assert.True(data.usersDict.ContainsKey("u_other"));
+
+            // Without the add-user flag the signed-in user replaces the saved ones.
+            var firstLogin = new LoginScreen(false, false);
+            Assert.True(Run(() => (Task<bool>)Call(firstLogin, "SignInAsync", "rent@quaranor.test", "secret1")));
+            Assert.Equal(new[] { "u_rent" }, Settings.LoadUserData().usersDict.Keys);
+        }
+
+        [Fact]
+        public void StartForm_ActiveUser_OtherUsers_Or_None()
+        {
+            TestEnv.NewWorkDir("startform");
+            Func<Form> start = () => (Form)Call(typeof(LoginScreen).Assembly.GetType("QuaraNor.Program"), "GetStartForm", Settings.LoadUserData());
+
+            Assert.IsType<LoginScreen>(start());
+            SaveUsers("gone", "u1", "u2");
+            Assert.IsType<SelectUserForm>(start());
+            SaveUsers("u2", "u1", "u2");
+            Assert.IsType<FormMain>(start());
+        }
+
+        [Fact]
+        public void Tabs_SwitchTheMainButtons()
+        {
+            TestEnv.NewWorkDir("tabs");
+            SaveUsers("u1", "u1");
+            var main = new FormMain();
+            var third = Field<Button>(main, "buttonThird");
+
+            Call(main, "tabCarPool_Click", Field<Button>(main, "tabCarPool"), EventArgs.Empty);
+            Assert.Equal(UiType.carPool, Field<UiType>(main, "uiType"));
+            Assert.Equal(TextKeys.CARS, third.Text);
+            Assert.False(Field<Button>(main, "buttonCreateNew").Visible);
+
+            Call(main, "tabAccidents_Click", Field<Button>(main, "tabAccidents"), EventArgs.Empty);
+            Assert.Equal(UiType.garage, Field<UiType>(main, "uiType"));
+            Assert.Equal(TextKeys.CONTACTS, third.Text);
+        }
+
+        [Fact]
+        public void LatestVersion_ReadFromTheCloud_NothingPublishedIsNoUpdate()
+        {
+            TestEnv.NewWorkDir("version");
+            var updater = new FormUpdater();
+            Assert.False(updater.IsNewVersion(updater.GetCurrentVersion(), Run(DataBase.GetLatestVersion)));
+            Assert.False(Run(DataBase.IsLatestUpdateCritical));
+
+            FirestoreDb.Create("your-project-id").Collection("app").Document("version")
+                .SetAsync(new Dictionary<string, object> { { "latestVersion", "99.1.0.0" }, { "critical", true } }).Wait();
+            Assert.Equal("99.1.0.0", Run(DataBase.GetLatestVersion));
+            Assert.True(Run(DataBase.IsLatestUpdateCritical));
+        }
+
+        [Fact]
+        public void IsNewVersion_ComparesPartByPart()
+        {
+            var updater = new FormUpdater();
+            Assert.True(updater.IsNewVersion("1.2.9.0", "1.2.10.0"));
+            Assert.True(updater.IsNewVersion("1.2", "1.2.0.1"));
+            Assert.False(updater.IsNewVersion("1.2.0.0", "1.2"));
+            Assert.False(updater.IsNewVersion("2.0.0.0", "1.9.9.9"));
+            Assert.False(updater.IsNewVersion("1.0.0.0", "not a version"));
+        }
+
+        [Fact]
+        public void LogOut_CountsTheUsersLeft()
+        {
+            TestEnv.NewWorkDir("logout");
+            SaveUsers("u1", "u1", "u2");
+            Assert.Equal(1, DataBase.LogOut());
+            Assert.False(Settings.LoadUserData().usersDict.ContainsKey("u1"));
+            SaveUsers("u2", "u2");
+            Assert.Equal(0, DataBase.LogOut());
+        }
+    }
+}
