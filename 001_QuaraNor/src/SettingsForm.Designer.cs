@@ -789,7 +789,6 @@ namespace QuaraNor {
             this.panelLang.Padding = new System.Windows.Forms.Padding(0, 8, 0, 0);
             this.panelLang.Size = new System.Drawing.Size(528, 49);
             this.panelLang.TabIndex = 29;
-            this.panelLang.Visible = false;
             // 
             // comboBoxLanguage
             // 
@@ -870,7 +869,6 @@ namespace QuaraNor {
             this.panel16.Padding = new System.Windows.Forms.Padding(0, 8, 0, 0);
             this.panel16.Size = new System.Drawing.Size(528, 80);
             this.panel16.TabIndex = 31;
-            this.panel16.Visible = false;
             // 
             // textBoxMailSignature
             // 

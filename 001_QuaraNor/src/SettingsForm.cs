@@ -98,9 +98,6 @@ namespace QuaraNor {
                 else {
                     // show a default language
                     comboBoxLanguage.Text = loadedLanguages["Ar"];
-                    // With no stored language a default is shown, and the language row's height is
-                    // removed from the form.
-                    this.Height -= panelLang.Height;
                 };
             }
             else // hide Language
@@ -850,15 +847,6 @@ namespace QuaraNor {
                 Translator.loadedLangJson["comboBoxMailMethod_1"][Translator.langKey],
                 Translator.loadedLangJson["comboBoxMailMethod_2"][Translator.langKey],
                 Translator.loadedLangJson["comboBoxMailMethod_3"][Translator.langKey]
-            });
-
-            // Translate Language dropdown
-            comboBoxLanguage.Items.Clear();
-            comboBoxLanguage.Items.AddRange(new string[]
-            {
-                Translator.loadedLangJson["comboBoxMailLang_0"][Translator.langKey],
-                Translator.loadedLangJson["comboBoxMailLang_1"][Translator.langKey],
-                Translator.loadedLangJson["comboBoxMailLang_2"][Translator.langKey]
             });
         }
 
