@@ -588,9 +588,10 @@ namespace QuaraNor
                     }
 
                     // Other changes rebuild the main form: a fresh FormMain is handed to
-                    // IntermediateForm together with this one.
+                    // IntermediateForm together with this one, which closes once it returns.
                     var intermediate = new IntermediateForm(new FormMain(), this);
                     intermediate.ShowDialog();
+                    this.Close();
                 }
                 else
                 {

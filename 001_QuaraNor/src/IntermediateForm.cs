@@ -7,18 +7,19 @@ using System.Windows.Forms;
 namespace QuaraNor
 {
     /// <summary>
-    /// Hands over from a hidden main window to a new one: shows the new window and, once it is
-    /// closed, closes the old one, so the process ends with the window the user sees.
+    /// Hands over from a hidden main window to a new one: shows the new window until the user
+    /// closes it, then closes itself; the caller (FormMain) then closes the old window, so the
+    /// process ends with the window the user sees. The old window is not closed from here: under
+    /// Mono a main window closed inside this dialog's message loop leaves the process running.
     /// </summary>
     public partial class IntermediateForm : Form
     {
         private readonly Form newMain;
-        private readonly Form oldMain;
 
+        /// <param name="oldMain">The hidden window being replaced; its caller closes it.</param>
         public IntermediateForm(Form newMain, Form oldMain)
         {
             this.newMain = newMain;
-            this.oldMain = oldMain;
             InitializeComponent();
         }
 
@@ -26,7 +27,6 @@ namespace QuaraNor
         {
             this.Hide();
             newMain.ShowDialog();
-            oldMain.Close();
             this.Close();
         }
 
