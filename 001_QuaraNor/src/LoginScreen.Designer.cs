@@ -97,7 +97,7 @@ namespace QuaraNor
             this.Controls.Add(this.textBoxPassword);
             this.Controls.Add(this.buttonSignIn);
             this.Controls.Add(this.labelStatus);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "LoginScreen";

@@ -64,7 +64,7 @@ namespace QuaraNor
             this.Controls.Add(this.listBoxUsers);
             this.Controls.Add(this.buttonSelectUser);
             this.Controls.Add(this.labelStatus);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "SelectUserForm";
