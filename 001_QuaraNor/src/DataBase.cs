@@ -153,8 +153,6 @@ namespace QuaraNor
                 return false;
             }
         }
-        public static async Task<string> GetLatestVersion() { throw new NotImplementedException(); }
-        public static async Task<bool> IsLatestUpdateCritical() { throw new NotImplementedException(); }
 
         // local records
         public static List<AccidentItem> GetAccidentsMDFromDisk(ProgressBar pB, Label label, UiType uiType, string status, string snifCode, bool showDeleted)
