@@ -785,6 +785,7 @@ namespace QuaraNor {
             }
             else {
                 OAuthHelper.LogOut();
+                currentSettings.usersDict[DataBase.GetUserID()].Remove("MS_AccessToken");
                 msSignInMode = SignInButtonMode.SignIn;
                 Logger.Debug("MS Account log out done");
             }
