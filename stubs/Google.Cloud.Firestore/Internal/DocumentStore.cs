@@ -11,6 +11,8 @@ using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
+using CloudStub.Internal;
+
 namespace Google.Cloud.Firestore.Internal
 {
     internal sealed class StoredDocument

@@ -17,6 +17,8 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Object = Google.Apis.Storage.v1.Data.Object;
 
+using CloudStub.Internal;
+
 namespace Google.Cloud.Storage.V1.Internal
 {
     internal sealed class ObjectStore

@@ -1,4 +1,4 @@
-// Stand-in for the Google.Cloud.Storage.V1 client library: file helpers of the local store.
+// Stand-ins for the Google.Cloud.Firestore and Google.Cloud.Storage.V1 client libraries: file helpers of their local stores.
 // Name encoding for path segments, reads that tolerate concurrent writers, atomic writes
 // (temp file + move/replace) and a lock file that serialises writers across processes.
 using System;
@@ -7,7 +7,7 @@ using System.IO;
 using System.Text;
 using System.Threading;
 
-namespace Google.Cloud.Storage.V1.Internal
+namespace CloudStub.Internal
 {
     internal static class LocalFiles
     {
