@@ -80,13 +80,19 @@ namespace Tests
         private static List<string> Answering(DialogResult answer, Action act, Action<Form> handle = null)
         {
             var texts = new List<string>();
-            var handled = new HashSet<Form>();
+            var handled = new Dictionary<Form, Stopwatch>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !handled.Contains(f)).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    handled.Add(f);
+                    if (handled.ContainsKey(f))
+                    {
+                        // A dialog left unanswered fails the test instead of hanging it.
+                        if (handled[f].ElapsedMilliseconds > 15000) f.Close();
+                        continue;
+                    }
+                    handled[f] = Stopwatch.StartNew();
                     var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     if (text != null)
                     {
@@ -95,7 +101,7 @@ namespace Tests
                     }
                     else if (handle != null)
                     {
-                        f.BeginInvoke((Action)(() => handle(f)));
+                        f.BeginInvoke((Action)(() => { try { handle(f); } catch { f.Close(); } }));
                     }
                 }
             };
@@ -252,6 +258,119 @@ namespace Tests
             Assert.Equal("0501112222", stored.PhoneNumber);
             Sync();
             Assert.Equal("yoav@example.com", CloudDoc("Appraisers/" + stored.ID).GetValue<string>("appraiserMail"));
+        }
+
+        private static AccidentsDetailsForm OpenDetails(string id)
+        {
+            var accident = DataBase.GetAccidentsMDFromDisk(null, null, UiType.garage, "all", null, false).Single(a => a.Id == id);
+            var form = new AccidentsDetailsForm(accident.GetAccidentDict(), UiType.garage);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Drops a new photo on the thumbnails, as a user drags one in from a folder.</summary>
+        private static string DropPhoto(AccidentsDetailsForm form, string name)
+        {
+            string photo = Path.GetFullPath(name);
+            using (var bitmap = new System.Drawing.Bitmap(64, 48)) bitmap.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
+            var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { photo }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+            Answering(DialogResult.OK, () => Call(form, "listViewThumbnails_DragDrop", null, drop));
+            var list = (ListView)Field(form, "listViewThumbnails");
+            Pump(() => ((List<string>)Field(form, "photosRealNames")).Contains(name) && list.Items.Count == ((List<string>)Field(form, "photosRealNames")).Count);
+            return photo;
+        }
+
+        private Google.Apis.Storage.v1.Data.Object CloudPhoto(string accidentId, string name) =>
+            DataBase.GetListCouldFiles(accidentId).Single(o => o.Name.EndsWith("/" + name));
+
+        [Fact]
+        public void ImportPhoto_ShowsItsThumbnail_AndReachesStorage()
+        {
+            NewUser("acc_import", UserType.garage);
+            AddAccident("a1", "1111111", "Moshe");
+            var form = OpenDetails("a1");
+            DropPhoto(form, "p1.jpg");
+            Assert.True(File.Exists(Path.Combine("photos", "a1", "p1.jpg")));
+            Sync();
+            Assert.Equal("false", CloudPhoto("a1", "p1.jpg").Metadata["isDeletedPhoto"]);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void DeletePhoto_WithTheDeleteKey_IsMarkedDeletedInStorage()
+        {
+            NewUser("acc_delete", UserType.garage);
+            AddAccident("a1", "1111111", "Moshe");
+            var form = OpenDetails("a1");
+            DropPhoto(form, "p1.jpg");
+            Sync();
+            var list = (ListView)Field(form, "listViewThumbnails");
+            list.Items[0].Selected = true;
+            Answering(DialogResult.Yes, () => Call(form, "listViewThumbnails_KeyDown", list, new KeyEventArgs(Keys.Delete)));
+            Assert.False(File.Exists(Path.Combine("photos", "a1", "p1.jpg")));
+            Sync();
+            Assert.Equal("true", CloudPhoto("a1", "p1.jpg").Metadata["isDeletedPhoto"]);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void CopyToTempFolder_CopiesAllPhotos_AndMarksThemCopied()
+        {
+            NewUser("acc_copy", UserType.garage);
+            var settings = Settings.LoadUserData();
+            settings.TempDirPath = Path.GetFullPath("temp photos");
+            Settings.SaveUserData(settings, true);
+            AddAccident("a1", "1111111", "Moshe");
+            var form = OpenDetails("a1");
+            DropPhoto(form, "p1.jpg");
+            // Nothing selected: the dialog asks which photos, and "all" is chosen.
+            Answering(DialogResult.OK, () => Call(form, "buttoncopyToTemp_Click", null, null),
+                dialog => ((Button)Field(dialog, "button2")).PerformClick());
+            Pump(() => Directory.Exists("temp photos") && Directory.GetFiles("temp photos").Length == 1
+                && ((List<string>)Field(form, "copiedFilesNames")).Contains("p1.jpg"));
+            Assert.Contains("p1.jpg", DataBase.GetCopiedFilesNames("a1", "Temp").Result);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void MovePhotos_ToAnotherAccident_ReachTheirNewPlaceInStorage()
+        {
+            NewUser("acc_move", UserType.garage);
+            AddAccident("a1", "1111111", "Moshe");
+            AddAccident("a2", "2222222", "Rina");
+            var details = OpenDetails("a1");
+            string photo = Path.Combine("photos", "a1", Path.GetFileName(DropPhoto(details, "p1.jpg")));
+            Sync();
+            details.Dispose();
+
+            var move = new LocateAccidentForm(General.Operation.Move, new List<string> { photo }, UiType.garage);
+            move.Show();
+            ((TextBox)Field(move, "textBoxCarNumber")).Text = "2222222";
+            Call(move, "SearchItem");
+            Pump(() => Rows(move, 3).SequenceEqual(new[] { "2222222" }));
+            ((DataGridView)Field(move, "dataGridViewAccResults")).Rows[0].Selected = true;
+            Answering(DialogResult.OK, () => Call(move, "dataGridViewAccResults_CellDoubleClick", null, null));
+            Assert.True(move.PhotosMoveDone);
+            Assert.True(File.Exists(Path.Combine("photos", "a2", "p1.jpg")));
+            Sync();
+            Assert.Equal("true", CloudPhoto("a1", "p1.jpg").Metadata["isDeletedPhoto"]);
+            Assert.Equal("false", CloudPhoto("a2", "p1.jpg").Metadata["isDeletedPhoto"]);
+        }
+
+        [Fact]
+        public void ExportPdf_WritesTheDetailsAndTheChosenPhotos()
+        {
+            NewUser("acc_pdf", UserType.garage);
+            AddAccident("a1", "1111111", "Moshe");
+            var form = OpenDetails("a1");
+            string photo = DropPhoto(form, "p1.jpg");
+            string pdf = Path.GetFullPath("out.pdf");
+            // The program then opens the file in the desktop's viewer, which this host lacks.
+            Record.Exception(() => form.GeneratePdf("Car number\n", "1111111\n", new[] { photo }, pdf));
+            Assert.StartsWith("%PDF", File.ReadAllText(pdf).Substring(0, 4));
+            Assert.True(new FileInfo(pdf).Length > 1000);
+            form.Dispose();
         }
 
         // ---- rules ----

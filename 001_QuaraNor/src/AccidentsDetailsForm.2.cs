@@ -196,7 +196,7 @@ namespace QuaraNor
             if (items.Count == 0)
             {
                 ConfirmationDialog copyConfirmationDialog = new ConfirmationDialog();
-                copyConfirmationDialog.SetLabelText(Messages.WHAT_TO_COPY);
+                copyConfirmationDialog.SetLabelText(Messages.WHICH_PHOTOS_TO_COPY);
 
                 copyConfirmationDialog.SetButton1Method(TextKeys.BUTTON_UNCOPIED_PHOTOS, () =>
                 {
