@@ -131,6 +131,19 @@ namespace Tests
             return grid.Rows.Cast<DataGridViewRow>().Select(r => "" + r.Cells[column].Value).ToList();
         }
 
+        /// <summary>
+        /// Waits for the form's cloud pulls and any running sync to end, then disposes it, so no
+        /// background work of this test reaches the next test's folder.
+        /// </summary>
+        private static void Done(Form form)
+        {
+            var details = form as AccidentsDetailsForm;
+            var syncing = typeof(DataBase).GetField("syncInProgress", BindingFlags.Static | BindingFlags.NonPublic);
+            Pump(() => (details == null || !new[] { "photosPullingInProgress", "docsPullingInProgress", "videosPullingInProgress" }.Any(f => (bool)Field(details, f)))
+                && !(bool)syncing.GetValue(null));
+            form.Dispose();
+        }
+
         // ---- jobs ----
 
         [Fact]
@@ -156,7 +169,7 @@ namespace Tests
             ((ComboBox)Field(form, "comboBoxStatus")).SelectedIndex = 0;
             Call(form, "buttonViewAll_Click", null, null);
             Pump(() => Rows(form, 3).Count == 2);
-            form.Dispose();
+            Done(form);
         }
 
         [Fact]
@@ -178,7 +191,7 @@ namespace Tests
             Assert.Equal("open", added.Status);
             Sync();
             Assert.Equal("Avi", CloudDoc("Accidents/" + added.Id).GetValue<string>("customerName"));
-            form.Dispose();
+            Done(form);
         }
 
         [Fact]
@@ -198,7 +211,7 @@ namespace Tests
             Assert.Equal("1111111", ((TextBox)Field(form, "textBoxPlateNum")).Text);
             Assert.Equal("Moshe", ((TextBox)Field(form, "textBoxCustomerName")).Text);
             Assert.EndsWith("clip.mp4", ((List<string>)Field(form, "fileNames")).Single());
-            form.Dispose();
+            Done(form);
         }
 
         [Fact]
@@ -223,7 +236,7 @@ namespace Tests
             var doc = CloudDoc("Accidents/a1");
             Assert.Equal("Moshe ''Big'' Cohen", doc.GetValue<string>("customerName"));
             Assert.Equal("done", doc.GetValue<string>("accidentStatus"));
-            form.Dispose();
+            Done(form);
         }
 
         [Fact]
@@ -258,6 +271,7 @@ namespace Tests
             Assert.Equal("0501112222", stored.PhoneNumber);
             Sync();
             Assert.Equal("yoav@example.com", CloudDoc("Appraisers/" + stored.ID).GetValue<string>("appraiserMail"));
+            Done(chooser);
         }
 
         private static AccidentsDetailsForm OpenDetails(string id)
@@ -294,7 +308,7 @@ namespace Tests
             Assert.True(File.Exists(Path.Combine("photos", "a1", "p1.jpg")));
             Sync();
             Assert.Equal("false", CloudPhoto("a1", "p1.jpg").Metadata["isDeletedPhoto"]);
-            form.Dispose();
+            Done(form);
         }
 
         [Fact]
@@ -311,7 +325,7 @@ namespace Tests
             Assert.False(File.Exists(Path.Combine("photos", "a1", "p1.jpg")));
             Sync();
             Assert.Equal("true", CloudPhoto("a1", "p1.jpg").Metadata["isDeletedPhoto"]);
-            form.Dispose();
+            Done(form);
         }
 
         [Fact]
@@ -330,7 +344,7 @@ namespace Tests
             Pump(() => Directory.Exists("temp photos") && Directory.GetFiles("temp photos").Length == 1
                 && ((List<string>)Field(form, "copiedFilesNames")).Contains("p1.jpg"));
             Assert.Contains("p1.jpg", DataBase.GetCopiedFilesNames("a1", "Temp").Result);
-            form.Dispose();
+            Done(form);
         }
 
         [Fact]
@@ -342,7 +356,7 @@ namespace Tests
             var details = OpenDetails("a1");
             string photo = Path.Combine("photos", "a1", Path.GetFileName(DropPhoto(details, "p1.jpg")));
             Sync();
-            details.Dispose();
+            Done(details);
 
             var move = new LocateAccidentForm(General.Operation.Move, new List<string> { photo }, UiType.garage);
             move.Show();
@@ -356,6 +370,7 @@ namespace Tests
             Sync();
             Assert.Equal("true", CloudPhoto("a1", "p1.jpg").Metadata["isDeletedPhoto"]);
             Assert.Equal("false", CloudPhoto("a2", "p1.jpg").Metadata["isDeletedPhoto"]);
+            Done(move);
         }
 
         [Fact]
@@ -370,7 +385,7 @@ namespace Tests
             Record.Exception(() => form.GeneratePdf("Car number\n", "1111111\n", new[] { photo }, pdf));
             Assert.StartsWith("%PDF", File.ReadAllText(pdf).Substring(0, 4));
             Assert.True(new FileInfo(pdf).Length > 1000);
-            form.Dispose();
+            Done(form);
         }
 
         // ---- rules ----
@@ -455,7 +470,7 @@ namespace Tests
             Func<string, object> cell = key => grid.Rows[0].Cells[grid.Columns[(string)typeof(TextKeys).GetField(key).GetValue(null)].Index].Value;
             Assert.Equal(value, cell(header));
             Assert.Equal("1111111", cell("CAR_NUMBER"));
-            form.Dispose();
+            Done(form);
         }
     }
 }
