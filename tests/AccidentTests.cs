@@ -22,13 +22,6 @@ namespace Tests
         /// <summary>A fresh working folder with a signed-in user of the given type.</summary>
         private void NewUser(string name, UserType type)
         {
-            // The forms' Load reads the display scale through the host stand-in, which the tests'
-            // build does not place beside QuaraNor.exe.
-            string winhost = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libwinhost.so");
-            if (!File.Exists(winhost))
-            {
-                File.Copy(Path.Combine(TestEnv.RepoRoot, "001_QuaraNor", "bin", "Debug", "net48", "libwinhost.so"), winhost);
-            }
             TestEnv.NewWorkDir(name);
             uid = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Settings.SaveUserData(new UserData

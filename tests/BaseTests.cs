@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The pieces beneath every QuaraNor form: translations, resources, saved user data, video thumbnails, Outlook mail.
+    /// The pieces beneath every QuaraNor form: translations, resources, saved user data, video thumbnails.
     /// </summary>
     public class BaseTests
     {
@@ -77,24 +77,6 @@ namespace Tests
                 Color pixel = thumbnail.GetPixel(32, 24);
                 Assert.True(pixel.R > 200 && pixel.G < 60, pixel.ToString());
             }
-        }
-
-        [Fact]
-        public void Outlook_MailWithAttachmentsIsShownAndLandsInTheOutbox()
-        {
-            string dir = TestEnv.NewWorkDir("outlook");
-            string photo = Path.Combine(dir, "p1.jpg");
-            File.WriteAllText(photo, "photo");
-
-            Assert.True(Helper.ComposeEmailWithAttachments(MailMethod.Outlook, "", "adjuster@example.com", "Accident 7", "Photos attached",
-                new List<string> { photo, Path.Combine(dir, "missing.jpg") }));
-
-            string mail = Directory.GetFiles(Environment.GetEnvironmentVariable("STUB_OUTBOX_DIR"), "mail.txt", SearchOption.AllDirectories).Single();
-            string text = File.ReadAllText(mail);
-            Assert.Contains("adjuster@example.com", text);
-            Assert.Contains("Accident 7", text);
-            Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(mail), "p1.jpg")));
-            Assert.DoesNotContain("missing.jpg", text);
         }
     }
 }

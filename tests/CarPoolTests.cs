@@ -22,12 +22,6 @@ namespace Tests
 
         private static string NewUser(string name)
         {
-            // The forms measure the display through the user32 stand-in, which is built beside QuaraNor only.
-            string winhost = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libwinhost.so");
-            if (!File.Exists(winhost))
-            {
-                File.Copy(Path.Combine(TestEnv.RepoRoot, "001_QuaraNor", "bin", "Debug", "net48", "libwinhost.so"), winhost);
-            }
             TestEnv.NewWorkDir(name);
             string uid = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Settings.SaveUserData(new UserData
