@@ -15,8 +15,8 @@ namespace QuaraNor
         [STAThread]
         static void Main()
         {
-            // A Unix host (Mono) has no drive c:, and MONO_IOMAP maps backslashes, not drive
-            // letters: the log and the temp app folder go to the host's temp folder there.
+            // A Unix host (Mono) has no drive c: and takes backslashes as part of a name: the log
+            // and the temp app folder go to the host's temp folder there.
             string tempRoot = @"c:\temp";
             if (Environment.OSVersion.Platform == PlatformID.Unix)
             {
