@@ -381,6 +381,87 @@ namespace Tests
             Done(form);
         }
 
+        [Fact]
+        public void DirectMail_ToTheAppraiser_MarksThePhotosSent()
+        {
+            NewUser("acc_sent", UserType.garage);
+            var settings = Settings.LoadUserData();
+            using (var server = new MailTests.SmtpTestServer("me@garage.example", "pw"))
+            {
+                foreach (var setting in new Dictionary<string, object> { ["MailMethod"] = MailMethod.Direct, ["MailLang"] = MailLang.Hebrew, ["StaticMail"] = "",
+                    ["MailFrom"] = "me@garage.example", ["MailUserName"] = "me@garage.example", ["MailUserPassword"] = "pw", ["MailSmtpHost"] = "127.0.0.1", ["MailPort"] = server.Port, ["MailSSL"] = false })
+                    settings.usersDict[uid][setting.Key] = setting.Value;
+                Settings.SaveUserData(settings, true);
+                AddAccident("a1", "1111111", "Moshe");
+                DataBase.updateAccidentLocally("a1", new Dictionary<string, object> { ["appraiser"] = "appraiser_1" });
+                DataBase.updateAdjusterLocally("appraiser_1", new Dictionary<string, dynamic> { ["appraiserName"] = "Yoav", ["appraiserMail"] = "yoav@insurer.example", ["isDeleted"] = false });
+                Directory.CreateDirectory(Path.Combine("photos", "a1"));
+                var photos = new[] { "p1.jpg", "p2.jpg" }.Select(n => Path.GetFullPath(Path.Combine("photos", "a1", n))).ToList();
+                foreach (string photo in photos)
+                    using (var bitmap = new System.Drawing.Bitmap(64, 48)) bitmap.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
+
+                var form = OpenDetails("a1");
+                form.SendMail(photos, 0, false, true, false);
+                Assert.Equal(new[] { "yoav@insurer.example" }, server.Recipients);
+                Pump(() => DataBase.GetSentFilesNames("a1", "yoav@insurer.example").Result.Count == 2);
+                Done(form);
+            }
+
+            var again = OpenDetails("a1");
+            var label = (Label)Field(again, "labelPhotosSentCnt");
+            Pump(() => label.Text == "2/2");
+            Assert.Equal(new[] { "p1.jpg", "p2.jpg" }, ((List<string>)Field(again, "sentFilesNames")).OrderBy(n => n));
+            Done(again);
+        }
+
+        [Fact]
+        public void CloudSearch_DownloadsPhotosAndJoinsTheVideoChunks_AndCountsFailedDownloads()
+        {
+            NewUser("acc_cloud", UserType.garage);
+            Directory.CreateDirectory(Path.Combine("photos", "a1"));
+            foreach (string name in new[] { "p1.jpg", "p2.jpg" })
+            {
+                File.WriteAllText(Path.Combine("photos", "a1", name), name);
+                DataBase.AddPhoto2ToUploadFile("a1", name);
+            }
+            Sync();
+            // A video reaches the cloud in chunks named by part number, each carrying the video's name.
+            Process.Start(new ProcessStartInfo("ffmpeg", "-loglevel error -f lavfi -i color=c=blue:s=160x120:d=1 -pix_fmt yuv420p clip.mp4") { UseShellExecute = false }).WaitForExit();
+            byte[] video = File.ReadAllBytes("clip.mp4");
+            var storage = Google.Cloud.Storage.V1.StorageClient.Create();
+            for (int part = 1; part <= 2; part++)
+            {
+                int from = part == 1 ? 0 : video.Length / 2, to = part == 1 ? video.Length / 2 : video.Length;
+                var chunk = storage.UploadObject("your-project-id.appspot.com", $"{uid}/a1/Videos/{part}", null, new MemoryStream(video, from, to - from));
+                chunk.Metadata = new Dictionary<string, string> { ["videoName"] = "clip.mp4", ["isDeletedVideo"] = "false" };
+                storage.UpdateObject(chunk);
+            }
+            Directory.Delete("photos", true);
+
+            var form = new DownloadPicturesForm();
+            form.Show();
+            ((TextBox)Field(form, "textBoxAccidentId")).Text = "a1";
+            var status = (Label)Field(form, "labelStatus");
+            Call(form, "buttonCloudSearch_Click", null, null);
+            Pump(() => ((ListBox)Field(form, "listBoxFiles")).Items.Count == 4);
+            Call(form, "buttonDownload_Click", null, null);
+            Pump(() => status.Text == Messages.IMPORTING_DONE);
+            Assert.Equal("p2.jpg", File.ReadAllText(Path.Combine("photos", "a1", "p2.jpg")));
+            Assert.Equal(video, File.ReadAllBytes(Path.Combine("videos", "a1", "clip.mp4")));
+            var probe = Process.Start(new ProcessStartInfo("ffprobe", "-loglevel error videos/a1/clip.mp4") { UseShellExecute = false });
+            probe.WaitForExit();
+            Assert.Equal(0, probe.ExitCode);
+
+            // The photos' folder can't be made: both photo downloads fail and are counted.
+            Directory.Delete("photos", true);
+            Directory.Delete("videos", true);
+            File.WriteAllText("photos", "");
+            Call(form, "buttonDownload_Click", null, null);
+            Pump(() => status.Text == $"{Messages.FAILED}: 2");
+            Assert.True(File.Exists(Path.Combine("videos", "a1", "clip.mp4")));
+            Done(form);
+        }
+
         // ---- rules ----
 
         [Fact]

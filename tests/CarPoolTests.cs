@@ -167,20 +167,21 @@ namespace Tests
         }
 
         [Fact]
-        public void Handover_CreatedFoundByDateMarkedReturned_AndShownInTheCarsHistory()
+        public void Handover_FromTheCloud_FoundByDateMarkedReturned_AndShownInTheCarsHistory()
         {
-            NewUser("pool_mesira");
+            string uid = NewUser("pool_mesira");
             AddCar("1234567", "Toyota Corolla", DateTime.Today.AddYears(1), DateTime.Today.AddYears(1));
             var car = DataBase.GetReplacementCarFromDisk(DataBase.CarsSorting.None).Single();
-
-            var create = new MesiraForm(null, UiType.garage);
-            create.Show();
-            Find<ComboBox>(create, "comboBoxMesiraCar").SelectedIndex = 0;
-            Find<TextBox>(create, "textBoxMesiraClientName").Text = "Dana Levi";
-            Find<DateTimePicker>(create, "dateTimePickerMesiraDate").Value = new DateTime(2026, 3, 1, 9, 0, 0);
-            Find<TextBox>(create, "textBoxMesiraKmBefore").Text = "45000";
-            Click(create, "buttonMesiraSave_Click");
-            Assert.Equal(DialogResult.OK, create.DialogResult);
+            // A handover made on another device comes down with the sync.
+            Google.Cloud.Firestore.FirestoreDb.Create("your-project-id").Document($"users/{uid}/Mesirot/m1").SetAsync(new Dictionary<string, object>
+            {
+                ["mesiraID"] = "m1", ["carID"] = car.carID, ["plateNumber"] = "1234567", ["carManufacturer"] = "Toyota Corolla", ["customerName"] = "Dana Levi",
+                ["mesiraDate"] = Google.Cloud.Firestore.Timestamp.FromDateTime(new DateTime(2026, 3, 1, 9, 0, 0, DateTimeKind.Utc)), ["kilometersBefore"] = "45000",
+                ["isReturned"] = false, ["isDeleted"] = false, ["lastUpdatedAt"] = Google.Cloud.Firestore.FieldValue.ServerTimestamp
+            }).Wait();
+            // The first sync uploads the new car, the second brings the handover down.
+            Assert.True(DataBase.TriggerSyncAsync().Result);
+            Assert.True(DataBase.TriggerSyncAsync().Result);
 
             var locate = new LocateCarMesiraByDateForm(car);
             locate.Show();

@@ -96,24 +96,6 @@ namespace Tests
             Assert.Equal(0, new FileInfo("to_upload_wip").Length);
         }
 
-        [Theory]
-        [InlineData(nameof(DataBase.GetAccidentsMDFromDiskByTicketNumber), "tk-10")]
-        [InlineData(nameof(DataBase.GetAccidentsMDFromDiskByPalteNumber), "345")]
-        [InlineData(nameof(DataBase.GetAccidentsMDFromDiskByInsAgent), "smith")]
-        [InlineData(nameof(DataBase.GetAccidentsMDFromDiskByInsCompany), "MENO")]
-        [InlineData(nameof(DataBase.GetAccidentsMDFromDiskByCarMF), "mazda")]
-        [InlineData(nameof(DataBase.GetAccidentsMDFromDiskByCustomerName), "levi")]
-        [InlineData(nameof(DataBase.GetAccidentsMDFromDiskByUniqueID), "u-5")]
-        public void Search_FindsByItsField_CaseInsensitiveContains(string search, string value)
-        {
-            NewUser("db_search");
-            DataBase.updateAccidentLocally("acc1", Accident("12-345-67"));
-            DataBase.updateAccidentLocally("acc2", new Dictionary<string, object> { ["plateNumber"] = "99-999-99", ["customerName"] = "Other" });
-
-            var found = (List<AccidentItem>)typeof(DataBase).GetMethod(search).Invoke(null, new object[] { value, false });
-            Assert.Equal("acc1", found.Single().Id);
-        }
-
         [Fact]
         public void DeletedRecords_AreHidden_UnlessShowDeleted()
         {
@@ -167,12 +149,14 @@ namespace Tests
         public void SentAndCopiedFileNames_AreKeptPerAddressAndTarget()
         {
             NewUser("db_sent");
-            DataBase.UpdateFirestoreMailSentMDAsync("acc1", "a@x.com", new List<string> { "1.jpg", "2.jpg" }).Wait();
-            DataBase.UpdateFirestoreMailSentMDAsync("acc1", "a@x.com", new List<string> { "2.jpg", "3.jpg" }).Wait();
+            // SendMail's mailTo: the recipient, ";" and the static mail (empty when none is set).
+            DataBase.UpdateFirestoreMailSentMDAsync("acc1", "a@x.com;", new List<string> { "1.jpg", "2.jpg" }).Wait();
+            DataBase.UpdateFirestoreMailSentMDAsync("acc1", "a@x.com;s@x.com", new List<string> { "2.jpg", "3.jpg" }).Wait();
             DataBase.UpdateFirestoreCopiedFilesMDAsync("acc1", "Temp", new List<string> { "9.jpg" }).Wait();
             DataBase.updateLastSentPhotosAsync("acc1", "appraiser_1", 3).Wait();
 
             Assert.Equal(new[] { "1.jpg", "2.jpg", "3.jpg" }, DataBase.GetSentFilesNames("acc1", "a@x.com").Result);
+            Assert.Equal(new[] { "2.jpg", "3.jpg" }, DataBase.GetSentFilesNames("acc1", "s@x.com").Result);
             Assert.Empty(DataBase.GetSentFilesNames("acc1", "b@x.com").Result);
             Assert.Equal(new[] { "9.jpg" }, DataBase.GetCopiedFilesNames("acc1", "Temp").Result);
             Assert.NotEqual("", DataBase.GetLastSent("acc1", "appraiser_1").Result);

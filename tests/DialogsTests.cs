@@ -212,15 +212,6 @@ namespace Tests
         }
 
         [Fact]
-        public void CheckPassword_AcceptsOnlyAListedPassword()
-        {
-            string[] passwords = { "123456", "112211" };
-            Assert.True(PasswordPrompt.checkPassword("112211", passwords));
-            Assert.False(PasswordPrompt.checkPassword("11221", passwords));
-            Assert.False(PasswordPrompt.checkPassword("", passwords));
-        }
-
-        [Fact]
         public void Crc32_IsTheStandardOne()
         {
             Assert.Equal(0xCBF43926u, Crc32.CalcCrc(Encoding.ASCII.GetBytes("123456789")));
@@ -254,7 +245,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Import_QueuesEachPhoto_UnderTheAccidentOrTheCar_AndCompressesWhenAsked()
+        public void Import_QueuesEachPhoto_UnderTheAccidentOrTheCar_GrowsTheAccidentsCounter_AndCompressesWhenAsked()
         {
             string uid = NewUser("dlg_import");
             string big = Photo("incoming", "big.jpg", 3200, 1600);
@@ -277,6 +268,7 @@ namespace Tests
             {
                 "{\"type\":\"Photo\",\"accident_id\":\"acc1\",\"photoName\":\"big.jpg\",\"updates\":\"\"}",
                 "{\"type\":\"Photo\",\"accident_id\":\"acc1\",\"photoName\":\"small.jpg\",\"updates\":\"\"}",
+                "{\"type\":\"counter\",\"accident_id\":\"acc1\",\"delta\":2}",
                 "{\"type\":\"Photo\",\"accident_id\":\"ReplacementCars/car1\",\"photoName\":\"small.jpg\",\"updates\":\"\"}"
             }, Queue(uid));
         }

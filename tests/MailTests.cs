@@ -250,7 +250,7 @@ namespace Tests
         }
 
         /// <summary>A one-connection SMTP server on 127.0.0.1 that takes AUTH LOGIN/PLAIN for one account.</summary>
-        sealed class SmtpTestServer : IDisposable
+        internal sealed class SmtpTestServer : IDisposable
         {
             readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             readonly Task serving;

@@ -72,6 +72,7 @@ namespace QuaraNor
             string folderId = Path.GetFileName(destDir.TrimEnd('\\', '/'));
             string stamp = DateTime.Now.ToString("yyyyMMdd_HHmmss");
             int nameIndex = 1;
+            int imported = 0;
             for (int i = 0; i < files.Count; i++)
             {
                 string src = files[i];
@@ -111,12 +112,17 @@ namespace QuaraNor
                     if (copyType == CopyType.Import)
                     {
                         DataBase.AddPhoto2ToUploadFile(photoType == PhotoType.ReplacementCar ? "ReplacementCars/" + folderId : folderId, name);
+                        imported++;
                     }
                 }
                 catch (Exception ex)
                 {
                     Logger.Error($"Copying {src} to {dst} failed: {ex.Message}");
                 }
+            }
+            if (imported > 0 && photoType == PhotoType.Accident)
+            {
+                DataBase.IncPhotoCounter2ToUploadFile(folderId, imported);
             }
         }
 

@@ -24,7 +24,6 @@ namespace QuaraNor
         static private string userId = "";
         private static Google.Cloud.Firestore.FirestoreDb dB;
         private static bool IsConnected = false;
-        private static string lastFilureMsg = "";
         static private bool dataBucketInited = false;
         private static Google.Apis.Storage.v1.Data.Bucket bucket;
         static private bool syncInProgress = false;
@@ -33,7 +32,6 @@ namespace QuaraNor
         private static readonly object filesLock = new object();
 
         private const string PROJECT_ID = "your-project-id";
-        private const string BUCKET_NAME = "your-project-id.appspot.com";
         private const string INTERNET_CHECK_HOST = "internet_check_host";
         private const string LAST_DOWNLOAD_KEY = "lastDownloadAt";
         private const string CARS_CLOUD_DIR = "ReplacementCars/";
@@ -323,7 +321,6 @@ namespace QuaraNor
                 UpdateLabel(label, Messages.CHECKING_INTERNET_CONNECTION);
                 if (!IsConnectedToInternet())
                 {
-                    lastFilureMsg = "No Internet Connection";
                     hideProgress(label, pB);
                     return false;
                 }
@@ -429,7 +426,6 @@ namespace QuaraNor
                         {
                             if (!IsConnectedToInternet())
                             {
-                                lastFilureMsg = "No Internet Connection";
                                 hideProgress(label, pB);
                                 return false;
                             }
@@ -589,7 +585,10 @@ namespace QuaraNor
         }
         public static async Task UpdateFirestoreMailSentMDAsync(string accidentId, string mailTo, List<string> fileNames)
         {
-            await AddFileNamesAsync($"SentMails/{mailTo}", accidentId, fileNames);
+            foreach (string address in mailTo.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                await AddFileNamesAsync($"SentMails/{address}", accidentId, fileNames);
+            }
         }
         public static async Task<List<string>> GetSentFilesNames(string accidentId, string email)
         {

@@ -62,31 +62,41 @@ namespace QuaraNor
             string accidentId = textBoxAccidentId.Text.Trim();
             buttonDownload.Enabled = false;
             buttonCloudSearch.Enabled = false;
-            progressBar1.Maximum = foundFiles.Count;
+            // Cloud names are "<user>/<accident>/<photo>", ".../Docs/<doc>", ".../Videos/<part number>";
+            // a video's chunks carry its name in the "videoName" metadata.
+            bool IsVideo(Google.Apis.Storage.v1.Data.Object file) => file.Name.ToLower().Contains("/" + Paths.VIDEOS_DIR_NAME + "/");
+            var files = foundFiles.Where(f => !IsVideo(f)).ToList();
+            var videos = new Dictionary<string, Dictionary<int, Google.Apis.Storage.v1.Data.Object>>();
+            foreach (var chunk in foundFiles.Where(IsVideo))
+            {
+                try
+                {
+                    if (!chunk.Metadata["isDeletedVideo"].ToLower().Equals("false")) continue;
+                    string videoName = chunk.Metadata["videoName"];
+                    if (!videos.ContainsKey(videoName)) videos[videoName] = new Dictionary<int, Google.Apis.Storage.v1.Data.Object>();
+                    videos[videoName][Int32.Parse(Path.GetFileName(chunk.Name))] = chunk;
+                }
+                catch (Exception ex)
+                {
+                    Logger.Debug($"Fetching {chunk.Name} Failed on {ex.Message}");
+                }
+            }
+            progressBar1.Maximum = files.Count + videos.Count;
             progressBar1.Value = 0;
             int failed = 0;
             labelStatus.Text = Messages.PULLING_IMAGES;
-            foreach (var file in foundFiles)
+            foreach (var file in files)
             {
-                // Cloud names are "<user>/<accident>/<photo>", ".../Docs/<doc>", ".../Videos/<video>".
-                string name = file.Name.ToLower();
-                bool isDoc = name.Contains("/" + Paths.DOCS_DIR_NAME + "/");
-                bool isVideo = name.Contains("/" + Paths.VIDEOS_DIR_NAME + "/");
-                string dir = Path.Combine(isDoc ? Paths.DOCS_DIR_NAME : isVideo ? Paths.VIDEOS_DIR_NAME : Paths.PHOTOS_DIR_NAME, accidentId);
-                bool ok = await Task.Run(() =>
-                {
-                    try
-                    {
-                        Directory.CreateDirectory(dir);
-                        DataBase.DownloadFile(file.Name, dir, true, pullFromDocs: isDoc, pullFromVideos: isVideo);
-                        return true;
-                    }
-                    catch (Exception ex)
-                    {
-                        Logger.Error($"Downloading {file.Name} failed: {ex.Message}");
-                        return false;
-                    }
-                });
+                bool isDoc = file.Name.ToLower().Contains("/" + Paths.DOCS_DIR_NAME + "/");
+                string dir = Path.Combine(isDoc ? Paths.DOCS_DIR_NAME : Paths.PHOTOS_DIR_NAME, accidentId);
+                bool ok = await Task.Run(() => DataBase.DownloadFile(file.Name, dir, true, pullFromDocs: isDoc));
+                failed += ok ? 0 : 1;
+                progressBar1.Value++;
+            }
+            string videosDir = Path.Combine(Paths.VIDEOS_DIR_NAME, accidentId);
+            foreach (var video in videos)
+            {
+                bool ok = await Task.Run(() => DataBase.DownloadVideo(video.Key, video.Value, videosDir));
                 failed += ok ? 0 : 1;
                 progressBar1.Value++;
             }

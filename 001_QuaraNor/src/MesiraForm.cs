@@ -10,7 +10,7 @@ namespace QuaraNor
     /// <summary>
     /// Shows and edits one handover (mesira) of a replacement car: the car, the client, handover
     /// and return dates, km before and after, returned and cancelled. Save writes the record to
-    /// the local mesirot_md and the upload queue. A null item opens a new handover.
+    /// the local mesirot_md and the upload queue.
     /// </summary>
     public partial class MesiraForm : Form
     {
@@ -53,20 +53,12 @@ namespace QuaraNor
             // The cars still in the pool, plus the handover's own car if it has left the pool
             // since, so an old handover still shows its car.
             cars = DataBase.GetReplacementCarFromDisk(DataBase.CarsSorting.None)
-                .Where(c => !c.isOutdated.ToLower().Equals("true") || (mesira != null && c.carID == mesira.carID)).ToList();
-            if (mesira != null && mesira.carID != "" && !cars.Any(c => c.carID == mesira.carID))
+                .Where(c => !c.isOutdated.ToLower().Equals("true") || c.carID == mesira.carID).ToList();
+            if (mesira.carID != "" && !cars.Any(c => c.carID == mesira.carID))
             {
                 cars.Add(new CarItem { carID = mesira.carID, plateNumber = mesira.PlateNumber, carManufacturer = mesira.CarManufacturer });
             }
             comboBoxMesiraCar.Items.AddRange(cars.Select(c => (object)$"{c.plateNumber} {c.carManufacturer}").ToArray());
-
-            if (mesira == null)
-            {
-                dateTimePickerMesiraDate.Value = DateTime.Now;
-                dateTimePickerMesiraReturnDate.Checked = false;
-                buttonMesiraDocs.Enabled = false;
-                return;
-            }
 
             labelTitleMesira.Text += " " + mesira.PlateNumber;
             comboBoxMesiraCar.SelectedIndex = cars.FindIndex(c => c.carID == mesira.carID);
@@ -125,17 +117,7 @@ namespace QuaraNor
             string now = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fff");
 
             var updates = new Dictionary<string, object>();
-            string mesiraId = mesira?.id;
-            if (mesira == null)
-            {
-                // New ids follow the cars' pattern: the plate plus milliseconds since the Unix epoch.
-                var milisecTimestamp = (long)DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds;
-                mesiraId = $"mesira_{car.plateNumber}_{milisecTimestamp}";
-                updates["createdAt"] = now;
-                updates["createdBy"] = DataBase.GetUserID();
-                updates["isDeleted"] = false;
-                mesira = new MesiraItem { id = mesiraId, AccidentID = "", createdDate = now, CreatedBy = DataBase.GetUserID(), IsDeleted = "False", HeskemMesiraExists = "False" };
-            }
+            string mesiraId = mesira.id;
 
             mesira.carID = car.carID;
             mesira.PlateNumber = car.plateNumber;

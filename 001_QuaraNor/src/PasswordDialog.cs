@@ -37,6 +37,9 @@ namespace QuaraNor
                 return;
             }
             MessageBox.Show(Messages.INCORRECT_PASSWORD_TEXT, Messages.INCORRECT_PASSWORD_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            // Mono keeps the closed message box among this dialog's owned forms, and the dialog's
+            // finalizer would then lay out its already finalized controls to let go of it.
+            foreach (Form owned in OwnedForms) owned.Owner = null;
             textBoxPassword.Clear();
             textBoxPassword.Focus();
         }
