@@ -134,6 +134,9 @@ namespace Tests
             var syncing = typeof(DataBase).GetField("syncInProgress", BindingFlags.Static | BindingFlags.NonPublic);
             Pump(() => (details == null || !new[] { "photosPullingInProgress", "docsPullingInProgress", "videosPullingInProgress" }.Any(f => (bool)Field(details, f)))
                 && !(bool)syncing.GetValue(null));
+            // The details form leaves its tray icon to the mail sent in the background; the test lets it go while the
+            // display is open, not in the finalizer at the test domain's unload, which can no longer close a balloon.
+            (details == null ? null : (NotifyIcon)Field(details, "notifyIcon"))?.Dispose();
             form.Dispose();
         }
 
