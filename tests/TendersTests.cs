@@ -357,6 +357,7 @@ namespace Tests
                     form.Close();
                 };
                 timer.Start();
+                SynchronizationContext.SetSynchronizationContext(new FormContext(form));
                 Application.Run(form);
                 timer.Dispose();
             });
@@ -368,6 +369,24 @@ namespace Tests
                 ExceptionDispatchInfo.Capture(error).Throw();
             }
             return messages;
+        }
+
+        /// <summary>
+        /// Sends the continuations of the script and of the form's own async handlers back to the form's thread, as in the
+        /// program. Mono's WinForms context serves only the thread that made the first control, here the test's, so
+        /// without this they ran on pool threads beside the form's and broke its drawing (a double free in libgdiplus).
+        /// </summary>
+        private sealed class FormContext : SynchronizationContext
+        {
+            private readonly Form form;
+
+            public FormContext(Form form) => this.form = form;
+
+            public override void Post(SendOrPostCallback callback, object state)
+            {
+                try { form.BeginInvoke(callback, state); }
+                catch (InvalidOperationException) { base.Post(callback, state); } // the form is closed
+            }
         }
 
         private static void CopyDir(string from, string to)
