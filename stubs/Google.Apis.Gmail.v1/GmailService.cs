@@ -91,15 +91,6 @@ namespace Google.Apis.Gmail.v1
 
     internal static class Outbox
     {
-        internal static string Folder()
-        {
-            string dir = Environment.GetEnvironmentVariable("STUB_OUTBOX_DIR");
-            if (string.IsNullOrEmpty(dir))
-                dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "CloudStub", "outbox");
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         internal static Data.Message Write(string serviceName, Data.Message message, string userId)
         {
             if (string.IsNullOrEmpty(userId))
@@ -127,7 +118,7 @@ namespace Google.Apis.Gmail.v1
 
             string id = Guid.NewGuid().ToString("N").Substring(0, 16);
             string name = "gmail_" + DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss.fff'Z'") + "_" + id + ".eml";
-            File.WriteAllBytes(Path.Combine(Folder(), name), mime);
+            File.WriteAllBytes(Path.Combine(CloudStub.Internal.OutboxFolder.Get(), name), mime);
             return new Data.Message { Id = id };
         }
 

@@ -90,7 +90,7 @@ namespace Microsoft.Office.Interop.Outlook
         public void Display(object Modal)
         {
             string id = Guid.NewGuid().ToString("N").Substring(0, 12);
-            string dir = Path.Combine(OutboxFolder(), "outlook_" + DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss.fff'Z'") + "_" + id);
+            string dir = Path.Combine(CloudStub.Internal.OutboxFolder.Get(), "outlook_" + DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss.fff'Z'") + "_" + id);
             Directory.CreateDirectory(dir);
 
             var text = new StringBuilder();
@@ -114,15 +114,6 @@ namespace Microsoft.Office.Interop.Outlook
             }
             text.Append('\n').Append(Body ?? "");
             File.WriteAllText(Path.Combine(dir, "mail.txt"), text.ToString(), new UTF8Encoding(false));
-        }
-
-        private static string OutboxFolder()
-        {
-            string dir = Environment.GetEnvironmentVariable("STUB_OUTBOX_DIR");
-            if (string.IsNullOrEmpty(dir))
-                dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "CloudStub", "outbox");
-            Directory.CreateDirectory(dir);
-            return dir;
         }
     }
 }
