@@ -136,7 +136,7 @@ namespace Tests
                 && !(bool)syncing.GetValue(null));
             // The details form leaves its tray icon to the mail sent in the background; the test lets it go while the
             // display is open, not in the finalizer at the test domain's unload, which can no longer close a balloon.
-            (details == null ? null : (NotifyIcon)Field(details, "notifyIcon"))?.Dispose();
+            if (details != null) ((NotifyIcon)Field(details, "notifyIcon")).Dispose();
             form.Dispose();
         }
 
