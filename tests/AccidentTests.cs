@@ -110,6 +110,22 @@ namespace Tests
         private static void Sync() => Pump(() => DataBase.TriggerSyncAsync().Result
             && new[] { "to_upload", "to_upload_wip" }.All(f => new FileInfo(Path.Combine(DataBase.GetUserID(), f)).Length == 0));
 
+        /// <summary>Puts a one-second clip.mp4 of the accident in the cloud as two chunks named by part number, each carrying the video's name.</summary>
+        private byte[] CloudVideo(string accidentId)
+        {
+            Process.Start(new ProcessStartInfo("ffmpeg", "-loglevel error -f lavfi -i color=c=blue:s=160x120:d=1 -pix_fmt yuv420p clip.mp4") { UseShellExecute = false }).WaitForExit();
+            byte[] video = File.ReadAllBytes("clip.mp4");
+            var storage = Google.Cloud.Storage.V1.StorageClient.Create();
+            for (int part = 1; part <= 2; part++)
+            {
+                int from = part == 1 ? 0 : video.Length / 2, to = part == 1 ? video.Length / 2 : video.Length;
+                var chunk = storage.UploadObject("your-project-id.appspot.com", $"{uid}/{accidentId}/Videos/{part}", null, new MemoryStream(video, from, to - from));
+                chunk.Metadata = new Dictionary<string, string> { ["videoName"] = "clip.mp4", ["isDeletedVideo"] = "false" };
+                storage.UpdateObject(chunk);
+            }
+            return video;
+        }
+
         private static LocateAccidentForm SearchForm(UiType uiType)
         {
             var form = new LocateAccidentForm(General.Operation.Search, null, uiType);
@@ -195,9 +211,7 @@ namespace Tests
         {
             NewUser("acc_open", UserType.garage);
             AddAccident("a1", "1111111", "Moshe");
-            Directory.CreateDirectory(Path.Combine("videos", "a1"));
-            Process.Start(new ProcessStartInfo("ffmpeg", "-loglevel error -f lavfi -i color=c=blue:s=160x120:d=1 -pix_fmt yuv420p videos/a1/clip.mp4")
-            { UseShellExecute = false }).WaitForExit();
+            byte[] video = CloudVideo("a1");
 
             var accident = DataBase.GetAccidentsMDFromDisk(null, null, UiType.garage, "all", null, false).Single();
             var form = new AccidentsDetailsForm(accident.GetAccidentDict(), UiType.garage);
@@ -207,6 +221,7 @@ namespace Tests
             Assert.Equal("1111111", ((TextBox)Field(form, "textBoxPlateNum")).Text);
             Assert.Equal("Moshe", ((TextBox)Field(form, "textBoxCustomerName")).Text);
             Assert.EndsWith("clip.mp4", ((List<string>)Field(form, "fileNames")).Single());
+            Assert.Equal(video, File.ReadAllBytes(Directory.GetFiles(Path.Combine("videos", "a1")).Single()));
             Done(form);
         }
 
@@ -422,23 +437,14 @@ namespace Tests
         {
             NewUser("acc_cloud", UserType.garage);
             Directory.CreateDirectory(Path.Combine("photos", "a1"));
-            foreach (string name in new[] { "p1.jpg", "p2.jpg" })
+            foreach (string name in new[] { "p1.jpg", "p2.jpg", "p3.jpg" })
             {
                 File.WriteAllText(Path.Combine("photos", "a1", name), name);
                 DataBase.AddPhoto2ToUploadFile("a1", name);
             }
+            DataBase.MarkPhotoAsDeleted("a1", "p3.jpg");
             Sync();
-            // A video reaches the cloud in chunks named by part number, each carrying the video's name.
-            Process.Start(new ProcessStartInfo("ffmpeg", "-loglevel error -f lavfi -i color=c=blue:s=160x120:d=1 -pix_fmt yuv420p clip.mp4") { UseShellExecute = false }).WaitForExit();
-            byte[] video = File.ReadAllBytes("clip.mp4");
-            var storage = Google.Cloud.Storage.V1.StorageClient.Create();
-            for (int part = 1; part <= 2; part++)
-            {
-                int from = part == 1 ? 0 : video.Length / 2, to = part == 1 ? video.Length / 2 : video.Length;
-                var chunk = storage.UploadObject("your-project-id.appspot.com", $"{uid}/a1/Videos/{part}", null, new MemoryStream(video, from, to - from));
-                chunk.Metadata = new Dictionary<string, string> { ["videoName"] = "clip.mp4", ["isDeletedVideo"] = "false" };
-                storage.UpdateObject(chunk);
-            }
+            byte[] video = CloudVideo("a1");
             Directory.Delete("photos", true);
 
             var form = new DownloadPicturesForm();
@@ -446,14 +452,19 @@ namespace Tests
             ((TextBox)Field(form, "textBoxAccidentId")).Text = "a1";
             var status = (Label)Field(form, "labelStatus");
             Call(form, "buttonCloudSearch_Click", null, null);
-            Pump(() => ((ListBox)Field(form, "listBoxFiles")).Items.Count == 4);
+            Pump(() => ((ListBox)Field(form, "listBoxFiles")).Items.Count == 5);
             Call(form, "buttonDownload_Click", null, null);
             Pump(() => status.Text == Messages.IMPORTING_DONE);
             Assert.Equal("p2.jpg", File.ReadAllText(Path.Combine("photos", "a1", "p2.jpg")));
+            Assert.False(File.Exists(Path.Combine("photos", "a1", "p3.jpg")));
             Assert.Equal(video, File.ReadAllBytes(Path.Combine("videos", "a1", "clip.mp4")));
             var probe = Process.Start(new ProcessStartInfo("ffprobe", "-loglevel error videos/a1/clip.mp4") { UseShellExecute = false });
             probe.WaitForExit();
             Assert.Equal(0, probe.ExitCode);
+
+            // A second download finds every file in place.
+            Call(form, "buttonDownload_Click", null, null);
+            Pump(() => status.Text == Messages.IMPORTING_DONE);
 
             // The photos' folder can't be made: both photo downloads fail and are counted.
             Directory.Delete("photos", true);

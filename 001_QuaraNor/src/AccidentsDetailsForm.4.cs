@@ -958,7 +958,7 @@ namespace QuaraNor
             // Only the image pull is awaited. Docs and videos start after it and are not awaited.
             await PullNewImages(50);
             PullNewDocs(false);
-            PullNewVideos(false);
+            _ = Task.Run(() => PullVideosAsync(false));
         }
     }
 }

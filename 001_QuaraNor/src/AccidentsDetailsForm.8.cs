@@ -15,7 +15,7 @@ namespace QuaraNor
 
         /// <summary>
         /// Downloads this accident's video chunks, groups them by their "videoName" metadata and
-        /// rebuilds each video under Videos\&lt;accidentId&gt;. Thumbnails are reloaded only if
+        /// rebuilds each video under videos\&lt;accidentId&gt;. Thumbnails are reloaded only if
         /// some download reports a change. videosPullingInProgress stays set for the whole run.
         /// </summary>
         private async Task PullVideosAsync(bool triggerSync = false)
@@ -121,7 +121,7 @@ namespace QuaraNor
                     }));
                     // Once any download returns true, videoUpdated stays true for the rest of the
                     // loop.
-                    videoUpdated = DataBase.DownloadVideo(vid.Key, vid.Value, @"Videos\" + accidentId)
+                    videoUpdated = DataBase.DownloadVideo(vid.Key, vid.Value, @"videos\" + accidentId)
                     ? true : videoUpdated;
                     filesCnt--;
                 });

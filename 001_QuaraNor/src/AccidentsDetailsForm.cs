@@ -329,7 +329,7 @@ namespace QuaraNor
             // themselves.
             await PullNewImages();
             PullNewDocs();
-            PullNewVideos();
+            _ = Task.Run(() => PullVideosAsync());
             //Check Tender
             _ = Task.Run(async () =>
             {
@@ -403,7 +403,7 @@ namespace QuaraNor
                 foreach (var file in files)
                 {
                     // Names are lowercased first, so any object whose name contains "docs" or
-                    // "videos" anywhere is left to PullNewDocs and PullNewVideos.
+                    // "videos" anywhere is left to PullNewDocs and PullVideosAsync.
                     if (file.Name.ToLower().Contains("docs"))
                     {
                         photosCnt--;

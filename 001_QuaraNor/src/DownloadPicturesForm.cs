@@ -65,7 +65,13 @@ namespace QuaraNor
             // Cloud names are "<user>/<accident>/<photo>", ".../Docs/<doc>", ".../Videos/<part number>";
             // a video's chunks carry its name in the "videoName" metadata.
             bool IsVideo(Google.Apis.Storage.v1.Data.Object file) => file.Name.ToLower().Contains("/" + Paths.VIDEOS_DIR_NAME + "/");
-            var files = foundFiles.Where(f => !IsVideo(f)).ToList();
+            bool IsDoc(Google.Apis.Storage.v1.Data.Object file) => file.Name.ToLower().Contains("/" + Paths.DOCS_DIR_NAME + "/");
+            // Photos and docs the cloud marks deleted are skipped, as deleted video chunks are.
+            bool IsDeleted(Google.Apis.Storage.v1.Data.Object file) => file.Metadata != null
+                && file.Metadata.TryGetValue(IsDoc(file) ? "isDeletedDoc" : "isDeletedPhoto", out string deleted) && deleted.ToLower().Equals("true");
+            // A download that returns false failed unless the file is already in place (the same size as in the cloud).
+            bool InPlace(string path, long size) => File.Exists(path) && new FileInfo(path).Length == size;
+            var files = foundFiles.Where(f => !IsVideo(f) && !IsDeleted(f)).ToList();
             var videos = new Dictionary<string, Dictionary<int, Google.Apis.Storage.v1.Data.Object>>();
             foreach (var chunk in foundFiles.Where(IsVideo))
             {
@@ -87,17 +93,17 @@ namespace QuaraNor
             labelStatus.Text = Messages.PULLING_IMAGES;
             foreach (var file in files)
             {
-                bool isDoc = file.Name.ToLower().Contains("/" + Paths.DOCS_DIR_NAME + "/");
+                bool isDoc = IsDoc(file);
                 string dir = Path.Combine(isDoc ? Paths.DOCS_DIR_NAME : Paths.PHOTOS_DIR_NAME, accidentId);
                 bool ok = await Task.Run(() => DataBase.DownloadFile(file.Name, dir, true, pullFromDocs: isDoc));
-                failed += ok ? 0 : 1;
+                failed += ok || InPlace(Path.Combine(dir, Path.GetFileName(file.Name)), (long)(file.Size ?? 0)) ? 0 : 1;
                 progressBar1.Value++;
             }
             string videosDir = Path.Combine(Paths.VIDEOS_DIR_NAME, accidentId);
             foreach (var video in videos)
             {
                 bool ok = await Task.Run(() => DataBase.DownloadVideo(video.Key, video.Value, videosDir));
-                failed += ok ? 0 : 1;
+                failed += ok || InPlace(Path.Combine(videosDir, video.Key), video.Value.Values.Sum(c => (long)(c.Size ?? 0))) ? 0 : 1;
                 progressBar1.Value++;
             }
 
