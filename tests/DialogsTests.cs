@@ -169,7 +169,8 @@ namespace Tests
         public void PasswordDialog_RefusesAWrongPasswordWithItsMessage_ThenAcceptsAListedOne()
         {
             TestEnv.NewWorkDir("dlg_password");
-            using (var dialog = new PasswordDialog(true, new[] { "123456", "112211" }))
+            // The deletion passwords as the accident search lists them: only their hashes are in the program.
+            using (var dialog = new PasswordDialog(true, new[] { "tMS+8a1udstvvlGq7XpwH9XvTB9UvxlEVhbyHRfOuCE=", "yLWi26hxYCh0lMAkCGVLQStVql1z5OXBG2uafjYmy18=" }))
             {
                 string refusal = null;
                 int step = 0;

@@ -221,8 +221,8 @@ namespace QuaraNor
             string inputPassword = PasswordPrompt.ShowDialog(Messages.TYPE_A_PASSWORD_TEXT, Messages.TYPE_A_PASSWORD_CAPTION);
 
 
-            const string password1 = "<DELETE_PASSWORD_1>";
-            const string password2 = "<DELETE_PASSWORD_2>";
+            const string password1 = "BrFTaAcfJYvuTI1EcoGxZ0OtrJt0V+UY7K+z8x8OyY4=";
+            const string password2 = "LAWlH16fvmU4hTfl7b0l48RUf/JQ7ex/J3i5g6ziCI4=";
             string[] passwords = { password1, password2 };
             // Either of the two passwords is accepted.
             if (PasswordPrompt.checkPassword(inputPassword, passwords) == false)

@@ -520,7 +520,7 @@ namespace QuaraNor
 
         private void buttonCloudSearch_Click(object sender, EventArgs e)
         {
-            string[] authorized = { "<ADMIN_PASSWORD>" };
+            string[] authorized = { "NPeCtyykfJWSctEt9H9o3GZIsaMx0E3YAqfhY1M7xfU=" };
             var passwordDialog = new PasswordDialog(!debugMode, authorized);
 
             passwordDialog.ShowDialog();
@@ -564,7 +564,7 @@ namespace QuaraNor
 
         private void buttonSettings_Click(object sender, EventArgs e)
         {
-            string[] authorized = { "<ADMIN_PASSWORD>" };
+            string[] authorized = { "NPeCtyykfJWSctEt9H9o3GZIsaMx0E3YAqfhY1M7xfU=" };
             var passwordDialog = new PasswordDialog(!debugMode, authorized);
 
             passwordDialog.ShowDialog();

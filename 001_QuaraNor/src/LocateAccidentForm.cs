@@ -1621,7 +1621,7 @@ namespace QuaraNor
             if (!askResult)
                 return;
 
-            var PD = new PasswordDialog(true, new string[] { "123456", "112211" });
+            var PD = new PasswordDialog(true, new string[] { "tMS+8a1udstvvlGq7XpwH9XvTB9UvxlEVhbyHRfOuCE=", "yLWi26hxYCh0lMAkCGVLQStVql1z5OXBG2uafjYmy18=" });
             PD.ShowDialog();
             if (PD.DialogResult != System.Windows.Forms.DialogResult.OK)
             {
@@ -1823,7 +1823,7 @@ namespace QuaraNor
                 bool canChangeDefaultSnif = (currentSettings.defaultSnif=="");
                 if (!canChangeDefaultSnif)
                 {
-                    var PD = new PasswordDialog(true, new string[] { "112200" });
+                    var PD = new PasswordDialog(true, new string[] { "9NGad2V4zOpEAlbhRan57gFAoIX73ZTE+JXtYXBJ4jM=" });
                     PD.ShowDialog();
                     canChangeDefaultSnif = (PD.DialogResult == System.Windows.Forms.DialogResult.OK);
                 }

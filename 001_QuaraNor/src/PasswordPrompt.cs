@@ -1,12 +1,16 @@
+using System;
 using System.Drawing;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 
 namespace QuaraNor
 {
     /// <summary>
     /// A password box built on the fly: ShowDialog returns what was typed, or "" when the prompt
-    /// is closed without OK. checkPassword tells whether that text is one of the passwords.
+    /// is closed without OK. checkPassword tells whether that text is one of the passwords, which the
+    /// callers list only as their PBKDF2 hashes (Base64), so that no password can be read from the program.
     /// </summary>
     public static class PasswordPrompt
     {
@@ -40,7 +44,10 @@ namespace QuaraNor
 
         public static bool checkPassword(string input, string[] passwords)
         {
-            return passwords.Contains(input);
+            using (var pbkdf2 = new Rfc2898DeriveBytes(input, Encoding.UTF8.GetBytes("QuaraNor.PasswordPrompt"), 100000, HashAlgorithmName.SHA256))
+            {
+                return passwords.Contains(Convert.ToBase64String(pbkdf2.GetBytes(32)));
+            }
         }
     }
 }

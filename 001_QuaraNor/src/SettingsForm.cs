@@ -633,7 +633,7 @@ namespace QuaraNor {
             if (firstChangeDone && !nowChanging) {
                 try {
                     // first, check password for entering this setting again after login
-                    PasswordDialog passwordDialog = new PasswordDialog(true, new string[] { "112200" });
+                    PasswordDialog passwordDialog = new PasswordDialog(true, new string[] { "9NGad2V4zOpEAlbhRan57gFAoIX73ZTE+JXtYXBJ4jM=" });
                     passwordDialog.ShowDialog();
                     if (passwordDialog.DialogResult == DialogResult.OK) {
                         currentSettings.defaultSnif = (comboBoxSnifim.SelectedItem as string);
