@@ -476,6 +476,39 @@ namespace Tests
             Done(form);
         }
 
+        [Fact]
+        public void OpenAccident_PullsANewDocumentListedBeforeAnUnchangedOne_AndCountsIt()
+        {
+            NewUser("acc_docs", UserType.garage);
+            AddAccident("a1", "1111111", "Moshe");
+            var storage = Google.Cloud.Storage.V1.StorageClient.Create();
+            foreach (string name in new[] { "d1.pdf", "d2.pdf" })
+            {
+                var doc = storage.UploadObject("your-project-id.appspot.com", $"{uid}/a1/Docs/{name}", null, new MemoryStream(System.Text.Encoding.UTF8.GetBytes(name)));
+                doc.Metadata = new Dictionary<string, string> { ["isDeletedDoc"] = "false" };
+                storage.UpdateObject(doc);
+            }
+            // d2, listed last, is already in place: the new d1 listed before it still counts.
+            Directory.CreateDirectory(Path.Combine("docs", "a1"));
+            File.WriteAllText(Path.Combine("docs", "a1", "d2.pdf"), "d2.pdf");
+            var form = OpenDetails("a1");
+            var button = (Button)Field(form, "buttonShowFiles");
+            Pump(() => button.Text == TextKeys.Documents + " (2)");
+            Done(form);
+        }
+
+        [Fact]
+        public void OpenAccident_WithTheCloudUnreachable_EndsItsPulls()
+        {
+            NewUser("acc_offline", UserType.garage);
+            AddAccident("a1", "1111111", "Moshe");
+            // The storage root lies under a file: listing the buckets fails as it does without a network.
+            File.WriteAllText("nocloud", "");
+            Environment.SetEnvironmentVariable("STORAGE_STUB_DIR", Path.GetFullPath(Path.Combine("nocloud", "storage")));
+            // Done waits for the photo, document and video pulls to end.
+            Done(OpenDetails("a1"));
+        }
+
         // ---- rules ----
 
         [Fact]

@@ -42,7 +42,7 @@ namespace QuaraNor
             try
             {
                 Logger.Debug("Sync Task triggered - " + senderNotes);
-                DataBase.TriggerSyncAsync(null, null, false);
+                await DataBase.TriggerSyncAsync(null, null, false);
             }
             finally
             {

@@ -28,122 +28,132 @@ namespace QuaraNor
             }
 
             videosPullingInProgress = true;
-            bool videoUpdated = false;
-
-            // Sync with cloud first
-            if (triggerSync)
+            try
             {
-                // Awaited, so the chunk listing below runs only after the sync has finished.
-                await DataBase.TriggerSyncAsync(labelCheckingNewImgaes, progressBar1, false);
-            }
-            updateStatusLabel(Messages.CHECKING_NEW_DOCS);
-            // BeginInvoke queues the change on the control's thread and returns without waiting.
-            progressBar1.BeginInvoke(new Action(() =>
-            {
-                progressBar1.Visible = true;
-                progressBar1.Style = ProgressBarStyle.Blocks;
-                progressBar1.Value = 0;
-            }));
+                bool videoUpdated = false;
 
-            DataBase.Connect();
-            DataBase.InitDataBucket("your-project-id", "your-project-id.appspot.com");
-            // Each object under "<accidentId>/Videos" is one chunk of some video.
-            List<Google.Apis.Storage.v1.Data.Object> imgs = DataBase.GetListCouldFiles($"{this.accidentId}/Videos", null);
-            List<Google.Apis.Storage.v1.Data.Object> files = imgs;
-
-            Logger.Debug("Fetching video chuncks");
-            // Video name -> (part number -> chunk object).
-            Dictionary<string, Dictionary<int, Google.Apis.Storage.v1.Data.Object>> videos = new Dictionary<string, Dictionary<int, Google.Apis.Storage.v1.Data.Object>>();
-            foreach (var file in files)
-            {
-                try
+                // Sync with cloud first
+                if (triggerSync)
                 {
-                    // Organize chunck by video name (with metadat)
-                    videos.TryGetValue(file.Metadata["videoName"], out var video);
-                    // A video's inner map is created only the first time its name is seen, and
-                    // only if isDeletedVideo reads "false" in any letter case. A deleted video
-                    // gets no entry, so the assignment below throws and the catch skips that
-                    // chunk. Missing metadata keys are skipped the same way.
-                    if (video == null)
+                    // Awaited, so the chunk listing below runs only after the sync has finished.
+                    await DataBase.TriggerSyncAsync(labelCheckingNewImgaes, progressBar1, false);
+                }
+                updateStatusLabel(Messages.CHECKING_NEW_DOCS);
+                // BeginInvoke queues the change on the control's thread and returns without waiting.
+                progressBar1.BeginInvoke(new Action(() =>
+                {
+                    progressBar1.Visible = true;
+                    progressBar1.Style = ProgressBarStyle.Blocks;
+                    progressBar1.Value = 0;
+                }));
+
+                DataBase.Connect();
+                DataBase.InitDataBucket("your-project-id", "your-project-id.appspot.com");
+                // Each object under "<accidentId>/Videos" is one chunk of some video.
+                List<Google.Apis.Storage.v1.Data.Object> imgs = DataBase.GetListCouldFiles($"{this.accidentId}/Videos", null);
+                List<Google.Apis.Storage.v1.Data.Object> files = imgs;
+
+                Logger.Debug("Fetching video chuncks");
+                // Video name -> (part number -> chunk object).
+                Dictionary<string, Dictionary<int, Google.Apis.Storage.v1.Data.Object>> videos = new Dictionary<string, Dictionary<int, Google.Apis.Storage.v1.Data.Object>>();
+                foreach (var file in files)
+                {
+                    try
                     {
-                        Logger.Debug("Working on " + file.Metadata["videoName"]);
-                        if (file.Metadata["isDeletedVideo"].ToString().ToLower().Equals("false"))
+                        // Organize chunck by video name (with metadat)
+                        videos.TryGetValue(file.Metadata["videoName"], out var video);
+                        // A video's inner map is created only the first time its name is seen, and
+                        // only if isDeletedVideo reads "false" in any letter case. A deleted video
+                        // gets no entry, so the assignment below throws and the catch skips that
+                        // chunk. Missing metadata keys are skipped the same way.
+                        if (video == null)
                         {
-                            videos[file.Metadata["videoName"]] = new Dictionary<int, Google.Apis.Storage.v1.Data.Object>();
+                            Logger.Debug("Working on " + file.Metadata["videoName"]);
+                            if (file.Metadata["isDeletedVideo"].ToString().ToLower().Equals("false"))
+                            {
+                                videos[file.Metadata["videoName"]] = new Dictionary<int, Google.Apis.Storage.v1.Data.Object>();
+                            }
+                            else
+                            {
+                                Logger.Debug($"Skipping deleted chunck of video: {file.Metadata["videoName"]}");
+                            }
                         }
-                        else
-                        {
-                            Logger.Debug($"Skipping deleted chunck of video: {file.Metadata["videoName"]}");
-                        }
+
+                        // Put the chuncks inside the right place acording to their part number
+                        int partNum = Int32.Parse(Path.GetFileName(file.Name));
+                        // The part number is the last segment of the object name, e.g. "A1/Videos/3"
+                        // -> 3. A non-numeric name throws and is skipped, and a repeated part number
+                        // overwrites the earlier chunk.
+                        videos[file.Metadata["videoName"]][partNum] = file;
                     }
-
-                    // Put the chuncks inside the right place acording to their part number
-                    int partNum = Int32.Parse(Path.GetFileName(file.Name));
-                    // The part number is the last segment of the object name, e.g. "A1/Videos/3"
-                    // -> 3. A non-numeric name throws and is skipped, and a repeated part number
-                    // overwrites the earlier chunk.
-                    videos[file.Metadata["videoName"]][partNum] = file;
-                }
-                catch (Exception ex)
-                {
-                    Logger.Debug($"Fetching {file.Name} Failed on {ex.Message}");
-                }
-            }
-
-            // Counts videos, not chunks, so the progress bar advances once per rebuilt video.
-            int totalFiles = videos.Count;
-            int filesCnt = videos.Count;
-            var i = 0;
-
-            // Pulling videos
-            updateStatusLabel(Messages.PULLING_VIDEOS);
-            progressBar1.BeginInvoke(new Action(() =>
-            {
-                progressBar1.Visible = true;
-                progressBar1.Style = ProgressBarStyle.Blocks;
-                progressBar1.Value = 0;
-            }));
-
-            var start = DateTime.Now;
-            // Each Task.Run is awaited before the next one starts, so videos download one at a
-            // time.
-            foreach (var vid in videos)
-            {
-                i++;
-                await Task.Run(() =>
-                {
-                    progressBar1.BeginInvoke(new Action(() =>
+                    catch (Exception ex)
                     {
-                        // Percent of videos done, e.g. 3 of 8 -> 37 (37.5 truncated), never above
-                        // 100.
-                        var val = (int)(((float)i / (float)totalFiles) * 100);
-                        progressBar1.Value = Math.Min(val, 100);
-                    }));
-                    // Once any download returns true, videoUpdated stays true for the rest of the
-                    // loop.
-                    videoUpdated = DataBase.DownloadVideo(vid.Key, vid.Value, @"videos\" + accidentId)
-                    ? true : videoUpdated;
-                    filesCnt--;
-                });
-            }
-            var executionTime = (DateTime.Now - start).TotalMilliseconds;
-            Logger.Debug(string.Format("Total video download time = {0}", executionTime));
+                        Logger.Debug($"Fetching {file.Name} Failed on {ex.Message}");
+                    }
+                }
 
-            progressBar1.BeginInvoke(new Action(() =>
-            {
-                Thread.Sleep(50);
-                progressBar1.Visible = false;
-            }));
-            panelProgress.BeginInvoke(new Action(() => { panelProgress.Visible = false; }));
-            labelCheckingNewImgaes.BeginInvoke(new Action(() => { labelCheckingNewImgaes.Visible = false; }));
+                // Counts videos, not chunks, so the progress bar advances once per rebuilt video.
+                int totalFiles = videos.Count;
+                int filesCnt = videos.Count;
+                var i = 0;
 
-            // LoadThumbnails is started without being awaited, so videosPullingInProgress is
-            // cleared before the thumbnails finish loading.
-            if (videoUpdated)
-            {
-                LoadThumbnails(probe: false);
+                // Pulling videos
+                updateStatusLabel(Messages.PULLING_VIDEOS);
+                progressBar1.BeginInvoke(new Action(() =>
+                {
+                    progressBar1.Visible = true;
+                    progressBar1.Style = ProgressBarStyle.Blocks;
+                    progressBar1.Value = 0;
+                }));
+
+                var start = DateTime.Now;
+                // Each Task.Run is awaited before the next one starts, so videos download one at a
+                // time.
+                foreach (var vid in videos)
+                {
+                    i++;
+                    await Task.Run(() =>
+                    {
+                        progressBar1.BeginInvoke(new Action(() =>
+                        {
+                            // Percent of videos done, e.g. 3 of 8 -> 37 (37.5 truncated), never above
+                            // 100.
+                            var val = (int)(((float)i / (float)totalFiles) * 100);
+                            progressBar1.Value = Math.Min(val, 100);
+                        }));
+                        // Once any download returns true, videoUpdated stays true for the rest of the
+                        // loop.
+                        videoUpdated = DataBase.DownloadVideo(vid.Key, vid.Value, @"videos\" + accidentId)
+                        ? true : videoUpdated;
+                        filesCnt--;
+                    });
+                }
+                var executionTime = (DateTime.Now - start).TotalMilliseconds;
+                Logger.Debug(string.Format("Total video download time = {0}", executionTime));
+
+                progressBar1.BeginInvoke(new Action(() =>
+                {
+                    Thread.Sleep(50);
+                    progressBar1.Visible = false;
+                }));
+                panelProgress.BeginInvoke(new Action(() => { panelProgress.Visible = false; }));
+                labelCheckingNewImgaes.BeginInvoke(new Action(() => { labelCheckingNewImgaes.Visible = false; }));
+
+                // LoadThumbnails is started without being awaited, so videosPullingInProgress is
+                // cleared before the thumbnails finish loading.
+                if (videoUpdated)
+                {
+                    LoadThumbnails(probe: false);
+                }
+                videosPullingInProgress = false;
             }
-            videosPullingInProgress = false;
+            catch (Exception e)
+            {
+                // Control calls made after the form closes, or a failed bucket set-up, land here. The
+                // flag is cleared so the other pulls do not wait for it forever.
+                videosPullingInProgress = false;
+                Logger.Warning("PullVideosAsync crashes on: " + e.Message);
+            }
         }
 
         /// <summary>
@@ -211,8 +221,8 @@ namespace QuaraNor
                 List<FileInfo> photosToIgnore = new List<FileInfo>();
                 if (currentSettings.ImagesOrder == ImagesOrder.NewToOld)
                 {
-                    // Reverses the photos field in place, so every call made under NewToOld flips
-                    // the stored order again.
+                    // Reverses the photos just read from the folder, so each call shows the same
+                    // order.
                     Array.Reverse(photos);
                 }
                 foreach (var photoFile in photos)
@@ -353,8 +363,7 @@ namespace QuaraNor
                 }
                 if (currentSettings.ImagesOrder == ImagesOrder.NewToOld)
                 {
-                    // Reversed in place like photos, so the order flips on each call under
-                    // NewToOld.
+                    // Reversed like photos, from the videos just read.
                     Array.Reverse(videos);
                 }
                 foreach (var videoFile in videos)

@@ -435,11 +435,11 @@ namespace QuaraNor
                         await semaphore.WaitAsync();
                         try
                         {
-                            fileCntr++;
+                            Interlocked.Increment(ref fileCntr);
 
                             if (isDeleted)
                             {
-                                delPhotos++;
+                                Interlocked.Increment(ref delPhotos);
                                 // Only the local copy is removed. photosUpdated then makes the
                                 // thumbnails reload after all tasks end, which drops the photo
                                 // from the list.
@@ -450,7 +450,7 @@ namespace QuaraNor
                                     File.Delete(path);
                                     photosUpdated = true;
                                 }
-                                photosCnt--;
+                                Interlocked.Decrement(ref photosCnt);
                                 //Update progress
                                 int newVal = (int)((float)fileCntr / (float)totalFiles * 100);
                                 if (progressBar1.InvokeRequired)
@@ -480,7 +480,7 @@ namespace QuaraNor
                             var isUpdate = DataBase.DownloadFile(file.Name, "photos\\" + accidentId, true);
                             // Once any download reports a change, photosUpdated stays true.
                             photosUpdated = (isUpdate) ? true : photosUpdated;
-                            photosCnt--;
+                            Interlocked.Decrement(ref photosCnt);
                         }
                         catch (Exception e)
                         {
@@ -531,7 +531,9 @@ namespace QuaraNor
             catch (Exception e)
             {
                 // Control calls made after the form closes throw while the pull is still running.
-                // They land here and are only logged.
+                // They land here and are logged, and the flag is cleared so the docs and videos
+                // pulls still run.
+                photosPullingInProgress = false;
                 Logger.Warning("PullNewImages crashes on: " + e.Message + " - could be due to closing form before completion");
                 return;
             }
@@ -665,37 +667,46 @@ namespace QuaraNor
                     await Task.Delay(100);
                 }
                 docsPullingInProgress = true;
-                bool docUpdated = false;
-
-                var files = DataBase.GetListCouldFiles(accidentId, Paths.DOCS_DIR_NAME);
-                foreach (var file in files)
+                try
                 {
-                    // The name is lowercased before the check, so Paths.DOCS_DIR_NAME must be
-                    // lowercase to match.
-                    if (!file.Name.ToLower().Contains(Paths.DOCS_DIR_NAME))
+                    bool docUpdated = false;
+
+                    var files = DataBase.GetListCouldFiles(accidentId, Paths.DOCS_DIR_NAME);
+                    foreach (var file in files)
                     {
-                        continue;
+                        // The name is lowercased before the check, so Paths.DOCS_DIR_NAME must be
+                        // lowercase to match.
+                        if (!file.Name.ToLower().Contains(Paths.DOCS_DIR_NAME))
+                        {
+                            continue;
+                        }
+
+                        if (!Directory.Exists(Path.Combine(Paths.DOCS_DIR_NAME, accidentId)))
+                        {
+                            Directory.CreateDirectory(Path.Combine(Paths.DOCS_DIR_NAME, accidentId));
+                        }
+
+                        bool isUpdate = DataBase.DownloadFile(file.Name, Path.Combine(Paths.DOCS_DIR_NAME, accidentId), true, pullFromDocs: true);
+                        docUpdated = (isUpdate) ? true : docUpdated;
                     }
 
-                    if (!Directory.Exists(Path.Combine(Paths.DOCS_DIR_NAME, accidentId)))
+                    if (docUpdated == true)
                     {
-                        Directory.CreateDirectory(Path.Combine(Paths.DOCS_DIR_NAME, accidentId));
+                        updateAttachedFilesCount();
                     }
-
-                    bool isUpdate = DataBase.DownloadFile(file.Name, Path.Combine(Paths.DOCS_DIR_NAME, accidentId), true, pullFromDocs: true);
-                    docUpdated = (isUpdate) ? true : false;
+                    if (triggerSync)
+                    {
+                        _ = RunSync("After pulling from the cloud");
+                    }
+                    docsPullingInProgress = false;
+                    Logger.Debug($"Download Docs process completed for all missing files.");
                 }
-
-                if (docUpdated == true)
+                catch (Exception e)
                 {
-                    updateAttachedFilesCount();
+                    // Without this the flag stays set and the other pulls wait for it forever.
+                    docsPullingInProgress = false;
+                    Logger.Warning("PullNewDocs crashes on: " + e.Message);
                 }
-                if (triggerSync)
-                {
-                    _ = RunSync("After pulling from the cloud");
-                }
-                docsPullingInProgress = false;
-                Logger.Debug($"Download Docs process completed for all missing files.");
             });
         }
 
@@ -712,35 +723,44 @@ namespace QuaraNor
                     await Task.Delay(100);
                 }
                 videosPullingInProgress = true;
-                bool videosUpdated = false;
-                string targetPath = Path.Combine(Paths.VIDEOS_DIR_NAME, accidentId);
-                var files = DataBase.GetListCouldFiles(accidentId, Paths.VIDEOS_DIR_NAME);
-                foreach (var file in files)
+                try
                 {
-                    // The name is lowercased before the check, so Paths.VIDEOS_DIR_NAME must be
-                    // lowercase to match.
-                    if (!file.Name.ToLower().Contains(Paths.VIDEOS_DIR_NAME))
+                    bool videosUpdated = false;
+                    string targetPath = Path.Combine(Paths.VIDEOS_DIR_NAME, accidentId);
+                    var files = DataBase.GetListCouldFiles(accidentId, Paths.VIDEOS_DIR_NAME);
+                    foreach (var file in files)
                     {
-                        continue;
+                        // The name is lowercased before the check, so Paths.VIDEOS_DIR_NAME must be
+                        // lowercase to match.
+                        if (!file.Name.ToLower().Contains(Paths.VIDEOS_DIR_NAME))
+                        {
+                            continue;
+                        }
+                        if (!Directory.Exists(targetPath))
+                        {
+                            Directory.CreateDirectory(targetPath);
+                        }
+                        bool isUpdate = DataBase.DownloadFile(file.Name, targetPath, true, pullFromVideos: true);
+                        videosUpdated = (isUpdate) ? true : videosUpdated;
                     }
-                    if (!Directory.Exists(targetPath))
-                    {
-                        Directory.CreateDirectory(targetPath);
-                    }
-                    bool isUpdate = DataBase.DownloadFile(file.Name, targetPath, true, pullFromVideos: true);
-                    videosUpdated = (isUpdate) ? true : false;
-                }
 
-                if (videosUpdated == true)
-                {
-                    LoadThumbnails(false);
+                    if (videosUpdated == true)
+                    {
+                        LoadThumbnails(false);
+                    }
+                    if (triggerSync)
+                    {
+                        _ = RunSync("After pulling from the cloud");
+                    }
+                    videosPullingInProgress = false;
+                    Logger.Debug($"Download Videos process completed for all missing files.");
                 }
-                if (triggerSync)
+                catch (Exception e)
                 {
-                    _ = RunSync("After pulling from the cloud");
+                    // Without this the flag stays set and the other pulls wait for it forever.
+                    videosPullingInProgress = false;
+                    Logger.Warning("PullNewVideos crashes on: " + e.Message);
                 }
-                videosPullingInProgress = false;
-                Logger.Debug($"Download Videos process completed for all missing files.");
             });
         }
 
@@ -919,13 +939,11 @@ namespace QuaraNor
 
             if (num == 0)
             {
-                labelTotalPhotos.BackColor = Color.OrangeRed;
-                labelTotalPhotos.ForeColor = Color.Black;
+                labelTotalPhotos.BeginInvoke(new Action(() => { labelTotalPhotos.BackColor = Color.OrangeRed; labelTotalPhotos.ForeColor = Color.Black; }));
                 return;
             }
 
-            labelTotalPhotos.BackColor = Color.PaleGreen;
-            labelTotalPhotos.ForeColor = Color.Black;
+            labelTotalPhotos.BeginInvoke(new Action(() => { labelTotalPhotos.BackColor = Color.PaleGreen; labelTotalPhotos.ForeColor = Color.Black; }));
 
         }
         private void InitializeOpenFileDialog()
