@@ -355,6 +355,10 @@ namespace Tests
             Pump(() => Directory.Exists("temp photos") && Directory.GetFiles("temp photos").Length == 1
                 && ((List<string>)Field(form, "copiedFilesNames")).Contains("p1.jpg"));
             Assert.Contains("p1.jpg", DataBase.GetCopiedFilesNames("a1", "Temp").Result);
+            // Cancel in the same question copies nothing and leaves the earlier copy in place.
+            Answering(DialogResult.OK, () => Call(form, "buttoncopyToTemp_Click", null, null),
+                dialog => ((Button)Field(dialog, "button3")).PerformClick());
+            Assert.Single(Directory.GetFiles("temp photos"));
             Done(form);
         }
 
@@ -389,13 +393,111 @@ namespace Tests
         {
             NewUser("acc_pdf", UserType.garage);
             AddAccident("a1", "1111111", "Moshe");
+            CloudVideo("a1");
             var form = OpenDetails("a1");
-            string photo = DropPhoto(form, "p1.jpg");
+            string photo = DropPhoto(form, uid + ".jpg");
             string pdf = Path.GetFullPath("out.pdf");
             // The program then opens the file in the desktop's viewer, which this host lacks.
             Record.Exception(() => form.GeneratePdf("Car number\n", "1111111\n", new[] { photo }, pdf));
             Assert.StartsWith("%PDF", File.ReadAllText(pdf).Substring(0, 4));
             Assert.True(new FileInfo(pdf).Length > 1000);
+            // The photos decrypted for the document are gone.
+            string appData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            Assert.DoesNotContain(Directory.GetDirectories(appData), d => File.Exists(Path.Combine(d, uid + ".jpg")));
+
+            // From the button, with the video selected too: the document holds the photo.
+            var list = (ListView)Field(form, "listViewThumbnails");
+            Pump(() => list.Items.Count == 2);
+            foreach (ListViewItem item in list.Items) item.Selected = true;
+            var start = DateTime.Now.AddSeconds(-1);
+            Record.Exception(() => Call(form, "exportToPdfButton_Click", null, null));
+            Assert.Single(new DirectoryInfo(Path.GetTempPath()).GetFiles("output*.pdf"), f => f.LastWriteTime >= start && f.Length > 1000);
+            Done(form);
+        }
+
+        [Fact]
+        public void PrintPhotos_LeavesNoDecryptedCopies()
+        {
+            NewUser("acc_print", UserType.garage);
+            AddAccident("a1", "1111111", "Moshe");
+            var form = OpenDetails("a1");
+            DropPhoto(form, uid + "_1.jpg");
+            DropPhoto(form, uid + "_2.jpg");
+            var list = (ListView)Field(form, "listViewThumbnails");
+            foreach (ListViewItem item in list.Items) item.Selected = true;
+            Answering(DialogResult.OK, () => Call(form, "PrintButton_Click", null, null), preview => preview.Close());
+            form.Close();
+            string appData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            Assert.DoesNotContain(Directory.GetDirectories(appData), d => File.Exists(Path.Combine(d, uid + "_1.jpg")));
+            Done(form);
+        }
+
+        [Fact]
+        public void MailAllPhotos_TakesTheVideosFromTheirFolder()
+        {
+            NewUser("acc_mailall", UserType.garage);
+            AddAccident("a1", "1111111", "Moshe");
+            CloudVideo("a1");
+            var form = OpenDetails("a1");
+            DropPhoto(form, "p1.jpg");
+            var list = (ListView)Field(form, "listViewThumbnails");
+            Pump(() => list.Items.Count == 2);
+            // Nothing selected: the question whether to attach every photo is answered Yes.
+            List<string> paths = null;
+            Answering(DialogResult.Yes, () => paths = (List<string>)Call(form, "GetPhotosToSend"));
+            Assert.Equal(2, paths.Count);
+            Assert.All(paths, p => Assert.True(File.Exists(p), p));
+            Done(form);
+        }
+
+        [Fact]
+        public void DirectMail_WithoutAppraiser_GoesToTheCustomer_AndLeavesOutABadStaticAddress()
+        {
+            NewUser("acc_sent_customer", UserType.garage);
+            var settings = Settings.LoadUserData();
+            using (var server = new MailTests.SmtpTestServer("me@garage.example", "pw"))
+            {
+                foreach (var setting in new Dictionary<string, object> { ["MailMethod"] = MailMethod.Direct, ["MailLang"] = MailLang.Hebrew, ["StaticMail"] = "office",
+                    ["MailFrom"] = "me@garage.example", ["MailUserName"] = "me@garage.example", ["MailUserPassword"] = "pw", ["MailSmtpHost"] = "127.0.0.1", ["MailPort"] = server.Port, ["MailSSL"] = false })
+                    settings.usersDict[uid][setting.Key] = setting.Value;
+                Settings.SaveUserData(settings, true);
+                AddAccident("a1", "1111111", "Moshe");
+                DataBase.updateAccidentLocally("a1", new Dictionary<string, object> { ["customerMail"] = "moshe@client.example" });
+                string photo = Path.GetFullPath("p1.jpg");
+                using (var bitmap = new System.Drawing.Bitmap(64, 48)) bitmap.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
+
+                var form = OpenDetails("a1");
+                Assert.Empty(Answering(DialogResult.OK, () => form.SendMail(new List<string> { photo }, 0, false, true, false)));
+                Assert.Equal(new[] { "moshe@client.example" }, server.Recipients);
+                Done(form);
+            }
+        }
+
+        [Fact]
+        public void PublishTender_Twice_PublishesOnlyOne()
+        {
+            NewUser("acc_tender", UserType.insurance);
+            AddAccident("a1", "1111111", "Moshe");
+            var form = OpenDetails("a1");
+            form.GetType().GetField("parts", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new List<Part> { new Part { Name = "Bumper", Type = "original" } });
+            // The distribute popup's button, pressed to publish, then in the popup opened again.
+            Func<Button> popupButton = () =>
+            {
+                var popup = new Form();
+                var button = new Button();
+                popup.Controls.Add(button);
+                popup.Show();
+                return button;
+            };
+            var texts = Answering(DialogResult.Yes, () =>
+            {
+                Call(form, "SubmitTenderButton_ClickAsync", popupButton(), EventArgs.Empty);
+                Pump(() => (bool)Field(form, "tenderOpened"));
+                Call(form, "SubmitTenderButton_ClickAsync", popupButton(), EventArgs.Empty);
+            }, picker => picker.DialogResult = DialogResult.OK);
+            Assert.Equal(new[] { Messages.PUBLISH_TENDER_CONFIRMATION, Messages.MSG_TENDER_EXIST_FOR_ACCIDENT }, texts);
+            var tenders = FirestoreDb.Create("your-project-id").Collection("tenders").WhereEqualTo("accidentID", "a1").GetSnapshotAsync().Result;
+            Assert.Single(tenders.Documents);
             Done(form);
         }
 

@@ -249,11 +249,17 @@ namespace QuaraNor
 
                     copyConfirmationDialog.Close();
                 });
+                bool copyCanceled = false;
                 copyConfirmationDialog.SetButton3Method(TextKeys.BUTTON_CANCEL, () =>
                 {
+                    copyCanceled = true;
                     copyConfirmationDialog.Close();
                 });
                 copyConfirmationDialog.ShowDialog();
+                if (copyCanceled)
+                {
+                    return;
+                }
 
             }
 
@@ -677,8 +683,16 @@ namespace QuaraNor
                     for (int i = 0; i < items2.Count; i++)
                     {
                         String fileNameTextBox = photosRealNames[i];
-                        // Every path in this branch is built under the photos folder.
-                        String currentPath = Path.Combine(this.photosDirPath, fileNameTextBox);
+                        // Videos are read from the videos folder, as in the selected-items branch.
+                        String currentPath = "";
+                        if (fileNameTextBox.ToLower().Contains(".mov") || fileNameTextBox.ToLower().Contains(".mp4"))
+                        {
+                            currentPath = Path.Combine(this.videosDirPath, fileNameTextBox);
+                        }
+                        else
+                        {
+                            currentPath = Path.Combine(this.photosDirPath, fileNameTextBox);
+                        }
                         FileInfo info = new FileInfo(currentPath);
                         long length = info.Length;
                         attachmentSize += length / 1024d;

@@ -151,9 +151,9 @@ namespace QuaraNor
 
             string mailTo = "";
             mailTo = selectedAdjuster == null ? "" : selectedAdjuster.EMail;
-            // Falls back to the case's own email box when the adjuster has no address. An empty
-            // result returns before any photo is copied or decrypted.
-            if (mailTo == null)
+            // Falls back to the case's own email box when there is no adjuster or it has no
+            // address. An empty result returns before any photo is copied or decrypted.
+            if (string.IsNullOrEmpty(mailTo))
             {
                 mailTo = textBoxEmail.Text;
                 if (mailTo == "")
@@ -163,7 +163,8 @@ namespace QuaraNor
                     return;
                 }
             }
-            if (currentSettings.usersDict[currentUserID].TryGetValue("StaticMail", out object staticMail))
+            // The direct method adds the static address itself, once it is checked.
+            if (mailMethod != MailMethod.Direct && currentSettings.usersDict[currentUserID].TryGetValue("StaticMail", out object staticMail))
             {
                 string staticMailstr = staticMail.ToString();
                 mailTo += ";" + staticMailstr;
@@ -297,8 +298,11 @@ namespace QuaraNor
                         string username = currentSettings.usersDict[currentUserID]["MailUserName"].ToString();
                         string password = currentSettings.usersDict[currentUserID]["MailUserPassword"].ToString();
                         string host = currentSettings.usersDict[currentUserID]["MailSmtpHost"].ToString();
-                        int port = 587;
-                        int.TryParse(currentSettings.usersDict[currentUserID]["MailPort"].ToString(), out port);
+                        int port;
+                        if (!int.TryParse(currentSettings.usersDict[currentUserID]["MailPort"].ToString(), out port))
+                        {
+                            port = 587;
+                        }
                         bool ssl = (bool)currentSettings.usersDict[currentUserID]["MailSSL"];
 
                         MailSender.SetCredentials(username, password, host, ssl);
@@ -501,6 +505,7 @@ namespace QuaraNor
                     var thumbnailFilePath = Path.Combine(thumbnailDirPath, filename);
                     smallImage.Save(thumbnailFilePath);
                     smallImage.Dispose();
+                    img.Dispose();
 
                 }
             }
@@ -651,7 +656,11 @@ namespace QuaraNor
         }
         private void PrintDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
-            e.Graphics.DrawImage(System.Drawing.Image.FromFile(elements[page]), e.MarginBounds);
+            // Disposed at once, so the decrypted copy is not held open until it is deleted.
+            using (var image = System.Drawing.Image.FromFile(elements[page]))
+            {
+                e.Graphics.DrawImage(image, e.MarginBounds);
+            }
             page++;
             // Each call draws one image scaled to the margin bounds. Printing stops after the last
             // entry in elements.
@@ -668,6 +677,12 @@ namespace QuaraNor
                            Guid.NewGuid().ToString());
 
             Directory.CreateDirectory(tempPrintDir);
+            // The decrypted copies are deleted when the form closes: the shell's print of a single
+            // photo goes on after this handler returns.
+            this.FormClosed += (s, a) =>
+            {
+                try { Directory.Delete(tempPrintDir, true); } catch { }
+            };
             
             if (count == 0)
             {

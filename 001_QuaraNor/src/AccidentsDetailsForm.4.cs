@@ -452,6 +452,8 @@ namespace QuaraNor
 
                 // Save the document
                 document.Save(outputPath);
+                // The decrypted copies are no longer needed once the document is saved.
+                Directory.Delete(tmpDir, true);
 
                 // Process.Start on a file path opens it in the default PDF viewer through the
                 // shell.
@@ -469,6 +471,11 @@ namespace QuaraNor
             {
                 int index = selectedItems[i].Index;
                 string realName = this.photosRealNames[index];
+                // A video is no image for the PDF, so selected videos are left out.
+                if (realName.ToLower().Contains(".mov") || realName.ToLower().Contains(".mp4"))
+                {
+                    continue;
+                }
                 string photoPath = Path.Combine(photosDirPath, realName);
                 imgs.Add(photoPath);
             }
@@ -528,7 +535,7 @@ namespace QuaraNor
 
             string dt = DateTime.Now.ToString("ddMMyyyy_HHmmssfff");
             // The timestamp reaches milliseconds, so repeated exports get distinct file names.
-            string path = $"c:\\temp\\output{dt}.pdf";
+            string path = Path.Combine(Path.GetTempPath(), $"output{dt}.pdf");
 
             // The parameters are swapped on purpose: the labels arrive as textRight and are drawn
             // bold in the right quarter, and the values go to the left three quarters.
@@ -863,6 +870,7 @@ namespace QuaraNor
                     // The deadline is sent as local time in the same ISO-like format as the other
                     // dates, with no offset.
                     await DataBase.CreateTenderAsync(accidentId, accidentDetails, parts, validityHours, estimatedDate.ToString("yyyy-MM-ddTHH:mm:ss.fff"));
+                    tenderId = await DataBase.GetTenderDocumentIdByAccidentId(accidentId);
 
                     // tenderOpened controls the border color in button1_Paint and the popup button
                     // colors the next time it opens.
