@@ -389,12 +389,42 @@ namespace Tests
         }
 
         [Fact]
+        public void MovePhotos_FromTheDetailsForm_WithAVideoSelected_MovesThePhoto()
+        {
+            NewUser("acc_move_video", UserType.garage);
+            AddAccident("a1", "1111111", "Moshe");
+            AddAccident("a2", "2222222", "Rina");
+            CloudVideo("a1");
+            var form = OpenDetails("a1");
+            var list = (ListView)Field(form, "listViewThumbnails");
+            Pump(() => list.Items.Count == 1);
+            DropPhoto(form, "p1.jpg");
+            foreach (ListViewItem item in list.Items) item.Selected = true;
+            Form move = null;
+            var texts = Answering(DialogResult.OK, () => Call(form, "buttonMoveToAccident_Click", null, null), dialog =>
+            {
+                move = dialog;
+                ((TextBox)Field(move, "textBoxCarNumber")).Text = "2222222";
+                Call(move, "SearchItem");
+                Pump(() => Rows((LocateAccidentForm)move, 3).SequenceEqual(new[] { "2222222" }));
+                ((DataGridView)Field(move, "dataGridViewAccResults")).Rows[0].Selected = true;
+                Call(move, "dataGridViewAccResults_CellDoubleClick", null, null);
+            });
+            Done(move);
+            Assert.Equal(new[] { Messages.ARE_YOU_SURE_MOVE_FILE }, texts);
+            Assert.True(File.Exists(Path.Combine("photos", "a2", "p1.jpg")));
+            Done(form);
+        }
+
+        [Fact]
         public void ExportPdf_WritesTheDetailsAndTheChosenPhotos()
         {
             NewUser("acc_pdf", UserType.garage);
             AddAccident("a1", "1111111", "Moshe");
             CloudVideo("a1");
             var form = OpenDetails("a1");
+            var list = (ListView)Field(form, "listViewThumbnails");
+            Pump(() => list.Items.Count == 1);
             string photo = DropPhoto(form, uid + ".jpg");
             string pdf = Path.GetFullPath("out.pdf");
             // The program then opens the file in the desktop's viewer, which this host lacks.
@@ -406,12 +436,12 @@ namespace Tests
             Assert.DoesNotContain(Directory.GetDirectories(appData), d => File.Exists(Path.Combine(d, uid + ".jpg")));
 
             // From the button, with the video selected too: the document holds the photo.
-            var list = (ListView)Field(form, "listViewThumbnails");
-            Pump(() => list.Items.Count == 2);
             foreach (ListViewItem item in list.Items) item.Selected = true;
             var start = DateTime.Now.AddSeconds(-1);
             Record.Exception(() => Call(form, "exportToPdfButton_Click", null, null));
-            Assert.Single(new DirectoryInfo(Path.GetTempPath()).GetFiles("output*.pdf"), f => f.LastWriteTime >= start && f.Length > 1000);
+            var written = new DirectoryInfo(Path.GetTempPath()).GetFiles("output*.pdf").Where(f => f.LastWriteTime >= start).ToList();
+            written.ForEach(f => f.Delete());
+            Assert.True(written.Single().Length > 1000);
             Done(form);
         }
 
@@ -420,10 +450,13 @@ namespace Tests
         {
             NewUser("acc_print", UserType.garage);
             AddAccident("a1", "1111111", "Moshe");
+            CloudVideo("a1");
             var form = OpenDetails("a1");
+            var list = (ListView)Field(form, "listViewThumbnails");
+            Pump(() => list.Items.Count == 1);
             DropPhoto(form, uid + "_1.jpg");
             DropPhoto(form, uid + "_2.jpg");
-            var list = (ListView)Field(form, "listViewThumbnails");
+            // The video is selected too, and left out.
             foreach (ListViewItem item in list.Items) item.Selected = true;
             Answering(DialogResult.OK, () => Call(form, "PrintButton_Click", null, null), preview => preview.Close());
             form.Close();
@@ -439,9 +472,9 @@ namespace Tests
             AddAccident("a1", "1111111", "Moshe");
             CloudVideo("a1");
             var form = OpenDetails("a1");
-            DropPhoto(form, "p1.jpg");
             var list = (ListView)Field(form, "listViewThumbnails");
-            Pump(() => list.Items.Count == 2);
+            Pump(() => list.Items.Count == 1);
+            DropPhoto(form, "p1.jpg");
             // Nothing selected: the question whether to attach every photo is answered Yes.
             List<string> paths = null;
             Answering(DialogResult.Yes, () => paths = (List<string>)Call(form, "GetPhotosToSend"));
@@ -481,9 +514,11 @@ namespace Tests
             var form = OpenDetails("a1");
             form.GetType().GetField("parts", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new List<Part> { new Part { Name = "Bumper", Type = "original" } });
             // The distribute popup's button, pressed to publish, then in the popup opened again.
+            var popups = new List<Form>();
             Func<Button> popupButton = () =>
             {
                 var popup = new Form();
+                popups.Add(popup);
                 var button = new Button();
                 popup.Controls.Add(button);
                 popup.Show();
@@ -498,6 +533,7 @@ namespace Tests
             Assert.Equal(new[] { Messages.PUBLISH_TENDER_CONFIRMATION, Messages.MSG_TENDER_EXIST_FOR_ACCIDENT }, texts);
             var tenders = FirestoreDb.Create("your-project-id").Collection("tenders").WhereEqualTo("accidentID", "a1").GetSnapshotAsync().Result;
             Assert.Single(tenders.Documents);
+            popups.ForEach(p => p.Dispose());
             Done(form);
         }
 

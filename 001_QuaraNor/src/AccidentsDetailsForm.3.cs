@@ -692,6 +692,11 @@ namespace QuaraNor
             {
                 int itemIndex = selectedItems[0].Index;
                 var fileName = photosRealNames[itemIndex];
+                // A video is no photo to print.
+                if (fileName.ToLower().Contains(".mov") || fileName.ToLower().Contains(".mp4"))
+                {
+                    return;
+                }
                 var encFilePath = Path.Combine(photosDirPath, fileName);
 
                 var tempFilePath = Path.Combine(tempPrintDir, Path.GetFileName(encFilePath));
@@ -720,6 +725,11 @@ namespace QuaraNor
                 {
                     int itemIndex = selectedItems[i].Index;
                     var fileName = photosRealNames[itemIndex];
+                    // Selected videos are left out of the printed pages.
+                    if (fileName.ToLower().Contains(".mov") || fileName.ToLower().Contains(".mp4"))
+                    {
+                        continue;
+                    }
                     var encFilePath = Path.Combine(photosDirPath, fileName);
 
                     var tempFilePath = Path.Combine(tempPrintDir, Path.GetFileName(encFilePath));
@@ -727,6 +737,10 @@ namespace QuaraNor
 
                     elements.Add(tempFilePath);
                     ElementCounter++;
+                }
+                if (elements.Count == 0)
+                {
+                    return;
                 }
 
                 printPreview = new PrintPreviewDialog();
@@ -872,6 +886,11 @@ namespace QuaraNor
             {
                 int itemIndex = selectedItems[i].Index;
                 var fileName = photosRealNames[itemIndex];
+                // Only photos move; a video is skipped, as the delete key skips it.
+                if (fileName.ToLower().Contains(".mov") || fileName.ToLower().Contains(".mp4"))
+                {
+                    continue;
+                }
                 var fullPath = Path.Combine(photosDirPath, fileName);
                 sourceFilesPaths.Add(fullPath);
             }
