@@ -61,6 +61,27 @@ namespace Tests
             data.UserID = "u2";
             Settings.SaveUserData(data);
             Assert.Equal("u1", Settings.GetDataFromFile(Path.Combine(folder, "userdata_bkp.dat")).UserID);
+
+            // A file dialog may change the current directory: the settings stay where the program started.
+            Environment.CurrentDirectory = Path.GetTempPath();
+            Assert.Equal("u2", Settings.LoadUserData().UserID);
+        }
+
+        [Fact]
+        public void UnixTimestamp_AnUnreadableDateGivesTheFallbackInTheSaudiArabicCulture()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ar-SA");
+            Assert.Equal(new DateTime(1900, 1, 1), Helper.ConvertToUnixTimestamp("not a date"));
+        }
+
+        [Fact]
+        public void Icon_IsMadeFromABitmap()
+        {
+            using (var bitmap = new Bitmap(16, 16))
+            using (Icon icon = Helper.ConvertBitmapToIcon(bitmap))
+            {
+                Assert.Equal(16, icon.Width);
+            }
         }
 
         [Fact]

@@ -75,7 +75,10 @@ namespace Tests
             using (var preview = new ImagePreview(0, files, "acc1"))
             {
                 Invoke(preview, "ImagePreview_Load");
+                Image first = Field<PictureBox>(preview, "pictureBox").Image;
                 Invoke(preview, "buttonNext_Click");
+                // The photo shown before is released once the next one is shown.
+                Assert.Throws<ArgumentException>(() => first.Width);
 
                 Invoke(preview, "buttonRotateRight_Click");
                 string rotated = Path.Combine(dir, "1700000005000#r_1_r#.jpg");
@@ -86,6 +89,11 @@ namespace Tests
                 }
                 Assert.False(File.Exists(Path.Combine(dir, "1700000005000.jpg")));
 
+                // A second rotation counts on; the old count does not join the name.
+                Invoke(preview, "buttonRotateLeft_Click");
+                Assert.Equal(Path.Combine(dir, "1700000005000#r_2_r#.jpg"), files[1]);
+                rotated = files[1];
+
                 Answer(form => { if (!IsMessageBox(form)) return false; form.DialogResult = DialogResult.Yes; return true; });
                 Invoke(preview, "pictureBoxDelete_Click");
                 Assert.False(File.Exists(rotated));
@@ -94,8 +102,39 @@ namespace Tests
                 {
                     "{\"type\":\"Photo\",\"accident_id\":\"acc1\",\"photoName\":\"1700000005000#r_1_r#.jpg\",\"updates\":\"\"}",
                     "{\"type\":\"Photo\",\"accident_id\":\"acc1\",\"photoName\":\"1700000005000.jpg\",\"updates\":{\"isDeletedPhoto\":\"true\"}}",
-                    "{\"type\":\"Photo\",\"accident_id\":\"acc1\",\"photoName\":\"1700000005000#r_1_r#.jpg\",\"updates\":{\"isDeletedPhoto\":\"true\"}}"
+                    "{\"type\":\"Photo\",\"accident_id\":\"acc1\",\"photoName\":\"1700000005000#r_2_r#.jpg\",\"updates\":\"\"}",
+                    "{\"type\":\"Photo\",\"accident_id\":\"acc1\",\"photoName\":\"1700000005000#r_1_r#.jpg\",\"updates\":{\"isDeletedPhoto\":\"true\"}}",
+                    "{\"type\":\"Photo\",\"accident_id\":\"acc1\",\"photoName\":\"1700000005000#r_2_r#.jpg\",\"updates\":{\"isDeletedPhoto\":\"true\"}}"
                 }, Queue(uid));
+            }
+        }
+
+        [Fact]
+        public void ImagePreview_EditedTwice_CountsTheEdits()
+        {
+            NewUser("dlg_edit");
+            string dir = Path.GetFullPath(Path.Combine("photos", "acc1"));
+            var files = new List<string> { Photo(dir, "1700000000000.jpg", 40, 20) };
+            // Paint is not here: a stand-in on PATH that does nothing; the test saves the edit itself.
+            File.WriteAllText("mspaint", "#!/bin/sh\n");
+            System.Diagnostics.Process.Start("chmod", "+x mspaint").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", Environment.CurrentDirectory + ":" + Environment.GetEnvironmentVariable("PATH"));
+            using (var preview = new ImagePreview(0, files, "acc1"))
+            {
+                Invoke(preview, "ImagePreview_Load");
+                foreach (int width in new[] { 30, 50 })
+                {
+                    Answer(form =>
+                    {
+                        if (!(form is ConfirmationDialog)) return false;
+                        Field<Button>(form, "button1").PerformClick();
+                        Photo(dir, Path.GetFileName(files[0]), width, 20);
+                        Field<Button>(form, "button3").PerformClick();
+                        return true;
+                    });
+                    Invoke(preview, "buttonEdit_Click");
+                }
+                Assert.Equal(new[] { Path.Combine(dir, "1700000000000_edit#2.jpg") }, files);
             }
         }
 

@@ -140,6 +140,14 @@ namespace Tests
         }
 
         [Fact]
+        public void Outlook_ShowsDraftWithoutAttachmentList()
+        {
+            Prepare("mail_outlook_nofiles", new Dictionary<string, object>());
+            Assert.True(Helper.ComposeEmailWithAttachments(MailMethod.Outlook, "", Adjuster, Subject, Body));
+            Assert.Single(Directory.GetDirectories(Outbox, "outlook_*"));
+        }
+
+        [Fact]
         public void Microsoft_SignInSendAndLogOut()
         {
             var files = Prepare("mail_ms", new Dictionary<string, object> { ["MailFrom"] = "me@outlook.example" });

@@ -59,9 +59,9 @@ namespace QuaraNor
 
         public static (bool isSend, string result) SendEmailWithAttachments(String from, string to, string subject, string body, List<string> files = null)
         {
-            // Empty segments, such as the one after a trailing ';', are kept and passed on as
-            // addresses.
-            var toMails = to.Split(';').ToList();
+            // Empty segments, such as the one after a trailing ';', are dropped, so they are not
+            // passed on as addresses.
+            var toMails = to.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).ToList();
             string sendResult = "";
             try
             {
@@ -83,7 +83,7 @@ namespace QuaraNor
 
                 // Only "\n" becomes <br>, so a "\r\n" body keeps a "\r" before each break. A null
                 // body throws here and is caught by the outer handler.
-                string htmlBody = "<html><head><meta charset=\"UTF-8\"></head><body dir=\"rtl\"><p>" + body.Replace("\n", "<br>") + "</p></body></html>";
+                string htmlBody = "<html><head><meta charset=\"UTF-8\"></head><body dir=\"rtl\"><p>" + body.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\n", "<br>") + "</p></body></html>";
 
                 var builder = new BodyBuilder
                 {
@@ -142,7 +142,7 @@ namespace QuaraNor
         /// </summary>
         public static async Task<(bool isSend, string result)> SendEmailWithAttachmentsAsync(String from, string to, string subject, string body, List<string> files = null)
         {
-            var toMails = to.Split(';').ToList();
+            var toMails = to.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).ToList();
             string sendResult = "";
 
             try
@@ -163,7 +163,7 @@ namespace QuaraNor
                 }
                 emailMessage.Subject = subject;
 
-                string htmlBody = "<html><head><meta charset=\"UTF-8\"></head><body dir=\"rtl\"><p>" + body.Replace("\n", "<br>") + "</p></body></html>";
+                string htmlBody = "<html><head><meta charset=\"UTF-8\"></head><body dir=\"rtl\"><p>" + body.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\n", "<br>") + "</p></body></html>";
 
                 var builder = new BodyBuilder
                 {

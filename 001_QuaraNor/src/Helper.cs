@@ -129,7 +129,7 @@ namespace QuaraNor
         {
             var inputFile = new MediaFile { Filename = videoPath };
             // Every call writes to the same fixed file, so C:\temp must already exist. The
-            // returned Bitmap holds that file open until it is disposed.
+            // returned Bitmap is read from a copy in memory, so it does not hold that file open.
             var outputFile = new MediaFile { Filename = "C:\\temp\\output.bmp" };
 
             using (var engine = new Engine())
@@ -141,7 +141,7 @@ namespace QuaraNor
                 engine.GetThumbnail(inputFile, outputFile, options);
             }
 
-            return new Bitmap(outputFile.Filename);
+            return new Bitmap(new MemoryStream(File.ReadAllBytes(outputFile.Filename)));
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace QuaraNor
                             mailItem.Body = mailBody;
 
                             // Attach files
-                            foreach (string file in filesToSend)
+                            foreach (string file in filesToSend ?? new List<string>())
                             {
                                 // Missing files are skipped and only logged. The mail is still
                                 // shown with whatever did attach.
@@ -530,22 +530,16 @@ namespace QuaraNor
                 Logger.Error("Parsing date string failed - provided date: " + dateStr);
                 // The fallback is not converted, so it is returned with Unspecified kind, unlike
                 // the parsed path.
-                return DateTime.ParseExact("01/01/1900 00:00:00", "dd/MM/yyyy HH:mm:ss", null);
+                return DateTime.ParseExact("01/01/1900 00:00:00", "dd/MM/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             }
 
         }
 
         public static Icon ConvertBitmapToIcon(Bitmap bitmap)
         {
-            using (MemoryStream memoryStream = new MemoryStream())
-            {
-                // Save the bitmap to the memory stream as a PNG
-                bitmap.Save(memoryStream, ImageFormat.Png);
-                // The stream must be rewound, or Icon would read from the end.
-                memoryStream.Seek(0, SeekOrigin.Begin);
-                // Create an Icon from the bitmap
-                return new Icon(memoryStream);
-            }
+            // The Icon constructor reads icon-file data only, not PNG, so the icon is made from
+            // the bitmap's icon handle.
+            return Icon.FromHandle(bitmap.GetHicon());
         }
 
 

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace QuaraNor
@@ -168,7 +169,7 @@ namespace QuaraNor
                         {
                             currentIndex--;
                         }
-                        loadImage();
+                        loadedImage = loadImage();
                     }
                 }
                 catch (Exception exception)
@@ -240,8 +241,11 @@ namespace QuaraNor
                     // the file is not held open while it is shown.
                     displayedImage = new Bitmap(loadedBitmap); 
                     currentAspectRatio = (float)displayedImage.Width / (float)displayedImage.Height;
+                    // The copy shown so far is released once the new one replaces it.
+                    Image previousImage = pictureBox.Image;
                     pictureBox.Image = null;
                     pictureBox.Image = displayedImage;
+                    previousImage?.Dispose();
                     EnableDisableButtons();
                     fitPictureBoxSize();
                     ButtonIndex.Text = String.Format("{0}/{1}", currentIndex + 1, fileNames.Count);
@@ -314,15 +318,14 @@ namespace QuaraNor
             ReplaceEncryptedImage(pathToFile);
             string fileName = Path.GetFileNameWithoutExtension(pathToFile);
 
-            string rotatedFileName = fileName.Replace("#r_", "").Replace("_r#", "");
+            string rotatedFileName = Regex.Replace(fileName, "#r_\\d+_r#", "");
 
             // The first rotation turns "name" into "name#r_1_r#.jpg". Later rotations read the
-            // count from the second '_'-separated field after stripping "IMG_" and "_edit#", and
-            // add one.
+            // count between "#r_" and "_r#", drop the whole marker and add a new one with the
+            // count plus one, e.g. "name#r_1_r#" becomes "name#r_2_r#.jpg".
             if (fileName.Contains("#r_") && fileName.Contains("_r#"))
             {
-                double numberOfRotations = Convert.ToDouble(fileName.Replace("#r_", "_").Replace("_r#", "")
-                    .Replace("IMG_", "").Replace("_edit#", "").Split('_')[1]);
+                double numberOfRotations = Convert.ToDouble(Regex.Match(fileName, "#r_(\\d+)_r#").Groups[1].Value);
 
                 rotatedFileName = String.Format("{0}#r_{1}_r#.jpg", rotatedFileName, numberOfRotations + 1);
             }
@@ -397,12 +400,11 @@ namespace QuaraNor
                 {
                     string fileName = Path.GetFileNameWithoutExtension(imagePath);
 
-                    string editedFileName = fileName.Replace("_edit#", "");
+                    string editedFileName = Regex.Replace(fileName, "_edit#\\d+", "");
 
                     if (fileName.Contains("_edit#"))
                     {
-                        double numberOfEdits = Convert.ToDouble(fileName.Replace("_edit#", "_")
-                            .Replace("IMG_", "").Split('_')[1]);
+                        double numberOfEdits = Convert.ToDouble(Regex.Match(fileName, "_edit#(\\d+)").Groups[1].Value);
 
                         editedFileName = String.Format("{0}_edit#{1}.jpg", editedFileName, numberOfEdits + 1);
                     }

@@ -26,11 +26,12 @@ namespace QuaraNor
                         // The API requires an abort callback; this one never aborts.
                         System.Drawing.Image.GetThumbnailImageAbort myCallback = () => false;
                         // Integer division, e.g. 4032x3024 -> 403x302.
-                        var image = thumb.GetThumbnailImage(thumb.Width / Scale, thumb.Height / Scale, myCallback, IntPtr.Zero);
-                        var fileName = Path.GetFileName(photoFilePath);
-                        string newPath = Path.Combine(thumbnailDirPath, fileName);
-                        image.Save(newPath);
-                        image.Dispose();
+                        using (var image = thumb.GetThumbnailImage(thumb.Width / Scale, thumb.Height / Scale, myCallback, IntPtr.Zero))
+                        {
+                            var fileName = Path.GetFileName(photoFilePath);
+                            string newPath = Path.Combine(thumbnailDirPath, fileName);
+                            image.Save(newPath);
+                        }
                     }
                 }
             }

@@ -133,7 +133,7 @@ namespace QuaraNor
         public static string TENDER_VALIDITY = Translator.GetText(nameof(TENDER_VALIDITY));
         public static string ENTER_VALID_NUMBER = Translator.GetText(nameof(ENTER_VALID_NUMBER));
         public static string ASK_BEFORE_PHOTO_EDIT = Translator.GetText(nameof(ASK_BEFORE_PHOTO_EDIT));
-        public static string WHAT_TO_COPY = Translator.GetText(nameof(CLEAN_STORAGE_CONFIRMATION));
+        public static string WHAT_TO_COPY = Translator.GetText(nameof(WHAT_TO_COPY));
         public static string IS_TO_COMPRESS_BEFORE_COPY = Translator.GetText(nameof(IS_TO_COMPRESS_BEFORE_COPY));
         public static string SELECT_MAIL_TEXT_LANG = Translator.GetText(nameof(SELECT_MAIL_TEXT_LANG));
         public static string PHONE_COPIED_TO_CLIPBOARD = Translator.GetText(nameof(PHONE_COPIED_TO_CLIPBOARD));

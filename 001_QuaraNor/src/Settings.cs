@@ -12,6 +12,12 @@ namespace QuaraNor
         /// This lock serialises file reads and writes only within this process.
         /// </summary>
         private static readonly object fileLock = new object();
+        /// <summary>
+        /// The settings folder is named after the working folder the program started in (its
+        /// install folder). It is read once, so a later change of the current directory, e.g. by
+        /// a file dialog, does not move the settings elsewhere.
+        /// </summary>
+        private static readonly string appName = Path.GetFileName(Environment.CurrentDirectory);
 
         /// <summary>
         /// Whether both app data files exist
@@ -19,7 +25,6 @@ namespace QuaraNor
         /// <returns></returns>
         public static bool IsAppDataCreated()
         {
-            var appName = Path.GetFileName(Environment.CurrentDirectory);
             var localApp = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string pathToUserSettings = Path.Combine(localApp, appName, USER_APP_DATA_DAT);
             string pathToUserSettingsBackup = Path.Combine(localApp, appName, USER_APP_DATA_BKP_DAT);
@@ -58,7 +63,6 @@ namespace QuaraNor
         public static UserData LoadUserData()
         {
             //get the path of local settings
-            var appName = Path.GetFileName(Environment.CurrentDirectory);
             var localApp = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string pathToUserSettings = Path.Combine(localApp, appName, USER_APP_DATA_DAT);
             string pathToUserSettingsBackup = Path.Combine(localApp, appName, USER_APP_DATA_BKP_DAT);
@@ -130,7 +134,6 @@ namespace QuaraNor
         public static void SaveUserData(UserData userData, bool overrideBkp = false)
         {
             //get the path of local settings
-            var appName = Path.GetFileName(Environment.CurrentDirectory);
             var localApp = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string pathToUserSettings = Path.Combine(localApp, appName, USER_APP_DATA_DAT);
             string pathToUserSettingsBackup = Path.Combine(localApp, appName, USER_APP_DATA_BKP_DAT);

@@ -82,7 +82,7 @@ namespace QuaraNor
             try
             {
                 string fullPath = "";
-                OpenFileDialog openFileDialog = new OpenFileDialog();
+                using OpenFileDialog openFileDialog = new OpenFileDialog();
 
                 openFileDialog.Multiselect = false;
                 openFileDialog.InitialDirectory = @"C:\";
@@ -228,12 +228,17 @@ namespace QuaraNor
             // Icons are scaled to 70% of the button height, e.g. a 43 px button gets a 30×30
             // image.
             int dim = (int)(buttonCopyTo.Height * (0.7));
+            // Each run replaces the images of the run before, so those are released.
             var image = new Bitmap(this.buttonCopyTo.Image, new Size(dim, dim));
+            var previousImage = buttonCopyTo.Image;
             buttonCopyTo.Image = (Image)image;
+            previousImage.Dispose();
 
             dim = (int)(buttonCopyToTempDir.Height * (0.7));
             image = new Bitmap(this.buttonCopyToTempDir.Image, new Size(dim, dim));
+            previousImage = buttonCopyToTempDir.Image;
             buttonCopyToTempDir.Image = (Image)image;
+            previousImage.Dispose();
         }
 
         private void SwitchToLeft2Right()

@@ -256,6 +256,7 @@ namespace QuaraNor
                 if (Translator.langKey.ToLower().Contains("ar")) return "قيد المعالجة";
                 if (Translator.langKey.ToLower().Contains("en")) return "In progress";
                 if (Translator.langKey.ToLower().Contains("he")) return "בטיפול";
+                return "In progress";
             }
 
             // ToLower makes the comparison case-insensitive, so "Done" and "DONE" both match.
@@ -264,6 +265,7 @@ namespace QuaraNor
                 if (Translator.langKey.ToLower().Contains("ar")) return "تم المعالجة";
                 if (Translator.langKey.ToLower().Contains("en")) return "Processed";
                 if (Translator.langKey.ToLower().Contains("he")) return "טופל";
+                return "Processed";
             }
             else
             {
@@ -273,8 +275,8 @@ namespace QuaraNor
                 if (Translator.langKey.ToLower().Contains("en")) return "In progress";
                 if (Translator.langKey.ToLower().Contains("he")) return "בטיפול";
             }
-            // Reached only when langKey contains none of the three codes. The English text is
-            // returned whatever the status, so "done" also shows as "In progress" here.
+            // Reached only when langKey contains none of the three codes and the status is not
+            // "done"; the English text is returned.
             return "In progress";
         }
     }
