@@ -148,6 +148,13 @@ namespace Tests
         }
 
         [Fact]
+        public void Gmail_ComposeWithoutSignIn_ReportsNotSent()
+        {
+            var files = Prepare("mail_gmail_nosignin", new Dictionary<string, object>());
+            Assert.False(Helper.ComposeEmailWithAttachments(MailMethod.Gmail, "", Adjuster, Subject, Body, files));
+        }
+
+        [Fact]
         public void Microsoft_SignInSendAndLogOut()
         {
             var files = Prepare("mail_ms", new Dictionary<string, object> { ["MailFrom"] = "me@outlook.example" });

@@ -250,8 +250,7 @@ namespace QuaraNor
                         }
                     }
                 case MailMethod.Gmail:
-                    GmailHelper.SendEmailWithAttachments(fromDisplayName?.ToString() ?? "", mailTo, subjectString, mailBody, filesToSend);
-                    return true;
+                    return GmailHelper.SendEmailWithAttachments(fromDisplayName?.ToString() ?? "", mailTo, subjectString, mailBody, filesToSend).isSend;
                 default:
                     Logger.Error(Messages.SELECTED_MAIL_METHOD_NOT_SUPPORTED);
                     return false;

@@ -93,7 +93,7 @@ namespace QuaraNor
 
                     string file = Path.GetFileName(fullPath);
                     string ext = Path.GetExtension(fullPath);
-                    SaveDialog saveDialog = new SaveDialog();
+                    using SaveDialog saveDialog = new SaveDialog();
                     saveDialog.ShowDialog();
 
                     if (saveDialog.DialogResult == DialogResult.OK)
