@@ -51,19 +51,17 @@ namespace QuaraNor
         private void PickDocs()
         {
             this.DialogResult = DialogResult.OK;
-            using (var docsToSendForm = new DocsToSendForm(scannedDirPath))
-            {
-                this.Hide();
-                docsToSendForm.ShowDialog();
+            using var docsToSendForm = new DocsToSendForm(scannedDirPath);
+            this.Hide();
+            docsToSendForm.ShowDialog();
 
-                if (docsToSendForm.DialogResult == DialogResult.OK) //if client didn't close the app
-                {
-                    this.docsToSend = docsToSendForm.DocsToSend;
-                }
-                else
-                {
-                    this.DialogResult = DialogResult.Cancel;
-                }
+            if (docsToSendForm.DialogResult == DialogResult.OK) //if client didn't close the app
+            {
+                this.docsToSend = docsToSendForm.DocsToSend;
+            }
+            else
+            {
+                this.DialogResult = DialogResult.Cancel;
             }
         }
 
