@@ -51,7 +51,7 @@ namespace QuaraNor
         private void PickDocs()
         {
             this.DialogResult = DialogResult.OK;
-            var docsToSendForm = new DocsToSendForm(scannedDirPath);
+            using var docsToSendForm = new DocsToSendForm(scannedDirPath);
             this.Hide();
             docsToSendForm.ShowDialog();
 
