@@ -285,6 +285,34 @@ namespace Tests
             Done(chooser);
         }
 
+        [Fact]
+        public void Appraisers_SortedByAHeader_TheHighlightedRowIsTheOneEditedAndChosen()
+        {
+            NewUser("acc_appraiser_sort", UserType.garage);
+            var chooser = new AdjusterDetailsForm(new List<Adjuster>
+            {
+                new Adjuster { ID = "appraiser_1", Name = "Avi", EMail = "avi@b.co", PhoneNumber = "", CreatedAt = "" },
+                new Adjuster { ID = "appraiser_2", Name = "Zohar", EMail = "zohar@b.co", PhoneNumber = "", CreatedAt = "" }
+            });
+            chooser.Show();
+            Application.DoEvents();
+            var grid = (DataGridView)Field(chooser, "dataGridViewAdjusters");
+            string edited = null;
+            grid.Sort(grid.Columns[0], System.ComponentModel.ListSortDirection.Descending);
+            grid.Rows[0].Selected = true;
+            Answering(DialogResult.OK, () => Call(chooser, "buttonEdit_Click", null, null), dialog =>
+            {
+                edited = ((TextBox)Field(dialog, "textBoxAdjusterName")).Text;
+                dialog.Close();
+            });
+            Assert.Equal("Zohar", edited);
+
+            grid.Sort(grid.Columns[0], System.ComponentModel.ListSortDirection.Descending);
+            grid.Rows[0].Selected = true;
+            Call(chooser, "buttonOK_Click", null, null);
+            Assert.Equal("Zohar", chooser.selectedAdjuster.Name);
+        }
+
         private static AccidentsDetailsForm OpenDetails(string id)
         {
             var accident = DataBase.GetAccidentsMDFromDisk(null, null, UiType.garage, "all", null, false).Single(a => a.Id == id);

@@ -19,6 +19,8 @@ namespace Tests
     {
         private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         private static readonly List<string> messages = new List<string>();
+        /// <summary>When set, the message boxes are answered Yes instead of closed.</summary>
+        private static bool answerYes;
 
         private static string NewUser(string name)
         {
@@ -34,13 +36,14 @@ namespace Tests
             }, true);
             // Message boxes are modal: a timer on the UI thread notes their text and closes them.
             messages.Clear();
+            answerYes = false;
             var closer = new Timer { Interval = 100 };
             closer.Tick += (s, e) =>
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     messages.Add(box.GetType().GetField("msgbox_text", Any)?.GetValue(box) as string ?? box.Text);
-                    box.Close();
+                    if (answerYes) box.DialogResult = DialogResult.Yes; else box.Close();
                 }
             };
             closer.Start();
@@ -131,10 +134,15 @@ namespace Tests
             AddCar("1234567", "Toyota Corolla", DateTime.Today.AddYears(1), DateTime.Today.AddYears(1));
             AddCar("7654321", "Hyundai i20", DateTime.Today.AddYears(1), DateTime.Today.AddYears(1));
             var pool = OpenPool(2);
+            var oldRows = PoolRows(pool);
+            var oldIcon = oldRows[0].Controls.OfType<Button>().First().Image;
 
             Get<TextBox>(pool, "textBoxFilterBy").Text = "i20";
             Pump(() => PoolRows(pool).Count == 1);
             Assert.Contains("7654321", RowText(PoolRows(pool).Single()));
+            // The rows the filter replaced are let go with their icons.
+            Assert.All(oldRows, row => Assert.True(row.IsDisposed));
+            Assert.ThrowsAny<ArgumentException>(() => oldIcon.Width);
         }
 
         [Fact]
@@ -164,6 +172,9 @@ namespace Tests
             Pump(() => File.Exists(Path.Combine("photos", carID, "front.jpg")) && File.Exists(Path.Combine("docs", carID, "policy.pdf")));
             Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine("photos", carID, "front.jpg")));
             Assert.Equal("policy", File.ReadAllText(Path.Combine("docs", carID, "policy.pdf")));
+            // The downloaded photo is no image: it gets no thumbnail, so it isn't listed either.
+            Pump(() => messages.Any(m => m.StartsWith("Error loading image")));
+            Assert.Empty(Get<List<string>>(edit, "photosNames"));
         }
 
         [Fact]
@@ -208,6 +219,43 @@ namespace Tests
             Assert.Single(cells, "1234567");
             Assert.Contains("Toyota Corolla", cells);
             Assert.Contains("Dana Levi", cells);
+            Get<TextBox>(history, "textBoxFilterBy").Text = "Dana";
+            Assert.True(row.IsDisposed);
+
+            // Without a car the form lists every handover.
+            var all = new LocateMesiraForm(LocateMesiraForm.FormType.Search);
+            all.Show();
+            Assert.Contains("Dana Levi", Get<Panel>(all, "panelContent").Controls.OfType<Panel>().First().Controls.OfType<Label>().Select(l => l.Text));
+        }
+
+        [Fact]
+        public void DeletePhoto_AfterCloudPhotosCame_EachThumbnailStillOpensItsOwnPhoto()
+        {
+            NewUser("pool_photos");
+            AddCar("1234567", "Toyota Corolla", DateTime.Today.AddYears(1), DateTime.Today.AddYears(1));
+            string carID = DataBase.GetReplacementCarFromDisk(DataBase.CarsSorting.None).Single().carID;
+            string dir = Path.Combine("photos", carID);
+            Directory.CreateDirectory(dir);
+            void Photo(string name) { using (var bitmap = new System.Drawing.Bitmap(64, 48)) bitmap.Save(Path.Combine(dir, name), System.Drawing.Imaging.ImageFormat.Jpeg); }
+            // Three photos reach the cloud and are then missing here, a fourth is only here.
+            foreach (string name in new[] { "a.jpg", "b.jpg", "c.jpg" })
+            {
+                Photo(name);
+                DataBase.AddPhoto2ToUploadFile(carID, name);
+            }
+            Assert.True(DataBase.TriggerSyncAsync().Result);
+            foreach (string file in Directory.GetFiles(dir)) File.Delete(file);
+            Photo("local.jpg");
+
+            var edit = new AddEditCarForm(AddEditCarForm.FormType.Edit, DataBase.GetReplacementCarFromDisk(DataBase.CarsSorting.None).Single());
+            edit.Show();
+            var list = Get<ListView>(edit, "listViewThumbnails");
+            Pump(() => list.Items.Count == 4);
+            list.Items.Cast<ListViewItem>().Single(i => i.ImageKey.EndsWith("local.jpg")).Selected = true;
+            answerYes = true;
+            Click(edit, "buttonDeletePhoto_Click");
+            Pump(() => list.Items.Count == 3);
+            Assert.Equal(list.Items.Cast<ListViewItem>().Select(i => i.ImageKey), Get<List<string>>(edit, "photosNames"));
         }
 
         [Fact]

@@ -225,11 +225,11 @@ namespace QuaraNor
                     // Task.WhenAll then waits for all of them inside the background task.
                     Task t = new Task(() =>
                     {
-                        i++;
+                        Interlocked.Increment(ref i);
                         var local_path = Path.Combine("docs", carItem.carID, Path.GetFileName(file.Name));
                         if (isDeleted)
                         {
-                            delDocs += 1;
+                            Interlocked.Increment(ref delDocs);
                             if (File.Exists(local_path))
                             {
                                 Logger.Debug($"Deleting local doc from: " + local_path);
@@ -251,18 +251,19 @@ namespace QuaraNor
                                     Logger.Debug($"Deleting local doc from: " + local_path + " it's out of date");
                                     File.Delete(local_path);
                                 }
-                                docsUpdated = DataBase.DownloadFile(file.Name, "docs\\" + carItem.carID, true) ? true : docsUpdated;
+                                if (DataBase.DownloadFile(file.Name, "docs\\" + carItem.carID, true)) docsUpdated = true;
                             }
                             else
                             {
                                 Logger.Debug($"Downloading the file: " + local_path + " for the first time");
-                                docsUpdated = DataBase.DownloadFile(file.Name, "docs\\" + carItem.carID, true) ? true : docsUpdated;
+                                if (DataBase.DownloadFile(file.Name, "docs\\" + carItem.carID, true)) docsUpdated = true;
                             }
                         }
 
                         if (docsUpdated)
                         {
-                            updateAttachedFilesCount();
+                            // The count is shown on a button, which only the UI thread may touch.
+                            Invoke((Action)updateAttachedFilesCount);
                         }
                     });
 
@@ -292,10 +293,10 @@ namespace QuaraNor
                 var path = Path.Combine("photos", carItem.carID);
                 // Photos already on disk are shown first. The cloud pass below downloads and shows
                 // only files that are missing locally, so an existing photo is not added twice.
+                // DisplayImage lists each path in photosNames as its thumbnail is added.
                 if (Directory.Exists(path))
                 {
-                    photosNames.AddRange(Directory.GetFiles(path).ToList());
-                    foreach (var fileName in photosNames)
+                    foreach (var fileName in Directory.GetFiles(path))
                     {
                         Console.WriteLine("display available");
                         DisplayImage(fileName);
@@ -341,11 +342,6 @@ namespace QuaraNor
                         }
                         filesCount -= 1;
                         continue;
-                    }
-
-                    if (!photosNames.Contains(localPhotoPath))
-                    {
-                        photosNames.Add(localPhotoPath);
                     }
 
                     if (!File.Exists(localPhotoPath))
@@ -415,16 +411,18 @@ namespace QuaraNor
                     {
                         using (var fs = new FileStream(imagePath, FileMode.Open, FileAccess.Read))
                         {
-                            originalImage = Image.FromStream(fs);
+                            // Copied while the stream is open: GDI+ may read the image from it later.
+                            originalImage = new Bitmap(Image.FromStream(fs));
                         }
                     }
 
                     if (originalImage != null)
                     {
                         // The ImageList key and the item's ImageKey are the same path, which ties
-                        // each thumbnail to its image.
+                        // each thumbnail to its image. photosNames gets the path at the item's index.
                         imageList.Images.Add(imagePath, new Bitmap(originalImage));
                         listViewThumbnails.Items.Add(new ListViewItem { ImageKey = imagePath });
+                        photosNames.Add(imagePath);
                     }
                 }
                 catch (Exception ex)
@@ -852,13 +850,14 @@ namespace QuaraNor
                     Edited = true;
                 }
 
-                // After the deletes, any path no longer in the folder is dropped from photosNames
-                // and the thumbnails are rebuilt. This keeps the list aligned with the view.
+                // After the deletes, the thumbnails of the paths still in the folder are rebuilt,
+                // and DisplayImage lists them again in photosNames in the new order.
                 var updatedFilesNames = Directory.GetFiles(photoLocalDirPath);
-                photosNames.RemoveAll(item => !updatedFilesNames.Contains(item));
+                var keptNames = photosNames.Where(item => updatedFilesNames.Contains(item)).ToList();
 
+                photosNames.Clear();
                 listViewThumbnails.Items.Clear();
-                DisplayImages(photoLocalDirPath, photosNames);
+                DisplayImages(photoLocalDirPath, keptNames);
             }
         }
 

@@ -142,12 +142,12 @@ namespace QuaraNor
         {
             // This throws when no row is selected. The double-click path catches that and shows
             // it.
-            int selectedRowIndex = dataGridViewAdjusters.SelectedRows[0].Index;
+            int selectedRowIndex = TableIndex(dataGridViewAdjusters.SelectedRows[0]);
             if (selectedRowIndex >= 0)
             {
-                // Row i of the grid always corresponds to filteredAdjusters[i], because
-                // FillGridView adds to both in the same order, so a row index can be used directly
-                // as a list index.
+                // Row i of the table always corresponds to filteredAdjusters[i], because
+                // FillGridView adds to both in the same order. A header sort reorders only the
+                // grid rows, so the grid row is mapped back to its table row first.
                 selectedAdjuster = filteredAdjusters[selectedRowIndex];
             }
             Close();
@@ -182,7 +182,7 @@ namespace QuaraNor
                 {
                     return;
                 }
-                int selectedRowIndex = dataGridViewAdjusters.SelectedRows[0].Index;
+                int selectedRowIndex = TableIndex(dataGridViewAdjusters.SelectedRows[0]);
                 // The selected index can fall outside filteredAdjusters, and then nothing is
                 // edited.
                 if (selectedRowIndex >= filteredAdjusters.Count)
@@ -243,7 +243,7 @@ namespace QuaraNor
 
 
 
-            int selectedRowIndex = dataGridViewAdjusters.SelectedRows[0].Index;
+            int selectedRowIndex = TableIndex(dataGridViewAdjusters.SelectedRows[0]);
             if (selectedRowIndex >= 0)
             {
                 selectedAdjuster = filteredAdjusters[selectedRowIndex];
@@ -276,6 +276,15 @@ namespace QuaraNor
             // Clearing the filter raises TextChanged when it had text, which rebuilds the grid
             // unfiltered.
             textBoxFilter.Text = "";
+        }
+
+        /// <summary>
+        /// The index in the bound table (and so in filteredAdjusters) of a grid row, which differs
+        /// from the row's own index once the grid is sorted by a header.
+        /// </summary>
+        private int TableIndex(DataGridViewRow row)
+        {
+            return ((DataTable)dataGridViewAdjusters.DataSource).Rows.IndexOf(((DataRowView)row.DataBoundItem).Row);
         }
 
         private void ClearDataGridView()

@@ -102,7 +102,18 @@ namespace QuaraNor
             // Layout is suspended so all rows are docked in one pass at ResumeLayout instead of
             // once per row.
             panelContent.SuspendLayout();
+            // The old rows are disposed with the fonts and icons their controls were given, or
+            // their window and graphics handles would pile up with every rebuild. The fonts are
+            // told from the inherited one while the rows are still in the panel.
+            var oldRows = panelContent.Controls.Cast<Control>().ToList();
+            var oldControls = new List<Control>(oldRows);
+            for (int i = 0; i < oldControls.Count; i++) oldControls.AddRange(oldControls[i].Controls.Cast<Control>());
+            var oldFonts = oldControls.Select(c => c.Font).Where(f => f != panelContent.Font).Distinct().ToList();
+            var oldImages = oldControls.Select(c => (c as ButtonBase)?.Image ?? (c as PictureBox)?.Image).Where(im => im != null).ToList();
             panelContent.Controls.Clear();
+            oldRows.ForEach(row => row.Dispose());
+            oldFonts.ForEach(f => f.Dispose());
+            oldImages.ForEach(im => im.Dispose());
 
             if (replacementCars == null)
             {

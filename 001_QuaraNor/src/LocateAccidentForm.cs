@@ -1357,7 +1357,7 @@ namespace QuaraNor
 
                 if (!Directory.Exists(thumbnailsPath) || !Directory.Exists(photosPath))
                 {
-                    return;
+                    continue;
                 }
 
                 var thumbnailsFiles = Directory.GetFiles(thumbnailsPath);

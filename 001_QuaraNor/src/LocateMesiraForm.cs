@@ -125,13 +125,19 @@ namespace QuaraNor
         }
         private void FillMesirot(List<MesiraItem>?mesirotToShow = null) {
             // Cleared first so that re-filtering replaces the rows instead of stacking new ones
-            // under the old.
+            // under the old. The old rows are disposed with their cells' fonts (told from the
+            // inherited one while still in the panel), or their handles would pile up with every
+            // keystroke.
+            var oldRows = panelContent.Controls.Cast<Control>().ToList();
+            var oldFonts = oldRows.SelectMany(row => row.Controls.Cast<Control>()).Select(c => c.Font).Where(f => f != panelContent.Font).Distinct().ToList();
             panelContent.Controls.Clear();
+            oldRows.ForEach(row => row.Dispose());
+            oldFonts.ForEach(f => f.Dispose());
             // Only the unfiltered call reloads from disk and replaces loadedMesirot. Without a
-            // carID nothing is loaded.
-            if (mesirotToShow == null && carID != null)
+            // carID every delivery is loaded.
+            if (mesirotToShow == null)
             {
-                loadedMesirot = DataBase.GetMesiraMDFromDiskByCarID(carID);
+                loadedMesirot = carID != null ? DataBase.GetMesiraMDFromDiskByCarID(carID) : DataBase.GetMesirotFromDisk();
                 mesirotToShow = loadedMesirot;
             }
 
