@@ -110,16 +110,87 @@ namespace Tests
             S.DataBase.Connect(User);
             Assert.True(await S.DataBase.TriggerSyncAsync());
 
-            // The downloads run on after TriggerSyncAsync returns.
-            string[] accidents = WaitForLines("accidents_md", 2);
+            // The downloads are done when TriggerSyncAsync returns.
+            string[] accidents = File.ReadAllLines("accidents_md");
             Assert.Contains(accidents, l => l.StartsWith("\"old\":"));
             Assert.Contains(accidents, l => l.StartsWith("\"new1\":") && l.Contains("Sam ''the'' driver"));
-            Assert.Contains(WaitForLines("adjusters_md", 1), l => l.StartsWith("\"ap9\":"));
-            for (int i = 0; i < 50 && S.Settings.ReadSetting(S.SettingsKeys.LAST_DOWNLOAD) == S.SettingsKeys.NOT_FOUND; i++)
-            {
-                Thread.Sleep(100);
-            }
+            Assert.Contains(File.ReadAllLines("adjusters_md"), l => l.StartsWith("\"ap9\":"));
             Assert.NotEqual(S.SettingsKeys.NOT_FOUND, S.Settings.ReadSetting(S.SettingsKeys.LAST_DOWNLOAD));
+        }
+
+        [Fact]
+        public async Task Download_QuotesAndBackslashesAreReadBackByTheNextDownload()
+        {
+            TestEnv.NewWorkDir("syncer-download-escape");
+            var db = FirestoreDb.Create("your-project-id");
+            await db.Document($"users/{User}/Accidents/a1").SetAsync(new System.Collections.Generic.Dictionary<string, object>
+            {
+                { "accidentID", "a1" }, { "model", "Mazda \"3\"" }, { "address", "Herzl 12\\3" },
+            });
+            S.DataBase.Connect(User);
+            Assert.True(await S.DataBase.TriggerSyncAsync());
+
+            await db.Document($"users/{User}/Accidents/a2").SetAsync(new System.Collections.Generic.Dictionary<string, object>
+            {
+                { "accidentID", "a2" }, { "lastUpdatedAt", FieldValue.ServerTimestamp },
+            });
+            Assert.True(await S.DataBase.TriggerSyncAsync());
+
+            string[] accidents = File.ReadAllLines("accidents_md");
+            Assert.Contains(accidents, l => l.StartsWith("\"a2\":"));
+            string a1 = accidents.Single(l => l.StartsWith("\"a1\":"));
+            var fields = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.Dictionary<string, string>>(a1.Substring("\"a1\":".Length));
+            Assert.Equal("Mazda \"3\"", fields["model"]);
+            Assert.Equal("Herzl 12\\3", fields["address"]);
+        }
+
+        [Fact]
+        public async Task Download_FailureEndsTheSyncAsFailed()
+        {
+            TestEnv.NewWorkDir("syncer-download-fail");
+            // A line as an earlier version wrote the value Herzl 12\3: it can't be read back.
+            File.WriteAllLines("accidents_md", new[] { "\"old\":{\"accidentID\":\"old\",\"address\":\"Herzl 12\\3\"}" });
+            await FirestoreDb.Create("your-project-id").Document($"users/{User}/Accidents/new2").SetAsync(new System.Collections.Generic.Dictionary<string, object>
+            {
+                { "accidentID", "new2" }, { "lastUpdatedAt", FieldValue.ServerTimestamp },
+            });
+
+            S.DataBase.Connect(User);
+            Assert.False(await S.DataBase.TriggerSyncAsync());
+            Assert.False((bool)typeof(S.DataBase).GetField("syncInProgress", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+        }
+
+        [Fact]
+        public async Task Upload_AccidentLineUpdatesARecordWithoutIsDeleted()
+        {
+            TestEnv.NewWorkDir("syncer-upload-no-isdeleted");
+            var db = FirestoreDb.Create("your-project-id");
+            // As the photo counter creates it: no isDeleted field.
+            await db.Document($"users/{User}/Accidents/acc3").SetAsync(new System.Collections.Generic.Dictionary<string, object> { { "photosCount", 2 } });
+            File.WriteAllLines("to_upload", new[] { Line("{'type':'accident_md','path':'Accidents/acc3','updates':{'accidentID':'acc3','plateNumber':'7654321'}}") });
+
+            S.DataBase.Connect(User);
+            Assert.True(await S.DataBase.TriggerSyncAsync());
+
+            var accident = await db.Document($"users/{User}/Accidents/acc3").GetSnapshotAsync();
+            Assert.Equal("7654321", accident.GetValue<string>("plateNumber"));
+            Assert.False(accident.GetValue<bool>("isDeleted"));
+            Assert.Empty(File.ReadAllLines("to_upload_wip"));
+        }
+
+        [Fact]
+        public void DownloadFile_AFailedDownloadLeavesNoFileThatPassesForDone()
+        {
+            TestEnv.NewWorkDir("syncer-download-file");
+            S.DataBase.Connect(User);
+            S.DataBase.InitDataBucket();
+            string name = $"{User}/acc4/p4.jpg";
+            // Not in the cloud yet.
+            Assert.False(S.DataBase.DownloadFile(name, "dl"));
+
+            StorageClient.Create().UploadObject(Bucket, name, "image/jpeg", new MemoryStream(new byte[] { 4, 5, 6 }));
+            Assert.True(S.DataBase.DownloadFile(name, "dl"));
+            Assert.Equal(new byte[] { 4, 5, 6 }, File.ReadAllBytes(Path.Combine("dl", "p4.jpg")));
         }
 
         [Fact]
@@ -171,29 +242,6 @@ namespace Tests
         {
             Assert.Equal(S.SettingsKeys.NOT_FOUND, S.Settings.ReadSetting("no_such_key"));
             Assert.Equal(S.Paths.TEMP_ACCIDENT_DIR_PATH, S.Settings.ReadSetting("no_such_key", returnDefault: true));
-        }
-
-        static string[] WaitForLines(string file, int count)
-        {
-            for (int i = 0; i < 50; i++)
-            {
-                if (File.Exists(file))
-                {
-                    try
-                    {
-                        string[] lines = File.ReadAllLines(file);
-                        if (lines.Length >= count)
-                        {
-                            return lines;
-                        }
-                    }
-                    catch (IOException)
-                    {
-                    }
-                }
-                Thread.Sleep(100);
-            }
-            return File.Exists(file) ? File.ReadAllLines(file) : new string[0];
         }
     }
 }

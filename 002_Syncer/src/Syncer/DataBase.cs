@@ -180,18 +180,23 @@ namespace Syncer
                     storageClient = Google.Cloud.Storage.V1.StorageClient.Create();
 
                 }
-                System.IO.FileStream filestream = System.IO.File.OpenWrite(fileFullLocalName);
-                Google.Cloud.Storage.V1.DownloadObjectOptions options = new Google.Cloud.Storage.V1.DownloadObjectOptions();
-                options.ChunkSize = 80;
+                using (System.IO.FileStream filestream = System.IO.File.OpenWrite(fileFullLocalName))
+                {
+                    Google.Cloud.Storage.V1.DownloadObjectOptions options = new Google.Cloud.Storage.V1.DownloadObjectOptions();
+                    options.ChunkSize = 80;
 
-                storageClient.DownloadObject(bucket.Name, objectFullPath, filestream, options);
-
-                filestream.Close();
+                    storageClient.DownloadObject(bucket.Name, objectFullPath, filestream, options);
+                }
                 return true;
             }
             catch (Exception ex)
             {
                 Logger.Error("DownloadFile method filed on: " + ex.Message);
+                // A partly written file would pass for a finished download on the next call.
+                if (System.IO.File.Exists(fileFullLocalName))
+                {
+                    System.IO.File.Delete(fileFullLocalName);
+                }
                 return false;
             }
 
@@ -339,11 +344,23 @@ namespace Syncer
 
                     }
                     // UPDATES DOWNLOAD FROM CLOUD
-                    Logger.Debug("Downloading new accidents MD/ updates...");
-                    DownloadNewAccidentsMD();
+                    // Read before the accidents download moves it, so both downloads start from the same time.
+                    string lastDownload = Settings.ReadSetting(SettingsKeys.LAST_DOWNLOAD);
+                    try
+                    {
+                        Logger.Debug("Downloading new accidents MD/ updates...");
+                        await DownloadNewAccidentsMD();
 
-                    Logger.Debug("Downloading new adjusters/ updates...");
-                    DownloadNewAdjusters();
+                        Logger.Debug("Downloading new adjusters/ updates...");
+                        await DownloadNewAdjusters(lastDownload);
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Error("Downloading updates failed on: " + ex.Message);
+                        hideProgress(label, pB);
+                        syncInProgress = false;
+                        return false;
+                    }
                 }
                 else
                 {
@@ -366,7 +383,7 @@ namespace Syncer
 
 
 
-                    await TriggerSyncAsync(label, pB, true);
+                    return await TriggerSyncAsync(label, pB, true);
 
 
                 }
@@ -455,11 +472,21 @@ namespace Syncer
                     {
                         if (!downloadDone)
                         {
-                            Logger.Debug("Downloading new accidents MD/ updates...");
-                            DownloadNewAccidentsMD();
+                            // Read before the accidents download moves it, so both downloads start from the same time.
+                            string lastDownload = Settings.ReadSetting(SettingsKeys.LAST_DOWNLOAD);
+                            try
+                            {
+                                Logger.Debug("Downloading new accidents MD/ updates...");
+                                await DownloadNewAccidentsMD();
 
-                            Logger.Debug("Downloading new adjusters/ updates...");
-                            DownloadNewAdjusters();
+                                Logger.Debug("Downloading new adjusters/ updates...");
+                                await DownloadNewAdjusters(lastDownload);
+                            }
+                            catch (Exception ex)
+                            {
+                                // The uploads go on without the download.
+                                Logger.Error("Downloading updates failed on: " + ex.Message);
+                            }
                             downloadDone = true;
 
                         }
@@ -508,11 +535,21 @@ namespace Syncer
                     {
                         if (!downloadDone)
                         {
-                            Logger.Debug("Downloading new accidents MD/ updates...");
-                            DownloadNewAccidentsMD();
+                            // Read before the accidents download moves it, so both downloads start from the same time.
+                            string lastDownload = Settings.ReadSetting(SettingsKeys.LAST_DOWNLOAD);
+                            try
+                            {
+                                Logger.Debug("Downloading new accidents MD/ updates...");
+                                await DownloadNewAccidentsMD();
 
-                            Logger.Debug("Downloading new adjusters/ updates...");
-                            DownloadNewAdjusters();
+                                Logger.Debug("Downloading new adjusters/ updates...");
+                                await DownloadNewAdjusters(lastDownload);
+                            }
+                            catch (Exception ex)
+                            {
+                                // The uploads go on without the download.
+                                Logger.Error("Downloading updates failed on: " + ex.Message);
+                            }
                             downloadDone = true;
 
                         }
@@ -635,7 +672,7 @@ namespace Syncer
 
         }
 
-        public async static void DownloadNewAccidentsMD()
+        public async static System.Threading.Tasks.Task DownloadNewAccidentsMD()
         {
 
             Logger.Debug("DownloadNewAccidentsMD() Method called");
@@ -755,7 +792,8 @@ namespace Syncer
 
         }
 
-        public async static void DownloadNewAdjusters()
+        // settingsDate: the last download time as read before the accidents download moved it.
+        public async static System.Threading.Tasks.Task DownloadNewAdjusters(string settingsDate)
         {
 
             Logger.Debug("DownloadNewAdjusters() Method Called");
@@ -798,7 +836,6 @@ namespace Syncer
                 string subcollectionName = $"users/{userId}/Appraisers";
                 Google.Cloud.Firestore.CollectionReference query = dB.Collection(subcollectionName);
                 DateTime lastUpdateDate = DateTime.Parse("2020-01-01T12:00:00Z", null, System.Globalization.DateTimeStyles.RoundtripKind);
-                string settingsDate = Settings.ReadSetting(SettingsKeys.LAST_DOWNLOAD);
                 if (!settingsDate.ToLower().Contains("not found"))
                 {
                     lastUpdateDate = DateTime.Parse(settingsDate, null, System.Globalization.DateTimeStyles.RoundtripKind);
@@ -897,42 +934,48 @@ namespace Syncer
         private async static System.Threading.Tasks.Task<bool> UpdateFirestoreMDAsync(string accidentId, Dictionary<string, object> accidentDict)
         {
             Logger.Debug("UpdateFirestoreMDAsync() Method Called");
-            string firestoreFilePath = $"users/{userId}/Accidents/{accidentId}";
-            Google.Cloud.Firestore.DocumentReference docRef = dB.Document(firestoreFilePath);
-            Google.Cloud.Firestore.DocumentSnapshot snapshot = await docRef.GetSnapshotAsync();
-            if (snapshot.Exists)
+            try
             {
-                Logger.Debug("Document already available in firestore just update and merge it");
-                var existingSnapshot = snapshot.ToDictionary();
-                foreach (var entry in accidentDict)
+                string firestoreFilePath = $"users/{userId}/Accidents/{accidentId}";
+                Google.Cloud.Firestore.DocumentReference docRef = dB.Document(firestoreFilePath);
+                Google.Cloud.Firestore.DocumentSnapshot snapshot = await docRef.GetSnapshotAsync();
+                if (snapshot.Exists)
                 {
-                    existingSnapshot[entry.Key] = entry.Value;
+                    Logger.Debug("Document already available in firestore just update and merge it");
+                    var existingSnapshot = snapshot.ToDictionary();
+                    foreach (var entry in accidentDict)
+                    {
+                        existingSnapshot[entry.Key] = entry.Value;
+
+                    }
+
+                    existingSnapshot["lastUpdatedAt"] = Google.Cloud.Firestore.FieldValue.ServerTimestamp;
+                    existingSnapshot["isDeleted"] = existingSnapshot.TryGetValue("isDeleted", out object isDeleted) && Convert.ToString(isDeleted).ToLower().Equals("true");
+
+                    docRef.SetAsync(existingSnapshot, Google.Cloud.Firestore.SetOptions.MergeAll).Wait();
+                    Logger.Debug($"{1} Document was written To Firestore");
+                    return true;
+
+
 
                 }
 
-                existingSnapshot["lastUpdatedAt"] = Google.Cloud.Firestore.FieldValue.ServerTimestamp;
-                existingSnapshot["isDeleted"] = existingSnapshot["isDeleted"].ToString().ToLower().Equals("true");
+                Logger.Debug("Document does not exist create a new one");
 
-                docRef.SetAsync(existingSnapshot, Google.Cloud.Firestore.SetOptions.MergeAll).Wait();
+
+                accidentDict["createdAt"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.ffffff");
+                accidentDict["lastUpdatedAt"] = Google.Cloud.Firestore.FieldValue.ServerTimestamp;
+                accidentDict["isDeleted"] = false;
+
+                docRef.SetAsync(accidentDict).Wait();
                 Logger.Debug($"{1} Document was written To Firestore");
                 return true;
-
-
-
             }
-
-            Logger.Debug("Document does not exist create a new one");
-
-
-            accidentDict["createdAt"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.ffffff");
-            accidentDict["lastUpdatedAt"] = Google.Cloud.Firestore.FieldValue.ServerTimestamp;
-            accidentDict["isDeleted"] = false;
-
-            docRef.SetAsync(accidentDict).Wait();
-            Logger.Debug($"{1} Document was written To Firestore");
-            return true;
-
-
+            catch (Exception ex)
+            {
+                Logger.Error("UpdateFirestoreMDAsync method failed on: " + ex.Message);
+                return false;
+            }
         }
 
         private async static System.Threading.Tasks.Task<bool> UpdateFirestoreAdjusterAsync(string adjusterId, Dictionary<string, object> adjusterDict)
@@ -963,7 +1006,7 @@ namespace Syncer
                         existingSnapshot[entry.Key] = entry.Value;
                     }
                     existingSnapshot["lastUpdatedAt"] = Google.Cloud.Firestore.FieldValue.ServerTimestamp;
-                    existingSnapshot["isDeleted"] = existingSnapshot["isDeleted"].ToString().ToLower().Equals("true");
+                    existingSnapshot["isDeleted"] = existingSnapshot.TryGetValue("isDeleted", out object isDeleted) && Convert.ToString(isDeleted).ToLower().Equals("true");
 
                     await docRef.SetAsync(existingSnapshot, Google.Cloud.Firestore.SetOptions.MergeAll);
                     Logger.Debug($"{1} Document was written to Firestore");
@@ -1029,16 +1072,9 @@ namespace Syncer
                 string accidentID = singleAccident.Key;
                 sb.Append($"\"{accidentID}\":");
                 Dictionary<string, object> singleAccidentDict = singleAccident.Value;
-                sb.Append("{");
-
-                foreach (var item in singleAccidentDict)
-                {
-                    sb.Append($"\"{item.Key}\":\"{item.Value}\",");
-                }
-
-                // Remove the trailing comma
-                sb.Remove(sb.Length - 1, 1);
-                sb.Append("}");
+                // Every value is written as its text, as before; the serializer escapes quotes,
+                // backslashes and line breaks, and writes a record with no fields as {}.
+                sb.Append(Newtonsoft.Json.JsonConvert.SerializeObject(singleAccidentDict.ToDictionary(item => item.Key, item => Convert.ToString(item.Value))));
                 linesList.Add(sb.ToString());
             }
 

@@ -47,6 +47,8 @@ namespace Syncer
             // The flag must be set before Application.Exit, which raises FormClosing; otherwise
             // Form1_FormClosing would cancel the exit.
             exitClicked = true;
+            // The icon is in no container that the form disposes: left alone it stays in the tray.
+            this.notifyIcon.Dispose();
             Application.Exit();
         }
 

@@ -43,7 +43,11 @@ namespace Syncer
             }
 
             ApplicationConfiguration.Initialize();
-            // The first command-line argument is the user id and must be present.
+            // The first command-line argument is the user id; without it there is no user to sync.
+            if (args.Length == 0)
+            {
+                return;
+            }
             Application.Run(new Form1(args[0]));
         }
     }
