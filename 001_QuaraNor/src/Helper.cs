@@ -567,12 +567,13 @@ namespace QuaraNor
         /// </summary>
         public static void AdjustFontSizes(Control control, float scaleFactor)
         {
-            // Every descendant is visited exactly once. Running this twice on the same form
+            // Every descendant is visited exactly once, its children before it, so a child that
+            // inherits its font takes the unscaled one. Running this twice on the same form
             // divides the fonts again.
             foreach (Control ctrl in control.Controls)
             {
-                AdjustFontSize(ctrl, scaleFactor);
                 AdjustFontSizes(ctrl, scaleFactor);
+                AdjustFontSize(ctrl, scaleFactor);
             }
         }
 
