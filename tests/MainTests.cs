@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Google.Cloud.Firestore;
@@ -134,6 +136,105 @@ namespace Tests
             Assert.False(updater.IsNewVersion("1.2.0.0", "1.2"));
             Assert.False(updater.IsNewVersion("2.0.0.0", "1.9.9.9"));
             Assert.False(updater.IsNewVersion("1.0.0.0", "not a version"));
+        }
+
+        [Fact]
+        public void FontScale_DividesEveryFontOnce()
+        {
+            TestEnv.NewWorkDir("fontscale");
+            SaveUsers("u1", "u1");
+            var main = new FormMain();
+            Func<Control, IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(all(child)));
+            var before = all(main).ToDictionary(c => c, c => c.Font.Size);
+
+            // What FitUIToScreenSize does on a display scaled to 200%.
+            Call(main, "AdjustFontSizes", main, 2f);
+            foreach (var control in before.Keys)
+            {
+                Assert.True(Math.Abs(before[control] / 2 - control.Font.Size) < 0.01, control.Name + " " + control.Font.Size);
+            }
+        }
+
+        [Fact]
+        public void CriticalUpdate_IsOfferedOnTheMainWindowsThread()
+        {
+            TestEnv.NewWorkDir("critical");
+            SaveUsers("u1", "u1");
+            FirestoreDb.Create("your-project-id").Collection("app").Document("version")
+                .SetAsync(new Dictionary<string, object> { { "latestVersion", "99.1.0.0" }, { "critical", true } }).Wait();
+            var main = new FormMain();
+            bool? offeredOnAnotherThread = null;
+            Show(main, () =>
+            {
+                Until(() => Application.OpenForms.OfType<FormUpdater>().Any(), 30);
+                var updater = Application.OpenForms.OfType<FormUpdater>().First();
+                offeredOnAnotherThread = On(main, () => updater.InvokeRequired);
+                updater.BeginInvoke((Action)updater.Close);
+                Until(() => !Application.OpenForms.OfType<FormUpdater>().Any(), 10);
+            });
+            Assert.False(offeredOnAnotherThread);
+        }
+
+        [Fact]
+        public void Settings_LanguageChangeKeepsTheHeight_AndTheSavedStatusHidesAgain()
+        {
+            TestEnv.NewWorkDir("settingsform");
+            SaveUsers("u1", "u1");
+            var data = Settings.LoadUserData();
+            data.usersDict["u1"]["user_type"] = UserType.insurance;
+            data.usersDict["u1"]["TenderValidityHours"] = 48;
+            Settings.SaveUserData(data, true);
+            Translator.Init();
+
+            var form = new SettingsForm();
+            Show(form, () =>
+            {
+                var language = Field<ComboBox>(form, "comboBoxLanguage");
+                int height = On(form, () => form.Height);
+                On(form, () => language.SelectedIndex = (language.SelectedIndex + 1) % language.Items.Count);
+                Assert.Equal(height, On(form, () => form.Height));
+
+                var firstStatus = Field<System.ComponentModel.BackgroundWorker>(form, "bw");
+                On(form, () => Field<ComboBox>(form, "comboBoxImagesOrder").SelectedIndex = 1);
+                Until(() => !firstStatus.IsBusy, 3);
+                Until(() => !On(form, () => Field<Label>(form, "labelStatus").Visible), 10);
+            });
+            Assert.Equal(ImagesOrder.NewToOld, Settings.LoadUserData().ImagesOrder);
+        }
+
+        /// <summary>
+        /// Shows the form on its own UI thread and runs the script on the test's thread (steps on
+        /// the form's thread go through On), then closes the form.
+        /// </summary>
+        private static void Show(Form form, Action script)
+        {
+            var shown = new ManualResetEventSlim();
+            form.Shown += (s, e) => shown.Set();
+            var thread = new Thread(() => Application.Run(form));
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            try
+            {
+                Assert.True(shown.Wait(TimeSpan.FromSeconds(30)), "form not shown");
+                script();
+            }
+            finally
+            {
+                form.BeginInvoke((Action)form.Close);
+                Assert.True(thread.Join(TimeSpan.FromSeconds(30)), "form did not close");
+            }
+        }
+
+        private static T On<T>(Control control, Func<T> step) => (T)control.Invoke(step);
+
+        private static void Until(Func<bool> condition, int seconds)
+        {
+            for (int i = 0; i < seconds * 10 && !condition(); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.True(condition(), "condition not met in time");
         }
 
         [Fact]

@@ -44,7 +44,7 @@ namespace Tests
         {
             SignIn("sup");
             var form = new SupplierPreferences();
-            Run(form, async () =>
+            var messages = Run(form, async () =>
             {
                 var inactive = Field<ListView>(form, "listViewInactiveBrands");
                 await Until(() => inactive.Items.Count > 0);
@@ -52,7 +52,16 @@ namespace Tests
                 Call(form, "buttonMoveToActive_Click", null, EventArgs.Empty);
                 Call(form, "buttonSaveActiveBrands_Click", null, EventArgs.Empty);
                 await Until(() => DataBase.GetBrands().Result.Count == 1);
+
+                // A save that fails, as on a lost connection, says so.
+                string doc = Path.Combine(Environment.GetEnvironmentVariable("FIRESTORE_STUB_DIR"), "your-project-id", "users", "sup.json");
+                string stored = File.ReadAllText(doc);
+                File.WriteAllText(doc, "{ broken");
+                Call(form, "buttonSaveActiveBrands_Click", null, EventArgs.Empty);
+                await Task.Delay(1000);
+                File.WriteAllText(doc, stored);
             });
+            Assert.Equal(new[] { Messages.SAVING_CHANGES_FAILED_CAP }, messages);
             Assert.Equal(new[] { "Toyota" }, DataBase.GetBrands().Result);
         }
 
@@ -134,6 +143,38 @@ namespace Tests
                 Call(form, "buttonSaveSuppliersList_Click", null, EventArgs.Empty);
                 await Until(() => DataBase.GetBlockedSuppliersIDs().Result.Count == 0);
             });
+        }
+
+        [Fact]
+        public void Insurance_SuppliersList_ShowsAFailedLoadOrSave_AndAFailedLoadSavesNothing()
+        {
+            DataBase.SetBlockedSuppliersIDs(new List<string> { "sup" }).Wait();
+            string doc = Path.Combine(Environment.GetEnvironmentVariable("FIRESTORE_STUB_DIR"), "your-project-id", "users", "ins.json");
+            string stored = File.ReadAllText(doc);
+
+            // A store that can't be read, as on a lost connection, while the form loads.
+            File.WriteAllText(doc, "{ broken");
+            var form = new FormEditSuppliersList();
+            var messages = Run(form, async () =>
+            {
+                await Until(() => !Field<Button>(form, "buttonSaveSuppliersList").Enabled);
+                File.WriteAllText(doc, stored);
+                Field<Button>(form, "buttonSaveSuppliersList").PerformClick();
+                await Task.Delay(500);
+            });
+            Assert.Equal(new[] { Messages.SYSTEM_ERROR }, messages);
+            Assert.Equal(new[] { "sup" }, DataBase.GetBlockedSuppliersIDs().Result);
+
+            // ... and while it saves.
+            form = new FormEditSuppliersList();
+            messages = Run(form, async () =>
+            {
+                await Until(() => Field<ListView>(form, "listViewBlockedSuppliers").Items.Count == 1);
+                File.WriteAllText(doc, "{ broken");
+                Call(form, "buttonSaveSuppliersList_Click", null, EventArgs.Empty);
+                await Task.Delay(1000);
+            });
+            Assert.Equal(new[] { Messages.SAVING_CHANGES_FAILED_CAP }, messages);
         }
 
         [Fact]

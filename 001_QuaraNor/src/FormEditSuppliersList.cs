@@ -45,30 +45,47 @@ namespace QuaraNor
 
             Task.Run(async () =>
             {
-                var allSuppliers = await DataBase.GetSuppliersList();
-                List<string> blockedSuppliersIDs = await DataBase.GetBlockedSuppliersIDs();
-
-                // Stored blocked IDs with no matching supplier appear in neither list, so a save
-                // leaves them out.
-                var allowedSuppliersTemp = allSuppliers.Where(supplier => !blockedSuppliersIDs.Contains(supplier.ID)).ToList();
-                var blockedSuppliersTemp = allSuppliers.Where(supplier => blockedSuppliersIDs.Contains(supplier.ID)).ToList();
-
-                // A supplier without a "Name" entry is shown as "Unknown".
-                allowedSuppliers = allowedSuppliersTemp.Select(s => (s.ID, s.Data.ContainsKey("Name") ? s.Data["Name"] : "Unknown")).ToList();
-                blockedSuppliers = blockedSuppliersTemp.Select(s => (s.ID, s.Data.ContainsKey("Name") ? s.Data["Name"] : "Unknown")).ToList();
-
-                // Separate copies, so the filter sources are not the same list objects as the
-                // working lists.
-                allAllowedSuppliers = new List<(string ID, string Name)>(allowedSuppliers);
-                allBlockedSuppliers = new List<(string ID, string Name)>(blockedSuppliers);
-
-                // ListView items must be changed on the UI thread, so the load result is
-                // marshalled back with Invoke.
-                Invoke(new Action(() =>
+                try
                 {
-                    PopulateListViewSuppliers(allowedSuppliers);
-                    PopulateListViewBlockedSuppliers(blockedSuppliers);
-                }));
+                    var allSuppliers = await DataBase.GetSuppliersList();
+                    List<string> blockedSuppliersIDs = await DataBase.GetBlockedSuppliersIDs();
+
+                    // Stored blocked IDs with no matching supplier appear in neither list, so a save
+                    // leaves them out.
+                    var allowedSuppliersTemp = allSuppliers.Where(supplier => !blockedSuppliersIDs.Contains(supplier.ID)).ToList();
+                    var blockedSuppliersTemp = allSuppliers.Where(supplier => blockedSuppliersIDs.Contains(supplier.ID)).ToList();
+
+                    // A supplier without a "Name" entry is shown as "Unknown".
+                    allowedSuppliers = allowedSuppliersTemp.Select(s => (s.ID, s.Data.ContainsKey("Name") ? s.Data["Name"] : "Unknown")).ToList();
+                    blockedSuppliers = blockedSuppliersTemp.Select(s => (s.ID, s.Data.ContainsKey("Name") ? s.Data["Name"] : "Unknown")).ToList();
+
+                    // Separate copies, so the filter sources are not the same list objects as the
+                    // working lists.
+                    allAllowedSuppliers = new List<(string ID, string Name)>(allowedSuppliers);
+                    allBlockedSuppliers = new List<(string ID, string Name)>(blockedSuppliers);
+
+                    // ListView items must be changed on the UI thread, so the load result is
+                    // marshalled back with Invoke.
+                    Invoke(new Action(() =>
+                    {
+                        PopulateListViewSuppliers(allowedSuppliers);
+                        PopulateListViewBlockedSuppliers(blockedSuppliers);
+                    }));
+                }
+                catch (Exception ex)
+                {
+                    // Lists that failed to load must not be saved over the stored blocked IDs. A
+                    // form already closed needs neither.
+                    Logger.Error("Loading the suppliers list failed: " + ex.Message);
+                    if (IsHandleCreated)
+                    {
+                        BeginInvoke(new Action(() =>
+                        {
+                            buttonSaveSuppliersList.Enabled = false;
+                            MessageBox.Show(Messages.SYSTEM_ERROR, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }));
+                    }
+                }
             });
 
             // These handlers can run before the load finishes; until then the filter source lists
@@ -166,13 +183,21 @@ namespace QuaraNor
             textBoxFilterSupplier.Text = "";
         }
 
-        private void buttonSaveSuppliersList_Click(object sender, EventArgs e)
+        private async void buttonSaveSuppliersList_Click(object sender, EventArgs e)
         {
-            // The write runs on a thread-pool task, and the click returns before it completes.
-            Task.Run(async () =>
+            // The write runs on a thread-pool task; a failure is shown once it ends.
+            try
             {
-                await DataBase.SetBlockedSuppliersIDs(blockedSuppliers.Select(supplier => supplier.ID).ToList());
-            });
+                await Task.Run(async () =>
+                {
+                    await DataBase.SetBlockedSuppliersIDs(blockedSuppliers.Select(supplier => supplier.ID).ToList());
+                });
+            }
+            catch (Exception ex)
+            {
+                Logger.Error("Saving the blocked suppliers failed: " + ex.Message);
+                MessageBox.Show(Messages.SAVING_CHANGES_FAILED_CAP, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void FitButtonsIcons()

@@ -464,7 +464,8 @@ namespace QuaraNor
                     if (criticalUpdate)
                     {
                         Logger.Debug("The Newer version counted as critical update, sugesting auto update");
-                        updater.ShowDialog();
+                        // This runs on a pool thread: the dialog is shown on the form's thread.
+                        this.Invoke((Action)(() => updater.ShowDialog()));
                     }
 
                     Logger.Debug("The Newer version update is not critical yet, skipping auto update");
@@ -472,7 +473,7 @@ namespace QuaraNor
                     if (updater.IsUpdateStarted)
                     {
                         Logger.Debug("Closing this app and starting update");
-                        this.Close();
+                        this.Invoke((Action)this.Close);
                     }
                 }
             });
@@ -795,16 +796,17 @@ namespace QuaraNor
         }
 
         /// <summary>
-        /// Recurses depth-first, so every descendant is resized exactly once. The form's own Font
-        /// is left as it is.
+        /// Recurses depth-first, so every descendant is resized exactly once. A control's children
+        /// are resized before it, so a child that inherits its font takes the unscaled one. The
+        /// form's own Font is left as it is.
         /// </summary>
         private void AdjustFontSizes(Control control, float scaleFactor)
         {
             foreach (Control childControl in control.Controls)
             {
                 // Apply scaling recursively to child controls
-                AdjustFontSize(childControl, scaleFactor);
                 AdjustFontSizes(childControl, scaleFactor);
+                AdjustFontSize(childControl, scaleFactor);
             }
         }
 

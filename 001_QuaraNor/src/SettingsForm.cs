@@ -130,16 +130,21 @@ namespace QuaraNor {
             checkBoxSubTempDir.Checked = isSubTempDir != null && (bool)isSubTempDir;
 
             // Only insurance clients can access suppliers
+            // A refill (null sender) leaves the height alone: these panels were already subtracted at
+            // load.
             if (userType != UserType.insurance) {
                 panelSuppliers.Visible = false;
-                this.Height -= panelSuppliers.Height;
+                if (sender != null)
+                    this.Height -= panelSuppliers.Height;
             }
 
             if (userType == UserType.rental || userType == UserType.appraiser || userType == UserType.insurance) {
                 panel1CarsPool.Visible = false;
                 panelSnifim.Visible = false;
-                this.Height -= panel1CarsPool.Height;
-                this.Height -= panelSnifim.Height;
+                if (sender != null) {
+                    this.Height -= panel1CarsPool.Height;
+                    this.Height -= panelSnifim.Height;
+                }
             }
             else {
                 var sup = currentSettings.SupportSnifim;
@@ -321,12 +326,14 @@ namespace QuaraNor {
         }
 
         /// <summary>
-        /// Each call overwrites the shared text and colour and starts a new worker stored in bw.
-        /// Workers already running therefore display the latest status.
+        /// Each call overwrites the shared text and colour, cancels the worker stored in bw and
+        /// starts a new one there, which shows the latest status.
         /// </summary>
         private void ShowStatus(string status, Color color) {
-            lastColor = color; lastText = status;
+            lastColor = color; lastText = status; lastEdit = DateTime.Now;
+            bw?.CancelAsync();
             bw = new System.ComponentModel.BackgroundWorker();
+            bw.WorkerSupportsCancellation = true;
             bw.DoWork += new DoWorkEventHandler(this.Bw_DoWork);
             bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.Bw_RunWorkerCompleted);
             bw.RunWorkerAsync();
@@ -348,10 +355,12 @@ namespace QuaraNor {
 
         /// <summary>
         /// Runs off the UI thread, so the label is updated through BeginInvoke. It repeats every
-        /// second until the worker held in bw has cancellation requested.
+        /// second until this worker has cancellation requested, or for 3 seconds after the last
+        /// status, when it ends and the label is hidden.
         /// </summary>
         void Bw_DoWork(object sender, DoWorkEventArgs e) {
-            while (!bw.CancellationPending) {
+            var worker = (System.ComponentModel.BackgroundWorker)sender;
+            while (!worker.CancellationPending && DateTime.Now - lastEdit < TimeSpan.FromSeconds(3)) {
                 labelStatus.BeginInvoke(
                     (Action)delegate {
                         labelStatus.ForeColor = lastColor;
@@ -360,7 +369,7 @@ namespace QuaraNor {
                     });
                 Thread.Sleep(1000);
             }
-            if (bw.CancellationPending) {
+            if (worker.CancellationPending) {
                 e.Cancel = true;
                 return;
             }
@@ -495,8 +504,13 @@ namespace QuaraNor {
         }
 
         private void textBoxStaticMail_TextChanged(object sender, EventArgs e) {
-            textBoxStaticMail.Text = retrieveText(textBoxStaticMail.Text, Messages.TYPE_EMAIL_ADDRESS);
-            SaveAsync();
+            // Not while loading or refilling, and not for the text it sets itself.
+            if (firstChangeDone && !nowChanging) {
+                nowChanging = true;
+                textBoxStaticMail.Text = retrieveText(textBoxStaticMail.Text, Messages.TYPE_EMAIL_ADDRESS);
+                nowChanging = false;
+                SaveAsync();
+            }
         }
 
         /// <summary>
@@ -695,6 +709,7 @@ namespace QuaraNor {
         }
 
         private void SettingsForm_FormClosing(object sender, FormClosingEventArgs e) {
+            bw?.CancelAsync();
         }
 
         private void checkBoxCarPool_CheckedChanged(object sender, EventArgs e) {

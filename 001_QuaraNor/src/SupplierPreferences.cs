@@ -48,7 +48,22 @@ namespace QuaraNor
             {
                 // Brands are fetched off the UI thread. Invoke then moves back to the form's
                 // thread, because controls may only be touched there.
-                List<string> brands = await DataBase.GetBrands();
+                List<string> brands;
+                try
+                {
+                    brands = await DataBase.GetBrands();
+                }
+                catch (Exception ex)
+                {
+                    // Brands that failed to load must not be saved over the stored ones.
+                    Logger.Error("Loading the car brands failed: " + ex.Message);
+                    BeginInvoke(new Action(() =>
+                    {
+                        buttonSaveActiveBrands.Enabled = false;
+                        MessageBox.Show(Messages.SYSTEM_ERROR, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }));
+                    return;
+                }
 
                 // Once the task is complete, update the UI on the form's thread
                 Invoke(new Action(() =>
@@ -143,6 +158,7 @@ namespace QuaraNor
 
                     Image originalImage = new Bitmap(imagePath);
                     Bitmap resizedBitmap = new Bitmap(originalImage, new Size(40, 40)); // Resize the image
+                    originalImage.Dispose();
 
                     // The item's image index is the last image added. A file that fails before
                     // this line adds nothing, so indexes stay aligned.
@@ -286,7 +302,15 @@ namespace QuaraNor
         {
             // Saves from the backing list, not the view, so brands hidden by a filter are still
             // saved.
-            await DataBase.SetBrands(allActiveBrands.Select(item => CapitalizeFirstLetter(item.Text)).ToList());
+            try
+            {
+                await DataBase.SetBrands(allActiveBrands.Select(item => CapitalizeFirstLetter(item.Text)).ToList());
+            }
+            catch (Exception ex)
+            {
+                Logger.Error("Saving the car brands failed: " + ex.Message);
+                MessageBox.Show(Messages.SAVING_CHANGES_FAILED_CAP, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         
         private string CapitalizeFirstLetter(string input)
