@@ -160,7 +160,8 @@ namespace Tests
                 await Until(() => !Field<Button>(form, "buttonSaveSuppliersList").Enabled);
                 File.WriteAllText(doc, stored);
                 Field<Button>(form, "buttonSaveSuppliersList").PerformClick();
-                await Task.Delay(500);
+                await Task.Delay(1000);
+                await Until(() => !Application.OpenForms.Cast<Form>().Any(open => open.GetType().Name == "MessageBoxForm"));
             });
             Assert.Equal(new[] { Messages.SYSTEM_ERROR }, messages);
             Assert.Equal(new[] { "sup" }, DataBase.GetBlockedSuppliersIDs().Result);
