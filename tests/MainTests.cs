@@ -143,16 +143,18 @@ namespace Tests
         {
             TestEnv.NewWorkDir("fontscale");
             SaveUsers("u1", "u1");
-            var main = new FormMain();
             Func<Control, IEnumerable<Control>> all = null;
             all = c => c.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(all(child)));
-            var before = all(main).ToDictionary(c => c, c => c.Font.Size);
-
-            // What FitUIToScreenSize does on a display scaled to 200%.
-            Call(main, "AdjustFontSizes", main, 2f);
-            foreach (var control in before.Keys)
+            // What FitUIToScreenSize does on a display scaled to 200%, and Helper's twin that SettingsForm calls.
+            foreach (Action<Control> scale in new Action<Control>[] { c => Call(c, "AdjustFontSizes", c, 2f), c => Helper.AdjustFontSizes(c, 2f) })
             {
-                Assert.True(Math.Abs(before[control] / 2 - control.Font.Size) < 0.01, control.Name + " " + control.Font.Size);
+                var main = new FormMain();
+                var before = all(main).ToDictionary(c => c, c => c.Font.Size);
+                scale(main);
+                foreach (var control in before.Keys)
+                {
+                    Assert.True(Math.Abs(before[control] / 2 - control.Font.Size) < 0.01, control.Name + " " + control.Font.Size);
+                }
             }
         }
 
