@@ -30,11 +30,16 @@ namespace Syncer
             int cntProcess = 0;
             foreach (var process in otherInstances)
             {
-                // The count includes this process, and any process with the same name counts.
-                if (process.ProcessName == currentProcess.ProcessName)
+                // The count includes this process, and any process with the same name counts. A
+                // process that ends meanwhile has no name left to read, and is not counted.
+                try
                 {
-                    cntProcess++; ;
+                    if (process.ProcessName == currentProcess.ProcessName)
+                    {
+                        cntProcess++; ;
+                    }
                 }
+                catch (InvalidOperationException) { }
             }
 
             if (cntProcess > 1)
