@@ -515,13 +515,9 @@ namespace Tests
         public void DirectMail_WithoutAppraiser_GoesToTheCustomer_AndLeavesOutABadStaticAddress()
         {
             NewUser("acc_sent_customer", UserType.garage);
-            var settings = Settings.LoadUserData();
             using (var server = new MailTests.SmtpTestServer("me@garage.example", "pw"))
             {
-                foreach (var setting in new Dictionary<string, object> { ["MailMethod"] = MailMethod.Direct, ["MailLang"] = MailLang.Hebrew, ["StaticMail"] = "office",
-                    ["MailFrom"] = "me@garage.example", ["MailUserName"] = "me@garage.example", ["MailUserPassword"] = "pw", ["MailSmtpHost"] = "127.0.0.1", ["MailPort"] = server.Port, ["MailSSL"] = false })
-                    settings.usersDict[uid][setting.Key] = setting.Value;
-                Settings.SaveUserData(settings, true);
+                UseDirectMail(server, "office");
                 AddAccident("a1", "1111111", "Moshe");
                 DataBase.updateAccidentLocally("a1", new Dictionary<string, object> { ["customerMail"] = "moshe@client.example" });
                 string photo = Path.GetFullPath("p1.jpg");
@@ -565,17 +561,23 @@ namespace Tests
             Done(form);
         }
 
+        // The user's mail settings for direct mail through the test's SMTP server.
+        private void UseDirectMail(MailTests.SmtpTestServer server, string staticMail)
+        {
+            var settings = Settings.LoadUserData();
+            foreach (var setting in new Dictionary<string, object> { ["MailMethod"] = MailMethod.Direct, ["MailLang"] = MailLang.Hebrew, ["StaticMail"] = staticMail,
+                ["MailFrom"] = "me@garage.example", ["MailUserName"] = "me@garage.example", ["MailUserPassword"] = "pw", ["MailSmtpHost"] = "127.0.0.1", ["MailPort"] = server.Port, ["MailSSL"] = false })
+                settings.usersDict[uid][setting.Key] = setting.Value;
+            Settings.SaveUserData(settings, true);
+        }
+
         [Fact]
         public void DirectMail_ToTheAppraiser_MarksThePhotosSent()
         {
             NewUser("acc_sent", UserType.garage);
-            var settings = Settings.LoadUserData();
             using (var server = new MailTests.SmtpTestServer("me@garage.example", "pw"))
             {
-                foreach (var setting in new Dictionary<string, object> { ["MailMethod"] = MailMethod.Direct, ["MailLang"] = MailLang.Hebrew, ["StaticMail"] = "",
-                    ["MailFrom"] = "me@garage.example", ["MailUserName"] = "me@garage.example", ["MailUserPassword"] = "pw", ["MailSmtpHost"] = "127.0.0.1", ["MailPort"] = server.Port, ["MailSSL"] = false })
-                    settings.usersDict[uid][setting.Key] = setting.Value;
-                Settings.SaveUserData(settings, true);
+                UseDirectMail(server, "");
                 AddAccident("a1", "1111111", "Moshe");
                 DataBase.updateAccidentLocally("a1", new Dictionary<string, object> { ["appraiser"] = "appraiser_1" });
                 DataBase.updateAdjusterLocally("appraiser_1", new Dictionary<string, dynamic> { ["appraiserName"] = "Yoav", ["appraiserMail"] = "yoav@insurer.example", ["isDeleted"] = false });
