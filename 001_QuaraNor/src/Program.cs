@@ -10,11 +10,13 @@ namespace QuaraNor
     {
         /// <summary>
         /// The main entry point. The working directory is the install folder: lang.json, the
-        /// user folders and photos\ are relative to it.
+        /// user folders and photos\ are relative to it, and the settings folder is named after it.
         /// </summary>
         [STAThread]
         static void Main()
         {
+            // Started from another folder (a shortcut's or a shell's), it works in its install folder all the same.
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             // A Unix host (Mono) has no drive c: and takes backslashes as part of a name: the log
             // and the temp app folder go to the host's temp folder there.
             string tempRoot = @"c:\temp";
