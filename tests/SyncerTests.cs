@@ -14,7 +14,7 @@ using S = SyncerApp::Syncer;
 namespace Tests
 {
     /// <summary>
-    /// 002_Syncer: the tray window, the upload of the to_upload queue and the download of changed records.
+    /// Syncer: the tray window, the upload of the to_upload queue and the download of changed records.
     /// Syncer keeps its queue and record files in its working directory.
     /// </summary>
     public class SyncerTests
@@ -197,7 +197,7 @@ namespace Tests
         public void TrayWindow_StartsHiddenOpensAndOnlyHidesOnClose()
         {
             TestEnv.NewWorkDir("syncer-tray");
-            File.Copy(Path.Combine(TestEnv.RepoRoot, "002_Syncer", "pixCar.ico"), "pixCar.ico");
+            File.Copy(Path.Combine(TestEnv.RepoRoot, "Syncer", "pixCar.ico"), "pixCar.ico");
             using (var form = new S.Form1(User))
             {
                 form.Show();

@@ -25,7 +25,7 @@ namespace Tests
         public TendersTests()
         {
             string dir = TestEnv.NewWorkDir("tenders");
-            CopyDir(Path.Combine(TestEnv.RepoRoot, "001_QuaraNor", "car_logos"), Path.Combine(dir, "car_logos"));
+            CopyDir(Path.Combine(TestEnv.RepoRoot, "QuaraNor", "car_logos"), Path.Combine(dir, "car_logos"));
             Db = FirestoreDb.Create("your-project-id");
             // A user switch makes DataBase connect again, to this test's store.
             SignIn("nobody");

@@ -24,7 +24,7 @@ namespace Tests
             Directory.CreateDirectory(dir);
             foreach (string file in new[] { "lang.json", "video_icon.bmp" })
             {
-                string src = Path.Combine(RepoRoot, "001_QuaraNor", file);
+                string src = Path.Combine(RepoRoot, "QuaraNor", file);
                 if (File.Exists(src))
                 {
                     File.Copy(src, Path.Combine(dir, file), true);

@@ -12,7 +12,7 @@ using System.Windows.Forms;
 namespace QuaraNor
 {
     /// <summary>
-    /// The same store as 002_Syncer's DataBase: Firestore users/{uid}/Accidents|Appraisers|Mesirot|Cars,
+    /// The same store as Syncer's DataBase: Firestore users/{uid}/Accidents|Appraisers|Mesirot|Cars,
     /// storage objects under "&lt;uid&gt;/", local records and the upload queue under the user's folder
     /// "&lt;userId&gt;\" (one line a record: "&lt;id&gt;":{"key":"value",...}).
     /// </summary>
@@ -273,7 +273,7 @@ namespace QuaraNor
             updateMesiraLocally(mesira.id, new Dictionary<string, object> { { "isDeleted", true } });
         }
 
-        // upload queue: the "Photo" and "document" lines are 002_Syncer's; "accident_id" is the
+        // upload queue: the "Photo" and "document" lines are Syncer's; "accident_id" is the
         // cloud folder under the user ("<accidentId>", "ReplacementCars/<carID>" or "Mesirot/<mesiraId>").
         public static void AddPhoto2ToUploadFile(string accidentId, string photoName)
         {
@@ -299,7 +299,7 @@ namespace QuaraNor
 
         // sync
         /// <summary>
-        /// As 002_Syncer's: with an empty queue it downloads the changed records; otherwise it
+        /// As Syncer's: with an empty queue it downloads the changed records; otherwise it
         /// moves to_upload to to_upload_wip and uploads its lines one by one. False when there is
         /// no internet connection (the queue is kept).
         /// </summary>
@@ -823,7 +823,7 @@ namespace QuaraNor
         }
 
         /// <summary>
-        /// Values are kept as text: '"' as "''" and line breaks as "_n_", as 002_Syncer writes them.
+        /// Values are kept as text: '"' as "''" and line breaks as "_n_", as Syncer writes them.
         /// </summary>
         private static string ToLocalValue(object value)
         {
@@ -865,7 +865,7 @@ namespace QuaraNor
                 { "type", type },
                 { "accident_id", cloudDir },
                 { nameKey, name },
-                // "" (not null) for a new file: 002_Syncer calls ToString() on it.
+                // "" (not null) for a new file: Syncer calls ToString() on it.
                 { "updates", deletedKey == null ? (object)"" : new Dictionary<string, string> { { deletedKey, "true" } } }
             });
         }
@@ -893,7 +893,7 @@ namespace QuaraNor
         }
 
         /// <summary>
-        /// Merges the updates into the Firestore document (as 002_Syncer's UpdateFirestoreMDAsync),
+        /// Merges the updates into the Firestore document (as Syncer's UpdateFirestoreMDAsync),
         /// stamping lastUpdatedAt; a new document gets createdAt and isDeleted too.
         /// </summary>
         private async static Task<bool> UpdateFirestoreRecordAsync(string path, Dictionary<string, object> updates)
