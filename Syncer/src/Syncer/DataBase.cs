@@ -814,10 +814,10 @@ namespace Syncer
 
                 foreach (var document in snapshot.Documents)
                 {
-                    Dictionary<string, object> singleAccidentDict = document.ToDictionary();
+                    Dictionary<string, object> singleAdjusterDict = document.ToDictionary();
 
 
-                    adjusterDictionaries.Add(document.Id, singleAccidentDict);
+                    adjusterDictionaries.Add(document.Id, singleAdjusterDict);
 
                 }
                 System.IO.File.WriteAllLines(localAdjustersPath, DictToJsonStringsList(adjusterDictionaries));
