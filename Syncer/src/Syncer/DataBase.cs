@@ -759,8 +759,7 @@ namespace Syncer
                 }
                 if (accidentsDictionaries.Count == 0)
                 {
-                    DateTime executionStart1 = DateTime.Now;
-                    Logger.Debug("DownloadNewAccidentsMD Exited after " + (executionStart1 - executionStart).TotalMilliseconds.ToString() + " ms");
+                    Logger.Debug("DownloadNewAccidentsMD Exited after " + (DateTime.Now - executionStart).TotalMilliseconds.ToString() + " ms");
                     return;
                 }
                 Dictionary<string, Dictionary<string, object>> localAccidentsDictionaries = JsonStringToDict(localAccidentsPath);
@@ -784,8 +783,7 @@ namespace Syncer
 
 
 
-            DateTime executionStart2 = DateTime.Now;
-            Logger.Debug("DownloadNewAccidentsMD Exited after " + (executionStart2 - executionStart).TotalMilliseconds.ToString() + " ms");
+            Logger.Debug("DownloadNewAccidentsMD Exited after " + (DateTime.Now - executionStart).TotalMilliseconds.ToString() + " ms");
 
 
 
@@ -866,8 +864,7 @@ namespace Syncer
                 }
                 if (adjusterDictionaries.Count == 0)
                 {
-                    DateTime executionStart1 = DateTime.Now;
-                    Logger.Debug("DownloadNewAdjusters Exited after " + (executionStart1 - executionStart).TotalMilliseconds.ToString() + " ms");
+                    Logger.Debug("DownloadNewAdjusters Exited after " + (DateTime.Now - executionStart).TotalMilliseconds.ToString() + " ms");
                     return;
                 }
                 Dictionary<string, Dictionary<string, object>> localAdjustersDictionaries = JsonStringToDict(localAdjustersPath);
@@ -889,8 +886,7 @@ namespace Syncer
 
 
             }
-            DateTime executionStart2 = DateTime.Now;
-            Logger.Debug("DownloadNewAdjusters Exited after " + (executionStart2 - executionStart).TotalMilliseconds.ToString() + " ms");
+            Logger.Debug("DownloadNewAdjusters Exited after " + (DateTime.Now - executionStart).TotalMilliseconds.ToString() + " ms");
 
 
 
