@@ -1123,8 +1123,8 @@ namespace Syncer
                 {
                     if (p.Send(host, 3000).Status == IPStatus.Success)
                     {
-                        var doneSeconds = (DateTime.Now - start).TotalMilliseconds;
-                        Logger.Debug($"IsConnectedToInternet() Method done after {doneSeconds} ms");
+                        var doneMilliseconds = (DateTime.Now - start).TotalMilliseconds;
+                        Logger.Debug($"IsConnectedToInternet() Method done after {doneMilliseconds} ms");
                         return true;
                     }
                     else
