@@ -452,8 +452,7 @@ namespace Syncer
                         {
                             updateDictionary["comments"] = commentsObj.ToString().Replace("_n_", "\n");
                         }
-                        bool mdUpdateSucess = await UpdateFirestoreMDAsync(updateDictionary["accidentID"].ToString(), updateDictionary);
-                        itemUpdated = mdUpdateSucess;
+                        itemUpdated = await UpdateFirestoreMDAsync(updateDictionary["accidentID"].ToString(), updateDictionary);
                     }
                     else if (singleItemDictionary["type"].ToString().ToLower().Contains("adjuster"))
                     {
@@ -465,8 +464,7 @@ namespace Syncer
                             Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, object>>(singleItemDictionary["updates"].ToString());
 
 
-                        bool adjusterUpdateSucess = await UpdateFirestoreAdjusterAsync(updateDictionary["appraiserID"].ToString(), updateDictionary);
-                        itemUpdated = adjusterUpdateSucess;
+                        itemUpdated = await UpdateFirestoreAdjusterAsync(updateDictionary["appraiserID"].ToString(), updateDictionary);
                     }
                     else if (singleItemDictionary["type"].ToString().ToLower().Contains("photo"))
                     {
