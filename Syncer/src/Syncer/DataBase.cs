@@ -1113,7 +1113,6 @@ namespace Syncer
             }
 
 
-            bool returnValue = false;
             Ping p = new Ping();
             for (int i = 0; i < 3; i++)
             {
@@ -1140,7 +1139,7 @@ namespace Syncer
             Logger.Warning("No Internet connection After 3 attempts, exiting sync");
             Logger.Warning($"IsConnectedToInternet() Method Failed after {doneTimeMS} ms");
 
-            return returnValue;
+            return false;
 
         }
 
