@@ -1089,7 +1089,6 @@ namespace Syncer
 
                 string accidentId = line.Split(':')[0].Replace("\"", "");
                 string removable = line.Split(':')[0] + ":";
-                string restOfLine = line.Replace(removable, "").Replace("\":\"", "+:+").Replace("\",\"", "+,+").Replace("\"", "''").Replace("+:+", "\":\"").Replace("+,+", "\",\"");
 
 
                 var singleAccidentDict = Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, object>>(line.Replace(removable, ""));
