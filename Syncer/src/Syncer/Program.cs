@@ -26,9 +26,9 @@ namespace Syncer
             Logger.StartLogger($"c:\\temp\\Syncer_{DateTime.Now.ToString().Replace('/', '.').Replace(" ", "_").Replace(':','-')}.log");
             var currentProcess = Process.GetCurrentProcess();
 
-            var otherInstances = Process.GetProcesses();
+            var processes = Process.GetProcesses();
             int cntProcess = 0;
-            foreach (var process in otherInstances)
+            foreach (var process in processes)
             {
                 // The count includes this process, and any process with the same name counts. A
                 // process that ends meanwhile has no name left to read, and is not counted.
