@@ -503,7 +503,7 @@ namespace Syncer
                         var task = Task.Run(() =>
                         {
 
-                            string localPath = System.IO.Path.Combine("photos", accidentId, photoName);
+                            string localPath = System.IO.Path.Combine(Paths.PHOTOS_DIR_NAME, accidentId, photoName);
                             string objectFullPath = userId + "/" + accidentId + "/" + photoName;
                             Connect(userId);
                             InitDataBucket("your-project-id", "your-project-id.appspot.com");
