@@ -73,7 +73,7 @@ namespace Syncer
             {
                 return SEARCH_OPEN;
             }
-            if (Engstatus.ToLower() == "done")
+            if (Engstatus.ToLower() == Status.STATUS_DONE)
             {
                 return SEARCH_CLOSED;
             }
