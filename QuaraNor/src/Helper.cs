@@ -250,7 +250,7 @@ namespace QuaraNor
                         }
                     }
                 case MailMethod.Gmail:
-                    return GmailHelper.SendEmailWithAttachments(fromDisplayName?.ToString() ?? "", mailTo, subjectString, mailBody, filesToSend).isSend;
+                    return GmailHelper.SendEmailWithAttachments(fromDisplayName ?? "", mailTo, subjectString, mailBody, filesToSend).isSend;
                 default:
                     Logger.Error(Messages.SELECTED_MAIL_METHOD_NOT_SUPPORTED);
                     return false;
