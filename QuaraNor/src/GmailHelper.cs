@@ -234,9 +234,7 @@ namespace QuaraNor
         /// </summary>
         public static bool IsLoggedIn()
         {
-            bool isLoggedIn = Directory.Exists("token.json");
-
-            return isLoggedIn;
+            return Directory.Exists("token.json");
         }
     }
 }
