@@ -173,7 +173,7 @@ namespace QuaraNor
         /// has no side margin. For example, on 500x250 the icon is 100x50 at y=190, and x=390 when
         /// placed on the right.
         /// </summary>
-        public static Bitmap OverlaySentIcon(Bitmap originalImage, Bitmap videoIcon, bool left = true)
+        public static Bitmap OverlaySentIcon(Bitmap originalImage, Bitmap icon, bool left = true)
         {
             using (Graphics g = Graphics.FromImage(originalImage))
             {
@@ -191,7 +191,7 @@ namespace QuaraNor
                 {
                     x = originalImage.Width - iconWidth - 10;
                 }
-                g.DrawImage(videoIcon, x, y, iconWidth, iconHeight);
+                g.DrawImage(icon, x, y, iconWidth, iconHeight);
             }
 
             return originalImage;
