@@ -453,7 +453,7 @@ namespace QuaraNor
         }
 
         // cloud files
-        public static void InitDataBucket(string projectId = "your-project-id", string bucketName = "your-project-id.appspot.com")
+        public static void InitDataBucket(string projectId = PROJECT_ID, string bucketName = "your-project-id.appspot.com")
         {
             if (dataBucketInited)
             {
