@@ -135,7 +135,7 @@ namespace QuaraNor
             foreach (var offer in offers.OrderBy(offer => offer.Total))
             {
                 List<object> cells = new List<object> { offer.SupplierName };
-                cells.AddRange(tender.parts.Select((part, i) => (object)(i < offer.Prices.Count ? offer.Prices[i].ToString(CultureInfo.InvariantCulture) : "")));
+                cells.AddRange(tender.parts.Select((part, i) => i < offer.Prices.Count ? offer.Prices[i].ToString(CultureInfo.InvariantCulture) : ""));
                 cells.Add(offer.Total.ToString(CultureInfo.InvariantCulture));
                 dataGridViewOffers.Rows.Add(cells.ToArray());
             }
