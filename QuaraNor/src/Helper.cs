@@ -173,7 +173,7 @@ namespace QuaraNor
         /// has no side margin. For example, on 500x250 the icon is 100x50 at y=190, and x=390 when
         /// placed on the right.
         /// </summary>
-        public static Bitmap OverlaySentIcon(Bitmap originalImage, Bitmap videoIcon, bool left = true)
+        public static Bitmap OverlaySentIcon(Bitmap originalImage, Bitmap icon, bool left = true)
         {
             using (Graphics g = Graphics.FromImage(originalImage))
             {
@@ -191,7 +191,7 @@ namespace QuaraNor
                 {
                     x = originalImage.Width - iconWidth - 10;
                 }
-                g.DrawImage(videoIcon, x, y, iconWidth, iconHeight);
+                g.DrawImage(icon, x, y, iconWidth, iconHeight);
             }
 
             return originalImage;
@@ -250,7 +250,7 @@ namespace QuaraNor
                         }
                     }
                 case MailMethod.Gmail:
-                    return GmailHelper.SendEmailWithAttachments(fromDisplayName?.ToString() ?? "", mailTo, subjectString, mailBody, filesToSend).isSend;
+                    return GmailHelper.SendEmailWithAttachments(fromDisplayName ?? "", mailTo, subjectString, mailBody, filesToSend).isSend;
                 default:
                     Logger.Error(Messages.SELECTED_MAIL_METHOD_NOT_SUPPORTED);
                     return false;
