@@ -597,45 +597,45 @@ namespace QuaraNor
             // 5 pixels narrower than its half.
             var bottomAreaWidth = (rightPointX - 10) / 2;
 
-            var temp0 = new Button();
-            temp0.BackColor = System.Drawing.SystemColors.Window;
-            temp0.FlatStyle = FlatStyle.Flat;
-            temp0.Font = new Font("Modern No. 20", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            temp0.ForeColor = Color.FromArgb(39, 39, 58);
-            temp0.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            temp0.TextImageRelation = TextImageRelation.ImageBeforeText;
-            temp0.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            temp0.Location = new Point(10, bottomPointY + 20);
-            temp0.RightToLeft = isEnglish ? RightToLeft.No : RightToLeft.Yes;
-            temp0.Name = "buttonCancel";
-            temp0.Size = new Size(bottomAreaWidth - 5, 33);
-            temp0.TabIndex = 38;
-            temp0.Text = TextKeys.BUTTON_CANCEL; 
-            temp0.UseVisualStyleBackColor = false;
-            temp0.Image = Helper.ResizeImage(Properties.Resources.cancel, new Size(temp0.Height - 5, temp0.Height - 5));
-            temp0.Click += BtnCancel_Click;
+            var buttonCancel = new Button();
+            buttonCancel.BackColor = System.Drawing.SystemColors.Window;
+            buttonCancel.FlatStyle = FlatStyle.Flat;
+            buttonCancel.Font = new Font("Modern No. 20", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            buttonCancel.ForeColor = Color.FromArgb(39, 39, 58);
+            buttonCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            buttonCancel.TextImageRelation = TextImageRelation.ImageBeforeText;
+            buttonCancel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            buttonCancel.Location = new Point(10, bottomPointY + 20);
+            buttonCancel.RightToLeft = isEnglish ? RightToLeft.No : RightToLeft.Yes;
+            buttonCancel.Name = "buttonCancel";
+            buttonCancel.Size = new Size(bottomAreaWidth - 5, 33);
+            buttonCancel.TabIndex = 38;
+            buttonCancel.Text = TextKeys.BUTTON_CANCEL; 
+            buttonCancel.UseVisualStyleBackColor = false;
+            buttonCancel.Image = Helper.ResizeImage(Properties.Resources.cancel, new Size(buttonCancel.Height - 5, buttonCancel.Height - 5));
+            buttonCancel.Click += BtnCancel_Click;
 
-            panelFeildsContainer.Controls.Add(temp0);
+            panelFeildsContainer.Controls.Add(buttonCancel);
 
-            var temp = new Button();
-            temp.BackColor = System.Drawing.SystemColors.Window;
-            temp.FlatStyle = FlatStyle.Flat;
-            temp.Font = new Font("Modern No. 20", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            temp.ForeColor = Color.FromArgb(39, 39, 58);
-            temp.TextImageRelation = TextImageRelation.ImageBeforeText;
-            temp.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            temp.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            temp.RightToLeft = isEnglish ? RightToLeft.No : RightToLeft.Yes;
-            temp.Location = new Point(temp0.Right + 10, bottomPointY + 20);
-            temp.Name = "buttonSave";
-            temp.Size = new Size(bottomAreaWidth - 5, 33);
-            temp.TabIndex = 38;
-            temp.Text = TextKeys.BUTTON_SAVE;
-            temp.UseVisualStyleBackColor = false;
-            temp.Image = Helper.ResizeImage(Properties.Resources.save, new Size(temp.Height - 5, temp.Height - 5));
-            temp.Click += BtnSave_Click;
+            var buttonSave = new Button();
+            buttonSave.BackColor = System.Drawing.SystemColors.Window;
+            buttonSave.FlatStyle = FlatStyle.Flat;
+            buttonSave.Font = new Font("Modern No. 20", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            buttonSave.ForeColor = Color.FromArgb(39, 39, 58);
+            buttonSave.TextImageRelation = TextImageRelation.ImageBeforeText;
+            buttonSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            buttonSave.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            buttonSave.RightToLeft = isEnglish ? RightToLeft.No : RightToLeft.Yes;
+            buttonSave.Location = new Point(buttonCancel.Right + 10, bottomPointY + 20);
+            buttonSave.Name = "buttonSave";
+            buttonSave.Size = new Size(bottomAreaWidth - 5, 33);
+            buttonSave.TabIndex = 38;
+            buttonSave.Text = TextKeys.BUTTON_SAVE;
+            buttonSave.UseVisualStyleBackColor = false;
+            buttonSave.Image = Helper.ResizeImage(Properties.Resources.save, new Size(buttonSave.Height - 5, buttonSave.Height - 5));
+            buttonSave.Click += BtnSave_Click;
 
-            panelFeildsContainer.Controls.Add(temp);
+            panelFeildsContainer.Controls.Add(buttonSave);
         }
         private void TxtBoxPlate_TextChanged(object sender, EventArgs e)
         {
