@@ -156,7 +156,7 @@ namespace QuaraNor
         {
             // When the language key contains "en", cells dock from the right and RightToLeft is
             // turned off.
-            var rightToLeft = Translator.langKey.ToLower().Contains("en");
+            var isEnglish = Translator.langKey.ToLower().Contains("en");
             var height = 40;
             var defaultColor = SystemColors.Window;
             var headerColor = SystemColors.MenuBar;
@@ -173,10 +173,10 @@ namespace QuaraNor
             var plateNumber = new Label
             {
                 Text = header ? (TextKeys.NUM ?? "") : mesira.PlateNumber,
-                Dock = rightToLeft ? DockStyle.Right : DockStyle.Left,
+                Dock = isEnglish ? DockStyle.Right : DockStyle.Left,
                 Font = new Font("Arial", 14 / scaleFactor, FontStyle.Bold),
                 TextAlign = ContentAlignment.MiddleLeft,
-                RightToLeft = rightToLeft ? RightToLeft.No : RightToLeft.Yes,
+                RightToLeft = isEnglish ? RightToLeft.No : RightToLeft.Yes,
                 Width = 250,
                 BackColor = header ? headerColor : defaultColor,
                 ForeColor = Color.Black,
@@ -195,10 +195,10 @@ namespace QuaraNor
             var carModel = new Label
             {
                 Text = header ? TextKeys.MODEL : mesira.CarManufacturer,
-                Dock = rightToLeft ? DockStyle.Right : DockStyle.Left,
+                Dock = isEnglish ? DockStyle.Right : DockStyle.Left,
                 Font = new Font("Arial", 14 / scaleFactor, FontStyle.Bold),
                 TextAlign = ContentAlignment.MiddleLeft,
-                RightToLeft = rightToLeft ? RightToLeft.No : RightToLeft.Yes,
+                RightToLeft = isEnglish ? RightToLeft.No : RightToLeft.Yes,
                 Width = 250,
                 BackColor = header ? headerColor : defaultColor,
                 ForeColor = Color.Black,
@@ -216,10 +216,10 @@ namespace QuaraNor
             var clientName = new Label
             {
                 Text = header ? TextKeys.CLIENT_NAME : mesira.ClientName,
-                Dock = rightToLeft ? DockStyle.Right : DockStyle.Left,
+                Dock = isEnglish ? DockStyle.Right : DockStyle.Left,
                 Font = new Font("Arial", 14 / scaleFactor, FontStyle.Bold),
                 TextAlign = ContentAlignment.MiddleLeft,
-                RightToLeft = rightToLeft ? RightToLeft.No : RightToLeft.Yes,
+                RightToLeft = isEnglish ? RightToLeft.No : RightToLeft.Yes,
                 Width = 250,
                 BackColor = header ? headerColor : defaultColor,
                 ForeColor = Color.Black,
@@ -237,10 +237,10 @@ namespace QuaraNor
             var clientEmail = new Label
             {
                 Text = header ? TextKeys.MAIL_ADDRESS : mesira.ClientEmail,
-                Dock = rightToLeft ? DockStyle.Right : DockStyle.Left,
+                Dock = isEnglish ? DockStyle.Right : DockStyle.Left,
                 Font = new Font("Arial", 14 / scaleFactor, FontStyle.Bold),
                 TextAlign = ContentAlignment.MiddleLeft,
-                RightToLeft = rightToLeft ? RightToLeft.No : RightToLeft.Yes,
+                RightToLeft = isEnglish ? RightToLeft.No : RightToLeft.Yes,
                 Width = 250,
                 BackColor = header ? headerColor : defaultColor,
                 ForeColor = Color.Black,
@@ -256,10 +256,10 @@ namespace QuaraNor
             var mesiraDate = new Label
             {
                 Text = header ? TextKeys.MESIRA_DATE : mesira.MesiraDate,
-                Dock = rightToLeft ? DockStyle.Right : DockStyle.Left,
+                Dock = isEnglish ? DockStyle.Right : DockStyle.Left,
                 Font = new Font("Arial", 14 / scaleFactor, FontStyle.Bold),
                 TextAlign = ContentAlignment.MiddleLeft,
-                RightToLeft = rightToLeft ? RightToLeft.No : RightToLeft.Yes,
+                RightToLeft = isEnglish ? RightToLeft.No : RightToLeft.Yes,
                 Width = 250,
                 BackColor = header ? headerColor : defaultColor,
                 ForeColor = Color.Black,
@@ -277,10 +277,10 @@ namespace QuaraNor
             var returnDate = new Label
             {
                 Text = header ? TextKeys.RETURN_DATE : mesira.ReturnDate,
-                Dock = rightToLeft ? DockStyle.Right : DockStyle.Left,
+                Dock = isEnglish ? DockStyle.Right : DockStyle.Left,
                 Font = new Font("Arial", 14 / scaleFactor, FontStyle.Bold),
                 TextAlign = ContentAlignment.MiddleLeft,
-                RightToLeft = rightToLeft ? RightToLeft.No : RightToLeft.Yes,
+                RightToLeft = isEnglish ? RightToLeft.No : RightToLeft.Yes,
                 Width = 250,
                 BackColor = header ? headerColor : defaultColor,
                 ForeColor = Color.Black,
