@@ -539,9 +539,9 @@ namespace QuaraNor
                 label.BringToFront();
             }
 
-            // Compared as text, so both a bool and a "True"/"true" string count as available.
+            // Compared as text without case, so both "True" and "true" count as available.
             // Anything else shows as not available.
-            bool isAvailable = car.isAvailable.ToString().ToLower().Equals(bool.TrueString.ToLower());
+            bool isAvailable = car.isAvailable.ToLower().Equals(bool.TrueString.ToLower());
             Label labelIsAvailable = new Label
             {
                 Text = isAvailable ? TextKeys.AVAILABLE : TextKeys.NOT_AVAILABLE,
