@@ -179,8 +179,7 @@ namespace QuaraNor
             Color lightGray = SystemColors.ControlLightLight;
             int height = 40;
             // 40 / 1.5 truncated gives 26, which is the icon size used on the row buttons.
-            int fontSize1 = (int)(height / 1.5);
-            int fontSizeLable = fontSize1;
+            int iconSize = (int)(height / 1.5);
 
             // Define and design a Panel for the table row
             Panel tableRowPanel = new Panel
@@ -292,7 +291,7 @@ namespace QuaraNor
             {
                 FlatStyle = FlatStyle.Popup,
                 ForeColor = Color.FromArgb(39, 39, 58),
-                Image = ResizeImage(Properties.Resources.edit, new Size(fontSizeLable, fontSize1)),
+                Image = ResizeImage(Properties.Resources.edit, new Size(iconSize, iconSize)),
                 ImageAlign = ContentAlignment.MiddleRight,
                 RightToLeft = RightToLeft.No,
                 TextImageRelation = TextImageRelation.TextBeforeImage,
@@ -316,7 +315,7 @@ namespace QuaraNor
             {
                 FlatStyle = FlatStyle.Popup,
                 ForeColor = Color.FromArgb(39, 39, 58),
-                Image = ResizeImage(Properties.Resources.history, new Size(fontSizeLable, fontSize1)),
+                Image = ResizeImage(Properties.Resources.history, new Size(iconSize, iconSize)),
                 ImageAlign = ContentAlignment.MiddleRight,
                 RightToLeft = RightToLeft.No,
                 TextImageRelation = TextImageRelation.TextBeforeImage,
@@ -337,7 +336,7 @@ namespace QuaraNor
             {
                 FlatStyle = FlatStyle.Popup,
                 ForeColor = Color.FromArgb(39, 39, 58),
-                Image = ResizeImage(Properties.Resources.find, new Size(fontSizeLable, fontSize1)),
+                Image = ResizeImage(Properties.Resources.find, new Size(iconSize, iconSize)),
                 ImageAlign = ContentAlignment.MiddleRight,
                 RightToLeft = RightToLeft.No,
                 TextImageRelation = TextImageRelation.TextBeforeImage,
