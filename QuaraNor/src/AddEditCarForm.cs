@@ -1029,9 +1029,7 @@ namespace QuaraNor
         {
             HttpClient http = new HttpClient();
             var response = await http.GetAsync(url);
-            var stringRes = await response.Content.ReadAsStringAsync();
-
-            return stringRes;
+            return await response.Content.ReadAsStringAsync();
         }
 
         private void closeButton_Click(object sender, EventArgs e)
