@@ -15,7 +15,7 @@ namespace QuaraNor
             InitializeComponent();
             this.scannedDirPath = scannedDirPath;
             // This stays "all" if the dialog is closed without pressing any button.
-            this.DesiredAttachmentsType = "all"; //default
+            this.DesiredAttachmentsType = AttachmentsType.ALL; //default
         }
 
         /// <summary>
@@ -25,21 +25,21 @@ namespace QuaraNor
         private void buttonPhotosOnly_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.OK;
-            DesiredAttachmentsType = "photos only";
+            DesiredAttachmentsType = AttachmentsType.PHOTOS_ONLY;
             Close();
         }
 
         private void buttonDocsOnly_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.OK;
-            DesiredAttachmentsType = "docs only";
+            DesiredAttachmentsType = AttachmentsType.DOCS_ONLY;
             PickDocs();
             Close();
         }
 
         private void buttonAll_Click(object sender, EventArgs e)
         {
-            DesiredAttachmentsType = "all";
+            DesiredAttachmentsType = AttachmentsType.ALL;
             PickDocs();
             Close();
         }
