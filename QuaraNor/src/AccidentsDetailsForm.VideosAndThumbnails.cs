@@ -50,8 +50,7 @@ namespace QuaraNor
                 DataBase.Connect();
                 DataBase.InitDataBucket("your-project-id", "your-project-id.appspot.com");
                 // Each object under "<accidentId>/Videos" is one chunk of some video.
-                List<Google.Apis.Storage.v1.Data.Object> imgs = DataBase.GetListCouldFiles($"{this.accidentId}/Videos", null);
-                List<Google.Apis.Storage.v1.Data.Object> files = imgs;
+                List<Google.Apis.Storage.v1.Data.Object> files = DataBase.GetListCouldFiles($"{this.accidentId}/Videos", null);
 
                 Logger.Debug("Fetching video chuncks");
                 // Video name -> (part number -> chunk object).
