@@ -254,7 +254,7 @@ namespace QuaraNor
                                             bm.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                         }
                                     }
-                                    image = (Image)new System.Drawing.Bitmap(bm);
+                                    image = new System.Drawing.Bitmap(bm);
                                     // Matched by bare file name, not by full path.
                                     if (sentFilesNames.Contains(Path.GetFileName(photoFile.FullName)))
                                     {
@@ -309,7 +309,7 @@ namespace QuaraNor
                                             bm.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                         }
                                     }
-                                    image = (Image)new System.Drawing.Bitmap(bm);
+                                    image = new System.Drawing.Bitmap(bm);
                                     if (sentFilesNames.Contains(Path.GetFileName(photoFile.FullName)))
                                     {
                                         var start = DateTime.Now;
