@@ -173,10 +173,10 @@ namespace QuaraNor
             photosRealNames = new List<string>();
             // CreateDirectory returns the existing folder when there is one, so this both ensures
             // the folder exists and opens it.
-            DirectoryInfo di = Directory.CreateDirectory(photosDirPath);
-            DirectoryInfo di2 = Directory.CreateDirectory(videosDirPath);
-            photos = di.GetFiles();
-            videos = di2.GetFiles();
+            DirectoryInfo photosDir = Directory.CreateDirectory(photosDirPath);
+            DirectoryInfo videosDir = Directory.CreateDirectory(videosDirPath);
+            photos = photosDir.GetFiles();
+            videos = videosDir.GetFiles();
 
             // Videos count toward the label total together with photos.
             int itemsCounter = photos.Count() + videos.Count();
