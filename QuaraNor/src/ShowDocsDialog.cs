@@ -231,13 +231,13 @@ namespace QuaraNor
             // Each run replaces the images of the run before, so those are released.
             var image = new Bitmap(this.buttonCopyTo.Image, new Size(dim, dim));
             var previousImage = buttonCopyTo.Image;
-            buttonCopyTo.Image = (Image)image;
+            buttonCopyTo.Image = image;
             previousImage.Dispose();
 
             dim = (int)(buttonCopyToTempDir.Height * (0.7));
             image = new Bitmap(this.buttonCopyToTempDir.Image, new Size(dim, dim));
             previousImage = buttonCopyToTempDir.Image;
-            buttonCopyToTempDir.Image = (Image)image;
+            buttonCopyToTempDir.Image = image;
             previousImage.Dispose();
         }
 
