@@ -91,7 +91,6 @@ namespace QuaraNor
                 {
                     fullPath = openFileDialog.FileName;
 
-                    string file = Path.GetFileName(fullPath);
                     string ext = Path.GetExtension(fullPath);
                     using SaveDialog saveDialog = new SaveDialog();
                     saveDialog.ShowDialog();
