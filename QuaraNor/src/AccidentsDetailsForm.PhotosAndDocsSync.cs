@@ -117,19 +117,19 @@ namespace QuaraNor
                         }
                     }
 
-                    DateTime t2 = DateTime.Now;
+                    DateTime t1 = DateTime.Now;
 
                     foreach (var task in tasks)
                         task.Start();
 
-                    DateTime t3 = DateTime.Now;
+                    DateTime t2 = DateTime.Now;
 
                     // The first logged time is for starting the tasks and the second is for waiting on
                     // them.
                     await Task.WhenAll(tasks);
-                    DateTime t4 = DateTime.Now;
-                    Logger.Debug($"@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@   T2 - T1 {(t3 - t2).TotalMilliseconds} ms");
-                    Logger.Debug($"@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@   T3 - T2 {(t4 - t3).TotalMilliseconds} ms");
+                    DateTime t3 = DateTime.Now;
+                    Logger.Debug($"@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@   T2 - T1 {(t2 - t1).TotalMilliseconds} ms");
+                    Logger.Debug($"@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@   T3 - T2 {(t3 - t2).TotalMilliseconds} ms");
 
                     progressBar1.BeginInvoke(new Action(() => {
                         // This sleep runs on the UI thread.
