@@ -5,11 +5,10 @@ using System.IO;
 namespace QuaraNor
 {
     /// <summary>
-    /// The callers were written for photos stored encrypted on disk. Nothing in this repository
-    /// encrypts a photo and the format is not known, so no cipher and no key are made up here:
-    /// every photo is plain, IsEncryptedPhoto says so, and each member passes the file through as
-    /// it is (loaded, copied or moved). This is what the callers need for the photos that this
-    /// program itself imports and downloads.
+    /// The callers allow for photos stored encrypted on disk, but nothing in this program
+    /// encrypts a photo, so every photo is plain: IsEncryptedPhoto says so, and each member passes
+    /// the file through as it is (loaded, copied or moved). This is what the callers need for the
+    /// photos that this program itself imports and downloads.
     /// </summary>
     public static class SecurityHelper
     {
