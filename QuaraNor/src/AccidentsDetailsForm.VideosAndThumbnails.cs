@@ -50,8 +50,7 @@ namespace QuaraNor
                 DataBase.Connect();
                 DataBase.InitDataBucket("your-project-id", "your-project-id.appspot.com");
                 // Each object under "<accidentId>/Videos" is one chunk of some video.
-                List<Google.Apis.Storage.v1.Data.Object> imgs = DataBase.GetListCouldFiles($"{this.accidentId}/Videos", null);
-                List<Google.Apis.Storage.v1.Data.Object> files = imgs;
+                List<Google.Apis.Storage.v1.Data.Object> files = DataBase.GetListCouldFiles($"{this.accidentId}/Videos", null);
 
                 Logger.Debug("Fetching video chuncks");
                 // Video name -> (part number -> chunk object).
@@ -174,10 +173,10 @@ namespace QuaraNor
             photosRealNames = new List<string>();
             // CreateDirectory returns the existing folder when there is one, so this both ensures
             // the folder exists and opens it.
-            DirectoryInfo di = Directory.CreateDirectory(photosDirPath);
-            DirectoryInfo di2 = Directory.CreateDirectory(videosDirPath);
-            photos = di.GetFiles();
-            videos = di2.GetFiles();
+            DirectoryInfo photosDir = Directory.CreateDirectory(photosDirPath);
+            DirectoryInfo videosDir = Directory.CreateDirectory(videosDirPath);
+            photos = photosDir.GetFiles();
+            videos = videosDir.GetFiles();
 
             // Videos count toward the label total together with photos.
             int itemsCounter = photos.Count() + videos.Count();
@@ -255,7 +254,7 @@ namespace QuaraNor
                                             bm.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                         }
                                     }
-                                    image = (Image)new System.Drawing.Bitmap(bm);
+                                    image = new System.Drawing.Bitmap(bm);
                                     // Matched by bare file name, not by full path.
                                     if (sentFilesNames.Contains(Path.GetFileName(photoFile.FullName)))
                                     {
@@ -310,7 +309,7 @@ namespace QuaraNor
                                             bm.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                         }
                                     }
-                                    image = (Image)new System.Drawing.Bitmap(bm);
+                                    image = new System.Drawing.Bitmap(bm);
                                     if (sentFilesNames.Contains(Path.GetFileName(photoFile.FullName)))
                                     {
                                         var start = DateTime.Now;
