@@ -218,11 +218,11 @@ namespace QuaraNor
 
         private void ShowAppropriateTitle()
         {
-            // The enum's zero value gets the body-shop title. Any type not listed falls through to
+            // Garage users get the body-shop title. Any type not listed falls through to
             // the car-rental title.
             Label labelToCreate = new Label()
             {
-                Text = (int)userType == 0 ? TextKeys.LABEL_BODY_SHOP :
+                Text = userType == UserType.garage ? TextKeys.LABEL_BODY_SHOP :
                        userType == UserType.mekhonaot ? TextKeys.LABEL_MECHANICS :
                        userType == UserType.appraiser ? TextKeys.LABEL_ASSESSMENTS :
                        userType == UserType.supplier ? TextKeys.SUPPLIER :
