@@ -502,8 +502,8 @@ namespace QuaraNor
             clicks++;
             if (clicks > 5)
             {
-                var name = new InputDialog();
-                name.ShowDialog();
+                var inputDialog = new InputDialog();
+                inputDialog.ShowDialog();
                 clicks = 0;
             }
         }
