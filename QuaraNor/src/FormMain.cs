@@ -544,8 +544,8 @@ namespace QuaraNor
         {
             if (MessageBox.Show(Messages.LOGOUT_MESSAGE + " " + userMailAddress, Messages.ADDING_CONFIRMATION_CAPTION, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                var manyUsersDetected = DataBase.LogOut();
-                if (manyUsersDetected == 0)
+                var remainingUsers = DataBase.LogOut();
+                if (remainingUsers == 0)
                 {
                     var logInForm = new LoginScreen(false, false);
                     this.Hide();
