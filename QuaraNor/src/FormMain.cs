@@ -841,8 +841,7 @@ namespace QuaraNor
             var getCarPool = currentSettings.usersDict[DataBase.GetUserID()].TryGetValue("SupportCarPool", out supportCarPool);
             if (!getCarPool)
             {
-                var suppportCarPoolVal = currentSettings.SupportCarPool;
-                currentSettings.usersDict[DataBase.GetUserID()]["SupportCarPool"] = suppportCarPoolVal;
+                currentSettings.usersDict[DataBase.GetUserID()]["SupportCarPool"] = currentSettings.SupportCarPool;
                 Settings.SaveUserData(currentSettings, false);
             }
         }
