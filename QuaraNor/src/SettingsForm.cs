@@ -517,8 +517,8 @@ namespace QuaraNor {
         /// Returns the unchanged text when the dialog is cancelled, so callers can save
         /// unconditionally. lines sets the dialog's line count, e.g. 4 for the signature.
         /// </summary>
-        private string retrieveText(string currentText, string newText, int lines = 1) {
-            RetriveText retriveText = new RetriveText(currentText, newText, lines);
+        private string retrieveText(string currentText, string prompt, int lines = 1) {
+            RetriveText retriveText = new RetriveText(currentText, prompt, lines);
             if (retriveText.ShowDialog() == DialogResult.OK)
                 return retriveText.Text;
             else
