@@ -893,10 +893,10 @@ namespace QuaraNor {
 
             // Both supplier buttons use the suppliers button height. Example: 28 px gives 19 px
             // (19.6 truncated).
-            int imageSize2 = (int)(buttonSuppliersList.Height * 0.7);
+            int supplierImageSize = (int)(buttonSuppliersList.Height * 0.7);
 
-            buttonSuppliersList.Image = Helper.ResizeImage(buttonSuppliersList.Image, new Size(imageSize2, imageSize2));
-            buttonWorkingHours.Image = Helper.ResizeImage(buttonWorkingHours.Image, new Size(imageSize2, imageSize2));
+            buttonSuppliersList.Image = Helper.ResizeImage(buttonSuppliersList.Image, new Size(supplierImageSize, supplierImageSize));
+            buttonWorkingHours.Image = Helper.ResizeImage(buttonWorkingHours.Image, new Size(supplierImageSize, supplierImageSize));
         }
 
         private void buttonSuppliersList_Click(object sender, EventArgs e) {
