@@ -40,7 +40,7 @@ namespace QuaraNor
             {
                 Dictionary<string, string> value;
                 string outValue;
-                if (!string.IsNullOrEmpty(c.Name) && (loadedLangJson.TryGetValue(c.Name.ToString(), out value)) && value.TryGetValue(langKey, out outValue))
+                if (!string.IsNullOrEmpty(c.Name) && (loadedLangJson.TryGetValue(c.Name, out value)) && value.TryGetValue(langKey, out outValue))
                 {
                     c.Text = outValue.ToString();
                 }
@@ -59,7 +59,7 @@ namespace QuaraNor
             if (loadedLangJson == null || loadedLangJson.Count == 0)
                 Init();
             Dictionary<string, string> value;
-            if (loadedLangJson.TryGetValue(key.ToString(), out value))
+            if (loadedLangJson.TryGetValue(key, out value))
             {
                 string outValue;
                 if (value.TryGetValue(newLangKey == null? langKey : newLangKey, out outValue)) return outValue;
