@@ -218,11 +218,11 @@ namespace QuaraNor
 
         private void ShowAppropriateTitle()
         {
-            // The enum's zero value gets the body-shop title. Any type not listed falls through to
+            // Garage users get the body-shop title. Any type not listed falls through to
             // the car-rental title.
             Label labelToCreate = new Label()
             {
-                Text = (int)userType == 0 ? TextKeys.LABEL_BODY_SHOP :
+                Text = userType == UserType.garage ? TextKeys.LABEL_BODY_SHOP :
                        userType == UserType.mekhonaot ? TextKeys.LABEL_MECHANICS :
                        userType == UserType.appraiser ? TextKeys.LABEL_ASSESSMENTS :
                        userType == UserType.supplier ? TextKeys.SUPPLIER :
@@ -502,8 +502,8 @@ namespace QuaraNor
             clicks++;
             if (clicks > 5)
             {
-                var name = new InputDialog();
-                name.ShowDialog();
+                var inputDialog = new InputDialog();
+                inputDialog.ShowDialog();
                 clicks = 0;
             }
         }
@@ -544,8 +544,8 @@ namespace QuaraNor
         {
             if (MessageBox.Show(Messages.LOGOUT_MESSAGE + " " + userMailAddress, Messages.ADDING_CONFIRMATION_CAPTION, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                var manyUsersDetected = DataBase.LogOut();
-                if (manyUsersDetected == 0)
+                var remainingUsers = DataBase.LogOut();
+                if (remainingUsers == 0)
                 {
                     var logInForm = new LoginScreen(false, false);
                     this.Hide();
@@ -841,8 +841,7 @@ namespace QuaraNor
             var getCarPool = currentSettings.usersDict[DataBase.GetUserID()].TryGetValue("SupportCarPool", out supportCarPool);
             if (!getCarPool)
             {
-                var suppportCarPoolVal = currentSettings.SupportCarPool;
-                currentSettings.usersDict[DataBase.GetUserID()]["SupportCarPool"] = suppportCarPoolVal;
+                currentSettings.usersDict[DataBase.GetUserID()]["SupportCarPool"] = currentSettings.SupportCarPool;
                 Settings.SaveUserData(currentSettings, false);
             }
         }

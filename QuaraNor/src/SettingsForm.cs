@@ -517,8 +517,8 @@ namespace QuaraNor {
         /// Returns the unchanged text when the dialog is cancelled, so callers can save
         /// unconditionally. lines sets the dialog's line count, e.g. 4 for the signature.
         /// </summary>
-        private string retrieveText(string currentText, string newText, int lines = 1) {
-            RetriveText retriveText = new RetriveText(currentText, newText, lines);
+        private string retrieveText(string currentText, string prompt, int lines = 1) {
+            RetriveText retriveText = new RetriveText(currentText, prompt, lines);
             if (retriveText.ShowDialog() == DialogResult.OK)
                 return retriveText.Text;
             else
@@ -893,10 +893,10 @@ namespace QuaraNor {
 
             // Both supplier buttons use the suppliers button height. Example: 28 px gives 19 px
             // (19.6 truncated).
-            int imageSize2 = (int)(buttonSuppliersList.Height * 0.7);
+            int supplierImageSize = (int)(buttonSuppliersList.Height * 0.7);
 
-            buttonSuppliersList.Image = Helper.ResizeImage(buttonSuppliersList.Image, new Size(imageSize2, imageSize2));
-            buttonWorkingHours.Image = Helper.ResizeImage(buttonWorkingHours.Image, new Size(imageSize2, imageSize2));
+            buttonSuppliersList.Image = Helper.ResizeImage(buttonSuppliersList.Image, new Size(supplierImageSize, supplierImageSize));
+            buttonWorkingHours.Image = Helper.ResizeImage(buttonWorkingHours.Image, new Size(supplierImageSize, supplierImageSize));
         }
 
         private void buttonSuppliersList_Click(object sender, EventArgs e) {
