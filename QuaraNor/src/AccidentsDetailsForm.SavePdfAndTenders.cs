@@ -872,7 +872,7 @@ namespace QuaraNor
                     await DataBase.CreateTenderAsync(accidentId, accidentDetails, parts, validityHours, estimatedDate.ToString("yyyy-MM-ddTHH:mm:ss.fff"));
                     tenderId = await DataBase.GetTenderDocumentIdByAccidentId(accidentId);
 
-                    // tenderOpened controls the border color in button1_Paint and the popup button
+                    // tenderOpened controls the border color in buttonDistribute_Paint and the popup button
                     // colors the next time it opens.
                     tenderOpened = true;
                     parentForm.Close();
@@ -948,7 +948,7 @@ namespace QuaraNor
             return selectedDateTime;
 
         }
-        private void button1_Paint(object sender, PaintEventArgs e)
+        private void buttonDistribute_Paint(object sender, PaintEventArgs e)
         {
             Button button = (Button)sender;
 

@@ -304,7 +304,7 @@ namespace QuaraNor
             FillTextBoxes();
             AdaptTextboxesText();
             InitializeOpenFileDialog();
-            buttonDistribute.Paint += button1_Paint;
+            buttonDistribute.Paint += buttonDistribute_Paint;
             #endregion
             // watch and download if needed from cloud.
             panelProgress.Left = this.listViewThumbnails.Left + this.listViewThumbnails.Width / 2 - this.panelProgress.Width / 2;
