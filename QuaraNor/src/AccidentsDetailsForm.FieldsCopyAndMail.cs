@@ -102,12 +102,12 @@ namespace QuaraNor
 
             foreach (KeyValuePair<string, string> entry in displayToKeyMap)
             {
-                string englishValue = entry.Key;
-                string hebrewEntry = entry.Value;
+                string displayText = entry.Key;
+                string key = entry.Value;
 
-                if (Translator.GetText(hebrewEntry, "He").Equals(hebrewValue))
+                if (Translator.GetText(key, "He").Equals(hebrewValue))
                 {
-                    comboBoxRepKind.Text = englishValue;
+                    comboBoxRepKind.Text = displayText;
                     return;
                 }
             }
