@@ -144,10 +144,10 @@ namespace QuaraNor
             // Subject and body go through the chosen code page and back. Characters that code page
             // cannot represent come back substituted, so the text has to fit the encoding picked
             // above.
-            byte[] utf8Bytes = selectedEncoding.GetBytes(subjectBuilder.ToString());
-            string subject = selectedEncoding.GetString(utf8Bytes);
-            utf8Bytes = selectedEncoding.GetBytes(sb.ToString());
-            string body = selectedEncoding.GetString(utf8Bytes);
+            byte[] encodedBytes = selectedEncoding.GetBytes(subjectBuilder.ToString());
+            string subject = selectedEncoding.GetString(encodedBytes);
+            encodedBytes = selectedEncoding.GetBytes(sb.ToString());
+            string body = selectedEncoding.GetString(encodedBytes);
 
             string mailTo = "";
             mailTo = selectedAdjuster == null ? "" : selectedAdjuster.EMail;
