@@ -178,15 +178,15 @@ namespace QuaraNor
 
 
                 int indexes = items[i].Index;
-                String fileNameTextBox = photosRealNames[indexes];
+                String fileName = photosRealNames[indexes];
                 String currentPath = "";
-                if (fileNameTextBox.ToLower().Contains(".mov") || fileNameTextBox.ToLower().Contains(".mp4"))
+                if (fileName.ToLower().Contains(".mov") || fileName.ToLower().Contains(".mp4"))
                 {
-                    currentPath = Path.Combine(this.videosDirPath, fileNameTextBox);
+                    currentPath = Path.Combine(this.videosDirPath, fileName);
                 }
                 else
                 {
-                    currentPath = Path.Combine(this.photosDirPath, fileNameTextBox);
+                    currentPath = Path.Combine(this.photosDirPath, fileName);
                 }
                 sourceFilesPaths.Add(currentPath);
 
@@ -205,16 +205,16 @@ namespace QuaraNor
 
                     for (int i = 0; i < allItems.Count; i++)
                     {
-                        String fileNameTextBox = photosRealNames[i];
+                        String fileName = photosRealNames[i];
                         String currentPath = "";
 
-                        if (fileNameTextBox.ToLower().Contains(".mov") || fileNameTextBox.ToLower().Contains(".mp4"))
+                        if (fileName.ToLower().Contains(".mov") || fileName.ToLower().Contains(".mp4"))
                         {
-                            currentPath = Path.Combine(this.videosDirPath, fileNameTextBox);
+                            currentPath = Path.Combine(this.videosDirPath, fileName);
                         }
                         else
                         {
-                            currentPath = Path.Combine(this.photosDirPath, fileNameTextBox);
+                            currentPath = Path.Combine(this.photosDirPath, fileName);
                         }
                         string name = Path.GetFileName(currentPath);
                         // This field holds the names already recorded as copied, so this choice
@@ -234,15 +234,15 @@ namespace QuaraNor
                     ListView.ListViewItemCollection allItems = this.listViewThumbnails.Items;
                     for (int i = 0; i < allItems.Count; i++)
                     {
-                        String fileNameTextBox = photosRealNames[i];
+                        String fileName = photosRealNames[i];
                         String currentPath = "";
-                        if (fileNameTextBox.ToLower().Contains(".mov") || fileNameTextBox.ToLower().Contains(".mp4"))
+                        if (fileName.ToLower().Contains(".mov") || fileName.ToLower().Contains(".mp4"))
                         {
-                            currentPath = Path.Combine(this.videosDirPath, fileNameTextBox);
+                            currentPath = Path.Combine(this.videosDirPath, fileName);
                         }
                         else
                         {
-                            currentPath = Path.Combine(this.photosDirPath, fileNameTextBox);
+                            currentPath = Path.Combine(this.photosDirPath, fileName);
                         }
                         sourceFilesPaths.Add(currentPath);
                     }
@@ -653,15 +653,15 @@ namespace QuaraNor
             for (int i = 0; i < items.Count; i++)
             {
                 int indexes = items[i].Index;
-                String fileNameTextBox = photosRealNames[indexes];
+                String fileName = photosRealNames[indexes];
                 String currentPath = "";
-                if (fileNameTextBox.ToLower().Contains(".mov") || fileNameTextBox.ToLower().Contains(".mp4"))
+                if (fileName.ToLower().Contains(".mov") || fileName.ToLower().Contains(".mp4"))
                 {
-                    currentPath = Path.Combine(this.videosDirPath, fileNameTextBox);
+                    currentPath = Path.Combine(this.videosDirPath, fileName);
                 }
                 else
                 {
-                    currentPath = Path.Combine(this.photosDirPath, fileNameTextBox);
+                    currentPath = Path.Combine(this.photosDirPath, fileName);
                 }
                 FileInfo info = new FileInfo(currentPath);
                 long length = info.Length;
@@ -682,16 +682,16 @@ namespace QuaraNor
                     ListView.ListViewItemCollection items2 = listViewThumbnails.Items;
                     for (int i = 0; i < items2.Count; i++)
                     {
-                        String fileNameTextBox = photosRealNames[i];
+                        String fileName = photosRealNames[i];
                         // Videos are read from the videos folder, as in the selected-items branch.
                         String currentPath = "";
-                        if (fileNameTextBox.ToLower().Contains(".mov") || fileNameTextBox.ToLower().Contains(".mp4"))
+                        if (fileName.ToLower().Contains(".mov") || fileName.ToLower().Contains(".mp4"))
                         {
-                            currentPath = Path.Combine(this.videosDirPath, fileNameTextBox);
+                            currentPath = Path.Combine(this.videosDirPath, fileName);
                         }
                         else
                         {
-                            currentPath = Path.Combine(this.photosDirPath, fileNameTextBox);
+                            currentPath = Path.Combine(this.photosDirPath, fileName);
                         }
                         FileInfo info = new FileInfo(currentPath);
                         long length = info.Length;
