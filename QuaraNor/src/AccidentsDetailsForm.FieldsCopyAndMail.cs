@@ -141,8 +141,8 @@ namespace QuaraNor
             if (listViewThumbnails.FocusedItem != null)
             {
                 // ImageIndex, not the item's position, selects the entry in fileNames.
-                int focusedItemIndexes = listViewThumbnails.FocusedItem.ImageIndex;
-                String filePath = fileNames[focusedItemIndexes];
+                int focusedItemIndex = listViewThumbnails.FocusedItem.ImageIndex;
+                String filePath = fileNames[focusedItemIndex];
                 // The extension is matched anywhere in the lowercased path, so a name that
                 // contains ".mov" or ".mp4" anywhere opens as a video.
                 if (filePath.ToLower().Contains(".mov") || filePath.ToLower().Contains(".mp4"))
@@ -152,7 +152,7 @@ namespace QuaraNor
                 }
                 else
                 {
-                    var imagePreview = new ImagePreview(focusedItemIndexes, this.fileNames, accidentId);
+                    var imagePreview = new ImagePreview(focusedItemIndex, this.fileNames, accidentId);
                     // The form stays hidden while the preview is open and comes back when it
                     // closes.
                     this.Hide();
@@ -177,8 +177,8 @@ namespace QuaraNor
             {
 
 
-                int indexes = items[i].Index;
-                String fileName = photosRealNames[indexes];
+                int index = items[i].Index;
+                String fileName = photosRealNames[index];
                 String currentPath = "";
                 if (fileName.ToLower().Contains(".mov") || fileName.ToLower().Contains(".mp4"))
                 {
@@ -652,8 +652,8 @@ namespace QuaraNor
             ListView.SelectedListViewItemCollection items = listViewThumbnails.SelectedItems;
             for (int i = 0; i < items.Count; i++)
             {
-                int indexes = items[i].Index;
-                String fileName = photosRealNames[indexes];
+                int index = items[i].Index;
+                String fileName = photosRealNames[index];
                 String currentPath = "";
                 if (fileName.ToLower().Contains(".mov") || fileName.ToLower().Contains(".mp4"))
                 {
@@ -679,8 +679,8 @@ namespace QuaraNor
                 if (result == DialogResult.Yes)
                 {
 
-                    ListView.ListViewItemCollection items2 = listViewThumbnails.Items;
-                    for (int i = 0; i < items2.Count; i++)
+                    ListView.ListViewItemCollection allItems = listViewThumbnails.Items;
+                    for (int i = 0; i < allItems.Count; i++)
                     {
                         String fileName = photosRealNames[i];
                         // Videos are read from the videos folder, as in the selected-items branch.
