@@ -69,8 +69,7 @@ namespace QuaraNor
             if (selectedDisplayText != null && displayToKeyMap.ContainsKey(selectedDisplayText))
             {
                 string key = displayToKeyMap[selectedDisplayText];
-                var rehev_tuba = Translator.GetText(key, "He");
-                dict["reportType"] = rehev_tuba;
+                dict["reportType"] = Translator.GetText(key, "He");
             }
 
 
@@ -313,8 +312,7 @@ namespace QuaraNor
                 using (MemoryStream ms = new MemoryStream())
                 {
                     bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                    PdfSharp.Drawing.XImage xImage = PdfSharp.Drawing.XImage.FromStream(ms);
-                    return xImage;
+                    return PdfSharp.Drawing.XImage.FromStream(ms);
                 }
             }
         }
