@@ -794,7 +794,7 @@ namespace QuaraNor
                 {
                     Button b = (Button)control;
                     var s = (int)(b.Height * 0.7);
-                    ((Button)control).Image = new Bitmap(b.Image, new Size(s, s));
+                    b.Image = new Bitmap(b.Image, new Size(s, s));
                 }
 
             }
@@ -804,7 +804,7 @@ namespace QuaraNor
                 {
                     Button b = (Button)control;
                     var s = (int)(b.Height * 0.7);
-                    ((Button)control).Image = new Bitmap(b.Image, new Size(s, s));
+                    b.Image = new Bitmap(b.Image, new Size(s, s));
                 }
             }
 
