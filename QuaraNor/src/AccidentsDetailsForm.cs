@@ -404,12 +404,12 @@ namespace QuaraNor
                 {
                     // Names are lowercased first, so any object whose name contains "docs" or
                     // "videos" anywhere is left to PullNewDocs and PullVideosAsync.
-                    if (file.Name.ToLower().Contains("docs"))
+                    if (file.Name.ToLower().Contains(Paths.DOCS_DIR_NAME))
                     {
                         photosCnt--;
                         continue;
                     }
-                    if (file.Name.ToLower().Contains("videos"))
+                    if (file.Name.ToLower().Contains(Paths.VIDEOS_DIR_NAME))
                     {
                         photosCnt--;
                         continue;
@@ -443,7 +443,7 @@ namespace QuaraNor
                                 // Only the local copy is removed. photosUpdated then makes the
                                 // thumbnails reload after all tasks end, which drops the photo
                                 // from the list.
-                                var path = Path.Combine("photos", accidentId, Path.GetFileName(file.Name));
+                                var path = Path.Combine(Paths.PHOTOS_DIR_NAME, accidentId, Path.GetFileName(file.Name));
                                 if (File.Exists(path))
                                 {
                                     Logger.Debug($"Deleting local photo from: {path}");
