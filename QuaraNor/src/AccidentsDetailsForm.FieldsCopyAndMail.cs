@@ -102,12 +102,12 @@ namespace QuaraNor
 
             foreach (KeyValuePair<string, string> entry in displayToKeyMap)
             {
-                string englishValue = entry.Key;
-                string hebrewEntry = entry.Value;
+                string displayText = entry.Key;
+                string key = entry.Value;
 
-                if (Translator.GetText(hebrewEntry, "He").Equals(hebrewValue))
+                if (Translator.GetText(key, "He").Equals(hebrewValue))
                 {
-                    comboBoxRepKind.Text = englishValue;
+                    comboBoxRepKind.Text = displayText;
                     return;
                 }
             }
@@ -141,8 +141,8 @@ namespace QuaraNor
             if (listViewThumbnails.FocusedItem != null)
             {
                 // ImageIndex, not the item's position, selects the entry in fileNames.
-                int focusedItemIndexes = listViewThumbnails.FocusedItem.ImageIndex;
-                String filePath = fileNames[focusedItemIndexes];
+                int focusedItemIndex = listViewThumbnails.FocusedItem.ImageIndex;
+                String filePath = fileNames[focusedItemIndex];
                 // The extension is matched anywhere in the lowercased path, so a name that
                 // contains ".mov" or ".mp4" anywhere opens as a video.
                 if (filePath.ToLower().Contains(".mov") || filePath.ToLower().Contains(".mp4"))
@@ -152,7 +152,7 @@ namespace QuaraNor
                 }
                 else
                 {
-                    var imagePreview = new ImagePreview(focusedItemIndexes, this.fileNames, accidentId);
+                    var imagePreview = new ImagePreview(focusedItemIndex, this.fileNames, accidentId);
                     // The form stays hidden while the preview is open and comes back when it
                     // closes.
                     this.Hide();
@@ -177,16 +177,16 @@ namespace QuaraNor
             {
 
 
-                int indexes = items[i].Index;
-                String fileNameTextBox = photosRealNames[indexes];
+                int index = items[i].Index;
+                String fileName = photosRealNames[index];
                 String currentPath = "";
-                if (fileNameTextBox.ToLower().Contains(".mov") || fileNameTextBox.ToLower().Contains(".mp4"))
+                if (fileName.ToLower().Contains(".mov") || fileName.ToLower().Contains(".mp4"))
                 {
-                    currentPath = Path.Combine(this.videosDirPath, fileNameTextBox);
+                    currentPath = Path.Combine(this.videosDirPath, fileName);
                 }
                 else
                 {
-                    currentPath = Path.Combine(this.photosDirPath, fileNameTextBox);
+                    currentPath = Path.Combine(this.photosDirPath, fileName);
                 }
                 sourceFilesPaths.Add(currentPath);
 
@@ -205,16 +205,16 @@ namespace QuaraNor
 
                     for (int i = 0; i < allItems.Count; i++)
                     {
-                        String fileNameTextBox = photosRealNames[i];
+                        String fileName = photosRealNames[i];
                         String currentPath = "";
 
-                        if (fileNameTextBox.ToLower().Contains(".mov") || fileNameTextBox.ToLower().Contains(".mp4"))
+                        if (fileName.ToLower().Contains(".mov") || fileName.ToLower().Contains(".mp4"))
                         {
-                            currentPath = Path.Combine(this.videosDirPath, fileNameTextBox);
+                            currentPath = Path.Combine(this.videosDirPath, fileName);
                         }
                         else
                         {
-                            currentPath = Path.Combine(this.photosDirPath, fileNameTextBox);
+                            currentPath = Path.Combine(this.photosDirPath, fileName);
                         }
                         string name = Path.GetFileName(currentPath);
                         // This field holds the names already recorded as copied, so this choice
@@ -234,15 +234,15 @@ namespace QuaraNor
                     ListView.ListViewItemCollection allItems = this.listViewThumbnails.Items;
                     for (int i = 0; i < allItems.Count; i++)
                     {
-                        String fileNameTextBox = photosRealNames[i];
+                        String fileName = photosRealNames[i];
                         String currentPath = "";
-                        if (fileNameTextBox.ToLower().Contains(".mov") || fileNameTextBox.ToLower().Contains(".mp4"))
+                        if (fileName.ToLower().Contains(".mov") || fileName.ToLower().Contains(".mp4"))
                         {
-                            currentPath = Path.Combine(this.videosDirPath, fileNameTextBox);
+                            currentPath = Path.Combine(this.videosDirPath, fileName);
                         }
                         else
                         {
-                            currentPath = Path.Combine(this.photosDirPath, fileNameTextBox);
+                            currentPath = Path.Combine(this.photosDirPath, fileName);
                         }
                         sourceFilesPaths.Add(currentPath);
                     }
@@ -652,16 +652,16 @@ namespace QuaraNor
             ListView.SelectedListViewItemCollection items = listViewThumbnails.SelectedItems;
             for (int i = 0; i < items.Count; i++)
             {
-                int indexes = items[i].Index;
-                String fileNameTextBox = photosRealNames[indexes];
+                int index = items[i].Index;
+                String fileName = photosRealNames[index];
                 String currentPath = "";
-                if (fileNameTextBox.ToLower().Contains(".mov") || fileNameTextBox.ToLower().Contains(".mp4"))
+                if (fileName.ToLower().Contains(".mov") || fileName.ToLower().Contains(".mp4"))
                 {
-                    currentPath = Path.Combine(this.videosDirPath, fileNameTextBox);
+                    currentPath = Path.Combine(this.videosDirPath, fileName);
                 }
                 else
                 {
-                    currentPath = Path.Combine(this.photosDirPath, fileNameTextBox);
+                    currentPath = Path.Combine(this.photosDirPath, fileName);
                 }
                 FileInfo info = new FileInfo(currentPath);
                 long length = info.Length;
@@ -679,19 +679,19 @@ namespace QuaraNor
                 if (result == DialogResult.Yes)
                 {
 
-                    ListView.ListViewItemCollection items2 = listViewThumbnails.Items;
-                    for (int i = 0; i < items2.Count; i++)
+                    ListView.ListViewItemCollection allItems = listViewThumbnails.Items;
+                    for (int i = 0; i < allItems.Count; i++)
                     {
-                        String fileNameTextBox = photosRealNames[i];
+                        String fileName = photosRealNames[i];
                         // Videos are read from the videos folder, as in the selected-items branch.
                         String currentPath = "";
-                        if (fileNameTextBox.ToLower().Contains(".mov") || fileNameTextBox.ToLower().Contains(".mp4"))
+                        if (fileName.ToLower().Contains(".mov") || fileName.ToLower().Contains(".mp4"))
                         {
-                            currentPath = Path.Combine(this.videosDirPath, fileNameTextBox);
+                            currentPath = Path.Combine(this.videosDirPath, fileName);
                         }
                         else
                         {
-                            currentPath = Path.Combine(this.photosDirPath, fileNameTextBox);
+                            currentPath = Path.Combine(this.photosDirPath, fileName);
                         }
                         FileInfo info = new FileInfo(currentPath);
                         long length = info.Length;

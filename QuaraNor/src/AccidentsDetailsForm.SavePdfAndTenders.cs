@@ -69,8 +69,7 @@ namespace QuaraNor
             if (selectedDisplayText != null && displayToKeyMap.ContainsKey(selectedDisplayText))
             {
                 string key = displayToKeyMap[selectedDisplayText];
-                var rehev_tuba = Translator.GetText(key, "He");
-                dict["reportType"] = rehev_tuba;
+                dict["reportType"] = Translator.GetText(key, "He");
             }
 
 
@@ -313,8 +312,7 @@ namespace QuaraNor
                 using (MemoryStream ms = new MemoryStream())
                 {
                     bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                    PdfSharp.Drawing.XImage xImage = PdfSharp.Drawing.XImage.FromStream(ms);
-                    return xImage;
+                    return PdfSharp.Drawing.XImage.FromStream(ms);
                 }
             }
         }
@@ -872,7 +870,7 @@ namespace QuaraNor
                     await DataBase.CreateTenderAsync(accidentId, accidentDetails, parts, validityHours, estimatedDate.ToString("yyyy-MM-ddTHH:mm:ss.fff"));
                     tenderId = await DataBase.GetTenderDocumentIdByAccidentId(accidentId);
 
-                    // tenderOpened controls the border color in button1_Paint and the popup button
+                    // tenderOpened controls the border color in buttonDistribute_Paint and the popup button
                     // colors the next time it opens.
                     tenderOpened = true;
                     parentForm.Close();
@@ -948,7 +946,7 @@ namespace QuaraNor
             return selectedDateTime;
 
         }
-        private void button1_Paint(object sender, PaintEventArgs e)
+        private void buttonDistribute_Paint(object sender, PaintEventArgs e)
         {
             Button button = (Button)sender;
 

@@ -304,7 +304,7 @@ namespace QuaraNor
             FillTextBoxes();
             AdaptTextboxesText();
             InitializeOpenFileDialog();
-            buttonDistribute.Paint += button1_Paint;
+            buttonDistribute.Paint += buttonDistribute_Paint;
             #endregion
             // watch and download if needed from cloud.
             panelProgress.Left = this.listViewThumbnails.Left + this.listViewThumbnails.Width / 2 - this.panelProgress.Width / 2;
@@ -404,12 +404,12 @@ namespace QuaraNor
                 {
                     // Names are lowercased first, so any object whose name contains "docs" or
                     // "videos" anywhere is left to PullNewDocs and PullVideosAsync.
-                    if (file.Name.ToLower().Contains("docs"))
+                    if (file.Name.ToLower().Contains(Paths.DOCS_DIR_NAME))
                     {
                         photosCnt--;
                         continue;
                     }
-                    if (file.Name.ToLower().Contains("videos"))
+                    if (file.Name.ToLower().Contains(Paths.VIDEOS_DIR_NAME))
                     {
                         photosCnt--;
                         continue;
@@ -443,7 +443,7 @@ namespace QuaraNor
                                 // Only the local copy is removed. photosUpdated then makes the
                                 // thumbnails reload after all tasks end, which drops the photo
                                 // from the list.
-                                var path = Path.Combine("photos", accidentId, Path.GetFileName(file.Name));
+                                var path = Path.Combine(Paths.PHOTOS_DIR_NAME, accidentId, Path.GetFileName(file.Name));
                                 if (File.Exists(path))
                                 {
                                     Logger.Debug($"Deleting local photo from: {path}");
@@ -794,7 +794,7 @@ namespace QuaraNor
                 {
                     Button b = (Button)control;
                     var s = (int)(b.Height * 0.7);
-                    ((Button)control).Image = new Bitmap(b.Image, new Size(s, s));
+                    b.Image = new Bitmap(b.Image, new Size(s, s));
                 }
 
             }
@@ -804,7 +804,7 @@ namespace QuaraNor
                 {
                     Button b = (Button)control;
                     var s = (int)(b.Height * 0.7);
-                    ((Button)control).Image = new Bitmap(b.Image, new Size(s, s));
+                    b.Image = new Bitmap(b.Image, new Size(s, s));
                 }
             }
 
