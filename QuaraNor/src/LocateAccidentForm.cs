@@ -1234,14 +1234,14 @@ namespace QuaraNor
                     // and everything else to "done".
                     if (uiType == UiType.rental || uiType == UiType.carPool)
                     {
-                        comboBoxStatus.Items.Add("لم يرجع");
-                        comboBoxStatus.Items.Add("أرجع");
+                        comboBoxStatus.Items.Add(MustCompiledString.NOT_RETURNED_AR);
+                        comboBoxStatus.Items.Add(MustCompiledString.RETURNED_AR);
 
                     }
                     else
                     {
-                        comboBoxStatus.Items.Add("قيد المعالجة");
-                        comboBoxStatus.Items.Add("تم المعالجة");
+                        comboBoxStatus.Items.Add(MustCompiledString.SEARCH_OPEN_AR);
+                        comboBoxStatus.Items.Add(MustCompiledString.SEARCH_CLOSED_AR);
                     }
                 }
 
@@ -1249,14 +1249,14 @@ namespace QuaraNor
                 {
                     if (uiType == UiType.rental || uiType == UiType.carPool)
                     {
-                        comboBoxStatus.Items.Add("לא הוחזר");
-                        comboBoxStatus.Items.Add("הוחזר");
+                        comboBoxStatus.Items.Add(MustCompiledString.NOT_RETURNED_HE);
+                        comboBoxStatus.Items.Add(MustCompiledString.RETURNED_HE);
 
                     }
                     else
                     {
-                        comboBoxStatus.Items.Add("בטיפול");
-                        comboBoxStatus.Items.Add("טופל");
+                        comboBoxStatus.Items.Add(MustCompiledString.SEARCH_OPEN_HE);
+                        comboBoxStatus.Items.Add(MustCompiledString.SEARCH_CLOSED_HE);
                     }
                 }
 
@@ -1265,14 +1265,14 @@ namespace QuaraNor
 
                     if (uiType == UiType.rental || uiType == UiType.carPool)
                     {
-                        comboBoxStatus.Items.Add("Not Returned");
-                        comboBoxStatus.Items.Add("Returned");
+                        comboBoxStatus.Items.Add(MustCompiledString.NOT_RETURNED_EN);
+                        comboBoxStatus.Items.Add(MustCompiledString.RETURNED_EN);
 
                     }
                     else
                     {
-                        comboBoxStatus.Items.Add("In progress");
-                        comboBoxStatus.Items.Add("Processed");
+                        comboBoxStatus.Items.Add(MustCompiledString.SEARCH_OPEN_EN);
+                        comboBoxStatus.Items.Add(MustCompiledString.SEARCH_CLOSED_EN);
                     }
 
                 }
