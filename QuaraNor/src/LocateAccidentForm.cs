@@ -378,7 +378,7 @@ namespace QuaraNor
                 // The combo index is mapped by position: 0 gives "all", 1 gives "open", and any
                 // other index gives "done". This only holds while InitView adds the general item
                 // first and then the two language-specific items in that order.
-                var requestedStatus = comboBoxStatus.SelectedIndex == 0 ? "all" : (comboBoxStatus.SelectedIndex == 1 ? "open" : "done");
+                var requestedStatus = comboBoxStatus.SelectedIndex == 0 ? Status.STATUS_ALL : (comboBoxStatus.SelectedIndex == 1 ? Status.STATUS_OPEN : Status.STATUS_DONE);
                 // A box that still shows its watermark holds the hint as its real Text, so text
                 // equal to the hint counts as empty. Text typed to match the hint exactly is also
                 // ignored.
@@ -595,7 +595,7 @@ namespace QuaraNor
             }
             // Run the task  = load the accidents
 
-            var requestedStatus = comboBoxStatus.SelectedIndex == 0 ? "all" : (comboBoxStatus.SelectedIndex == 1 ? "open" : "done");
+            var requestedStatus = comboBoxStatus.SelectedIndex == 0 ? Status.STATUS_ALL : (comboBoxStatus.SelectedIndex == 1 ? Status.STATUS_OPEN : Status.STATUS_DONE);
             // The load waits for the sync for at most 5 seconds, checking every 100 ms, which is
             // about 50 checks. After that it reads whatever is on disk, even if the sync is still
             // running.

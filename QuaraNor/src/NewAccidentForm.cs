@@ -107,7 +107,7 @@ namespace QuaraNor
             dict["carManufacturer"] = textBoxCarMF.Text.Replace("\"", "''");
             dict["insuranceCompany"] = textBoxInsCompany.Text.Replace("\"", "''");
             dict["agentName"] = textBoxInsAgent.Text.Replace("\"", "''");
-            dict["accidentStatus"] = "open";
+            dict["accidentStatus"] = Status.STATUS_OPEN;
             dict["isDeleted"] = false;
             var currentSettings = Settings.LoadUserData();
             if (currentSettings.usersDict[DataBase.GetUserID()].TryGetValue("name", out object userName) && userName != null)
