@@ -1683,23 +1683,23 @@ namespace QuaraNor
             labelStatus.Font = new Font(comboBoxStatus.Font.FontFamily, fontSize, comboBoxStatus.Font.Style);
             foreach (var ctr in panelRightSide.Controls)
             {
-                if (ctr is TextBox @object)
+                if (ctr is TextBox textBox)
                 {
-                    @object.Font = new Font(@object.Font.FontFamily, fontSize, @object.Font.Style);
+                    textBox.Font = new Font(textBox.Font.FontFamily, fontSize, textBox.Font.Style);
                 }
 
-                if (ctr is Button control)
+                if (ctr is Button button)
                 {
                     // Buttons are drawn 2 points smaller than the text boxes and the combo.
-                    control.Font = new Font(control.Font.FontFamily, fontSize - 2, control.Font.Style);
+                    button.Font = new Font(button.Font.FontFamily, fontSize - 2, button.Font.Style);
                 }
             }
 
             foreach (var ctr in panelTextboxes.Controls)
             {
-                if (ctr is TextBox @object)
+                if (ctr is TextBox textBox)
                 {
-                    @object.Font = new Font(@object.Font.FontFamily, fontSize, @object.Font.Style);
+                    textBox.Font = new Font(textBox.Font.FontFamily, fontSize, textBox.Font.Style);
                 }
             }
 
