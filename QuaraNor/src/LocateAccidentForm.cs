@@ -1215,10 +1215,10 @@ namespace QuaraNor
 
         private void InitView()
         {
-            var size = GetLeftSize();
-            UpdateLeftSideFont(size);
-            var size2 = GetRightSize();
-            UpdateRightSideFont(size2);
+            var leftSize = GetLeftSize();
+            UpdateLeftSideFont(leftSize);
+            var rightSize = GetRightSize();
+            UpdateRightSideFont(rightSize);
 
 
             // InitView runs on every Resize, so the status items are added only while the list is
