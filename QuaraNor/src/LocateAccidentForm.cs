@@ -708,19 +708,19 @@ namespace QuaraNor
                         DateTime dateObjTo = DateTime.Parse("1/1/1970");
                         DateTime dateObjMesira = dateObjTo;
                         DateTime dateObjReturn = dateObjTo;
-                        string accidentDate = DbDateToDateToView(m.MesiraDate);
+                        string mesiraDate = DbDateToDateToView(m.MesiraDate);
                         try
                         {
-                            dateObjMesira = Convert.ToDateTime(accidentDate);
+                            dateObjMesira = Convert.ToDateTime(mesiraDate);
                         }
                         catch
                         {
                         }
 
-                        string checkupDate = DbDateToDateToView(m.ReturnDate);
+                        string returnDate = DbDateToDateToView(m.ReturnDate);
                         try
                         {
-                            dateObjReturn = Convert.ToDateTime(checkupDate);
+                            dateObjReturn = Convert.ToDateTime(returnDate);
                         }
                         catch
                         {
