@@ -424,8 +424,8 @@ namespace QuaraNor
 
                     // Column 0 holds the name. A null cell throws, is logged, and the scan moves
                     // on to the next row.
-                    string cellAdjusterId = dGV.Rows[i].Cells[0].Value.ToString();
-                    if (adjusterName.Equals(cellAdjusterId))
+                    string cellAdjusterName = dGV.Rows[i].Cells[0].Value.ToString();
+                    if (adjusterName.Equals(cellAdjusterName))
                     {
                         dGV.Rows[i].Selected = true;
                         break;
