@@ -249,16 +249,16 @@ namespace QuaraNor
                 selectedAdjuster = filteredAdjusters[selectedRowIndex];
             }
 
-            var addedAdjusterJson = new Dictionary<string, dynamic>();
-            addedAdjusterJson["appraiserID"] = selectedAdjuster.ID;
-            addedAdjusterJson["appraiserName"] = selectedAdjuster.Name;
-            addedAdjusterJson["appraiserMail"] = selectedAdjuster.EMail;
-            addedAdjusterJson["appraiserPhone"] = selectedAdjuster.PhoneNumber;
-            addedAdjusterJson["createdAt"] = selectedAdjuster.CreatedAt;
+            var deletedAdjusterJson = new Dictionary<string, dynamic>();
+            deletedAdjusterJson["appraiserID"] = selectedAdjuster.ID;
+            deletedAdjusterJson["appraiserName"] = selectedAdjuster.Name;
+            deletedAdjusterJson["appraiserMail"] = selectedAdjuster.EMail;
+            deletedAdjusterJson["appraiserPhone"] = selectedAdjuster.PhoneNumber;
+            deletedAdjusterJson["createdAt"] = selectedAdjuster.CreatedAt;
             // The record is written back with isDeleted set rather than removed from the local
             // store.
-            addedAdjusterJson["isDeleted"] = true;
-            DataBase.updateAdjusterLocally(selectedAdjuster.ID, addedAdjusterJson);
+            deletedAdjusterJson["isDeleted"] = true;
+            DataBase.updateAdjusterLocally(selectedAdjuster.ID, deletedAdjusterJson);
             int index = -1;
             for (int i = 0; i < adjusters.Count; ++i)
             {
