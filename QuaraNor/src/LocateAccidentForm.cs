@@ -378,7 +378,7 @@ namespace QuaraNor
                 // The combo index is mapped by position: 0 gives "all", 1 gives "open", and any
                 // other index gives "done". This only holds while InitView adds the general item
                 // first and then the two language-specific items in that order.
-                var requestedStatus = comboBoxStatus.SelectedIndex == 0 ? "all" : (comboBoxStatus.SelectedIndex == 1 ? "open" : "done");
+                var requestedStatus = comboBoxStatus.SelectedIndex == 0 ? Status.STATUS_ALL : (comboBoxStatus.SelectedIndex == 1 ? Status.STATUS_OPEN : Status.STATUS_DONE);
                 // A box that still shows its watermark holds the hint as its real Text, so text
                 // equal to the hint counts as empty. Text typed to match the hint exactly is also
                 // ignored.
@@ -595,7 +595,7 @@ namespace QuaraNor
             }
             // Run the task  = load the accidents
 
-            var requestedStatus = comboBoxStatus.SelectedIndex == 0 ? "all" : (comboBoxStatus.SelectedIndex == 1 ? "open" : "done");
+            var requestedStatus = comboBoxStatus.SelectedIndex == 0 ? Status.STATUS_ALL : (comboBoxStatus.SelectedIndex == 1 ? Status.STATUS_OPEN : Status.STATUS_DONE);
             // The load waits for the sync for at most 5 seconds, checking every 100 ms, which is
             // about 50 checks. After that it reads whatever is on disk, even if the sync is still
             // running.
@@ -708,19 +708,19 @@ namespace QuaraNor
                         DateTime dateObjTo = DateTime.Parse("1/1/1970");
                         DateTime dateObjMesira = dateObjTo;
                         DateTime dateObjReturn = dateObjTo;
-                        string accidentDate = DbDateToDateToView(m.MesiraDate);
+                        string mesiraDate = DbDateToDateToView(m.MesiraDate);
                         try
                         {
-                            dateObjMesira = Convert.ToDateTime(accidentDate);
+                            dateObjMesira = Convert.ToDateTime(mesiraDate);
                         }
                         catch
                         {
                         }
 
-                        string checkupDate = DbDateToDateToView(m.ReturnDate);
+                        string returnDate = DbDateToDateToView(m.ReturnDate);
                         try
                         {
-                            dateObjReturn = Convert.ToDateTime(checkupDate);
+                            dateObjReturn = Convert.ToDateTime(returnDate);
                         }
                         catch
                         {
@@ -1215,10 +1215,10 @@ namespace QuaraNor
 
         private void InitView()
         {
-            var size = GetLeftSize();
-            UpdateLeftSideFont(size);
-            var size2 = GetRightSize();
-            UpdateRightSideFont(size2);
+            var leftSize = GetLeftSize();
+            UpdateLeftSideFont(leftSize);
+            var rightSize = GetRightSize();
+            UpdateRightSideFont(rightSize);
 
 
             // InitView runs on every Resize, so the status items are added only while the list is
@@ -1234,14 +1234,14 @@ namespace QuaraNor
                     // and everything else to "done".
                     if (uiType == UiType.rental || uiType == UiType.carPool)
                     {
-                        comboBoxStatus.Items.Add("لم يرجع");
-                        comboBoxStatus.Items.Add("أرجع");
+                        comboBoxStatus.Items.Add(MustCompiledString.NOT_RETURNED_AR);
+                        comboBoxStatus.Items.Add(MustCompiledString.RETURNED_AR);
 
                     }
                     else
                     {
-                        comboBoxStatus.Items.Add("قيد المعالجة");
-                        comboBoxStatus.Items.Add("تم المعالجة");
+                        comboBoxStatus.Items.Add(MustCompiledString.SEARCH_OPEN_AR);
+                        comboBoxStatus.Items.Add(MustCompiledString.SEARCH_CLOSED_AR);
                     }
                 }
 
@@ -1249,14 +1249,14 @@ namespace QuaraNor
                 {
                     if (uiType == UiType.rental || uiType == UiType.carPool)
                     {
-                        comboBoxStatus.Items.Add("לא הוחזר");
-                        comboBoxStatus.Items.Add("הוחזר");
+                        comboBoxStatus.Items.Add(MustCompiledString.NOT_RETURNED_HE);
+                        comboBoxStatus.Items.Add(MustCompiledString.RETURNED_HE);
 
                     }
                     else
                     {
-                        comboBoxStatus.Items.Add("בטיפול");
-                        comboBoxStatus.Items.Add("טופל");
+                        comboBoxStatus.Items.Add(MustCompiledString.SEARCH_OPEN_HE);
+                        comboBoxStatus.Items.Add(MustCompiledString.SEARCH_CLOSED_HE);
                     }
                 }
 
@@ -1265,14 +1265,14 @@ namespace QuaraNor
 
                     if (uiType == UiType.rental || uiType == UiType.carPool)
                     {
-                        comboBoxStatus.Items.Add("Not Returned");
-                        comboBoxStatus.Items.Add("Returned");
+                        comboBoxStatus.Items.Add(MustCompiledString.NOT_RETURNED_EN);
+                        comboBoxStatus.Items.Add(MustCompiledString.RETURNED_EN);
 
                     }
                     else
                     {
-                        comboBoxStatus.Items.Add("In progress");
-                        comboBoxStatus.Items.Add("Processed");
+                        comboBoxStatus.Items.Add(MustCompiledString.SEARCH_OPEN_EN);
+                        comboBoxStatus.Items.Add(MustCompiledString.SEARCH_CLOSED_EN);
                     }
 
                 }
@@ -1683,23 +1683,23 @@ namespace QuaraNor
             labelStatus.Font = new Font(comboBoxStatus.Font.FontFamily, fontSize, comboBoxStatus.Font.Style);
             foreach (var ctr in panelRightSide.Controls)
             {
-                if (ctr is TextBox @object)
+                if (ctr is TextBox textBox)
                 {
-                    @object.Font = new Font(@object.Font.FontFamily, fontSize, @object.Font.Style);
+                    textBox.Font = new Font(textBox.Font.FontFamily, fontSize, textBox.Font.Style);
                 }
 
-                if (ctr is Button control)
+                if (ctr is Button button)
                 {
                     // Buttons are drawn 2 points smaller than the text boxes and the combo.
-                    control.Font = new Font(control.Font.FontFamily, fontSize - 2, control.Font.Style);
+                    button.Font = new Font(button.Font.FontFamily, fontSize - 2, button.Font.Style);
                 }
             }
 
             foreach (var ctr in panelTextboxes.Controls)
             {
-                if (ctr is TextBox @object)
+                if (ctr is TextBox textBox)
                 {
-                    @object.Font = new Font(@object.Font.FontFamily, fontSize, @object.Font.Style);
+                    textBox.Font = new Font(textBox.Font.FontFamily, fontSize, textBox.Font.Style);
                 }
             }
 
