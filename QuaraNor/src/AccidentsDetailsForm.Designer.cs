@@ -1444,7 +1444,7 @@ namespace QuaraNor
 			this.listViewThumbnails.UseCompatibleStateImageBehavior = false;
 			this.listViewThumbnails.ItemActivate += new System.EventHandler(this.listViewThumbnails_ItemActivate);
 			this.listViewThumbnails.ItemMouseHover += new System.Windows.Forms.ListViewItemMouseHoverEventHandler(this.listViewThumbnails_ItemMouseHover);
-			this.listViewThumbnails.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.listViewThumbnails_Click);
+			this.listViewThumbnails.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.listViewThumbnails_ItemSelectionChanged);
 			this.listViewThumbnails.DragDrop += new System.Windows.Forms.DragEventHandler(this.listViewThumbnails_DragDrop);
 			this.listViewThumbnails.DragEnter += new System.Windows.Forms.DragEventHandler(this.listViewThumbnails_DragEnter);
 			this.listViewThumbnails.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listViewThumbnails_KeyDown);
@@ -1797,7 +1797,7 @@ namespace QuaraNor
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AccidentsDetailsForm_FormClosing);
-			this.Load += new System.EventHandler(this.ImageViewer_Load);
+			this.Load += new System.EventHandler(this.AccidentsDetailsForm_Load);
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.AccidentsDetailsForm_KeyDown);
 			this.panelButtons.ResumeLayout(false);
 			this.panelStatus.ResumeLayout(false);

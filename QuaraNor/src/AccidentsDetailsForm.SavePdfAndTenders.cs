@@ -168,7 +168,7 @@ namespace QuaraNor
             }
         }
 
-        private void listViewThumbnails_Click(object sender, ListViewItemSelectionChangedEventArgs e)
+        private void listViewThumbnails_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
         {
             ListView.SelectedListViewItemCollection selectedItems = listViewThumbnails.SelectedItems;
             double size = 0;

@@ -255,7 +255,7 @@ namespace QuaraNor
             };
         }
 
-        private async void ImageViewer_Load(object sender, EventArgs e)
+        private async void AccidentsDetailsForm_Load(object sender, EventArgs e)
         {
             #region Translation
             Translator.TranslateFormControls(this.Controls);
