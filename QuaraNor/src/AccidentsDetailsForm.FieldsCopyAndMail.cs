@@ -471,7 +471,7 @@ namespace QuaraNor
             {
                 this.notifyIcon.ShowBalloonTip(5000, "PixCar", Messages.OUTLOOK_OPENNING, ToolTipIcon.Info);
             }
-            String docsToSendType = "all";
+            String docsToSendType = AttachmentsType.ALL;
             List<String> docsToSend = null;
 
             List<string> photosToSend = null;
@@ -482,7 +482,7 @@ namespace QuaraNor
                 SendAttachmentConfirmationForm saf = new SendAttachmentConfirmationForm(Path.Combine(Paths.DOCS_DIR_NAME, accidentId));
                 saf.ShowDialog();
                 docsToSendType = saf.DesiredAttachmentsType;
-                if (docsToSendType == "docs only" || docsToSendType == "all")
+                if (docsToSendType == AttachmentsType.DOCS_ONLY || docsToSendType == AttachmentsType.ALL)
                 {
                     docsToSend = saf.docsToSend;
                 }
@@ -507,7 +507,7 @@ namespace QuaraNor
             
         try
             {
-                if (docsToSendType == "all" || docsToSendType == "photos only")
+                if (docsToSendType == AttachmentsType.ALL || docsToSendType == AttachmentsType.PHOTOS_ONLY)
                     photosToSend = GetPhotosToSend();
                 double docSize =  checkAttahcmentsSize(docsToSend);
                 double photosSize = checkAttahcmentsSize(photosToSend);
